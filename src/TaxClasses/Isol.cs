@@ -108,4 +108,11 @@ namespace ZaldeTro.TaxClasses
             this.group_of_age = group_of_age;
         }
     }
+
+    /// <summary>
+    /// Species entry of a layer (a row of t_breed_wood_floor); nothing reads its values yet.
+    /// </summary>
+    class BreedWoodFloor
+    {
+    }
 }
