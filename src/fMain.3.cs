@@ -146,7 +146,7 @@ namespace ZaldeTro
                             toolStripStatusLabel1.Text = "Активная таблица: Cтадия дигресии доп. макет 21";
                             break;
                         case "t_econimic_mes_evaluation":
-                            GetData("SELECT primarykey,code::integer as \"Код\",name as \"Наименование\" FROM public.t_economic_mes_evaluation where actual='1' order by code::integer;");
+                            GetData("SELECT primarykey,code::integer as \"Код\",name as \"Наименование\" FROM public.t_econimic_mes_evaluation where actual='1' order by code::integer;");
                             dgvForestData.Tag = "t_econimic_mes_evaluation";
                             toolStripStatusLabel1.Text = "Активная таблица: Оценка доп. макет 15";
                             break;
