@@ -4,24 +4,7 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 
-need=()
-command -v mono >/dev/null || need+=(mono-devel)
-[ -e /usr/lib/mono/4.5/System.Windows.Forms.dll ] || need+=(libmono-system-windows-forms4.0-cil)
-ldconfig -p | grep -q libgdiplus || need+=(libgdiplus)
-command -v xvfb-run >/dev/null || need+=(xvfb)
-command -v xauth >/dev/null || need+=(xauth)
-ls /usr/lib/postgresql/*/bin/initdb >/dev/null 2>&1 || need+=(postgresql)
-ls /usr/share/postgresql/*/extension/postgis.control >/dev/null 2>&1 || need+=(postgis)
-command -v mdb-export >/dev/null || need+=(mdbtools)
-fc-list 2>/dev/null | grep -qi dejavu || need+=(fonts-dejavu-core)
-if [ ${#need[@]} -gt 0 ]; then
-  apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq --no-install-recommends "${need[@]}" >/dev/null || exit 1
-fi
-
-# PostgreSQL on 127.0.0.1:5432 (Debian's cluster)
-ver=$(ls /usr/lib/postgresql | sort -V | tail -1)
-pg_lsclusters -h | grep -q "^$ver main" || pg_createcluster "$ver" main >/dev/null
-pg_lsclusters -h | grep "^$ver main" | grep -q online || pg_ctlcluster "$ver" main start || exit 1
+. tools/setup.sh || exit 1
 PSQL="su postgres -s /bin/sh -c"
 DB=${ZALDETRO_TEST_DBNAME:-zaldetro_test}
 export PGPORT=5432

@@ -11,6 +11,7 @@ namespace ZaldeTro
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new fMain());
         }
     }
 }

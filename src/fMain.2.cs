@@ -129,7 +129,7 @@ namespace ZaldeTro
             }
             catch (NpgsqlException error)
             {
-                switch (error.ErrorCode.ToString())
+                switch ((error as PostgresException)?.SqlState)
                 {
                     case "28P01":
                         MessageBox.Show(@"Неправильный логин или пароль");
@@ -166,7 +166,7 @@ namespace ZaldeTro
             
             try
             {
-                ProjectsNames = Directory.GetFiles(Properties.Settings.Default.Map, "*.qgs");
+                ProjectsNames = Directory.GetFiles(Path.GetDirectoryName(Properties.Settings.Default.Map), "*.qgs");
             }
             catch
             {}
@@ -175,9 +175,9 @@ namespace ZaldeTro
                 TreeNode projectNode = new TreeNode("Проекты карт");       
                 for (int i=0; i < ProjectsNames.Length;i++)
                 {
-                    int length = (ProjectsNames[i].Length - Properties.Settings.Default.Map.Length) -1;
+                    int length = (ProjectsNames[i].Length - Path.GetDirectoryName(Properties.Settings.Default.Map).Length) -1;
                     char[] fileName = new char[length];
-                    ProjectsNames[i].CopyTo((Properties.Settings.Default.Map.Length + 1), fileName, 0, length);
+                    ProjectsNames[i].CopyTo((Path.GetDirectoryName(Properties.Settings.Default.Map).Length + 1), fileName, 0, length);
                     TreeNode newChild = new TreeNode(new string(fileName));
                     newChild.Tag = ProjectsNames[i];
                     projectNode.Nodes.Add(newChild);

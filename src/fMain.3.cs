@@ -315,7 +315,7 @@ namespace ZaldeTro
                             break;
                         case "t_quality_of_land":
                             GetData("SELECT primarykey,code::integer as \"Код\", name as \"Наименование\" FROM public.t_quality_of_land   where actual='1' order by code::integer;");
-                            dgvForestData.Tag = "t_quality_of_land ";
+                            dgvForestData.Tag = "t_quality_of_land";
                             toolStripStatusLabel1.Text = "Активная таблица: Качество угодья макет 17";
                             break;
                         case "t_user_type":
@@ -452,6 +452,7 @@ namespace ZaldeTro
                                 // the result is bound. It hides the second key column (the
                                 // rented-quarter key), so only the quarter key shows as a key.
                                 dgvForestData.Columns[1].Visible = false;
+                                Data.PatId = tvForestyObjects.SelectedNode.Name;
                                 dgvForestData.Tag = "t_RentedQuarter";
                                 toolStripStatusLabel1.Text = "Активная таблица: Арендованные кварталы";
                                 break;

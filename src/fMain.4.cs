@@ -485,10 +485,10 @@ namespace ZaldeTro
             }
             catch (Exception ex)
             {
-                // Only SqlException produces a message. Npgsql errors and all other exceptions are
-                // caught and dropped without a message, and the expand goes ahead with whatever
-                // nodes were loaded.
-                if (ex is SqlException)
+                // Only database errors produce a message. All other exceptions are caught and
+                // dropped without a message, and the expand goes ahead with whatever nodes were
+                // loaded.
+                if (ex is NpgsqlException)
                     MessageBox.Show(ex.Message); // выводим сообщение об ошибке
             }
             Cursor.Current = Cursors.Default;

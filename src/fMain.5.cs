@@ -266,10 +266,8 @@ namespace ZaldeTro
                         tvForestyObjects_BeforeExpand(tvForestyObjects, new TreeViewCancelEventArgs(tvForestyObjects.Nodes.Find(Data.PatId, true)[0], true, TreeViewAction.Expand));
                         break;
                     case "t_RentedQuarter":
-                        // This case lists lease contracts rather than quarters, and the first
-                        // column is the lease key. Delete and Edit treat t_RentedQuarter
-                        // differently from every other table.
-                        GetData("select t_LeaseContract.primaryKey, number as \"Номер договора\", t_LeaseContract.DateOfSigning as \"Дата подписания\",t_LeaseContract.StartDate as \"Дата начала действия\",t_LeaseContract.ExpirationDate as \"Дата конца действия\",t_Organization.Name as \"Арендатор\",t_foresty.Name as \"Лесничество\",t_ForestDevelopmentProject.NumberOfTheOrder as \"Номер приказа проекта освоения леса\",  t_ForestDevelopmentProject.DateOfTheOrder as \"Дата подписания приказа\", t_ForestDevelopmentProject.StartDate as \"Дата начала проекта освоения\", t_ForestDevelopmentProject.ExpirationDate as \"Дата окончания проектаосвоения\" from  t_LeaseContract left join t_Organization on t_Organization.primaryKey=t_LeaseContract.Renter  left join t_foresty on t_foresty.primaryKey=t_LeaseContract.Foresty  left join t_ForestDevelopmentProject on t_ForestDevelopmentProject.LeaseContract=t_LeaseContract.primarykey  where t_LeaseContract.actual='1' order by number");
+                        GetData("Select t_forestQuarter.primaryKey,t_RentedQuarter.primaryKey, t_forestQuarter.Number as \"Номер квартала\", t_LeaseContract.number as \"Номер договора аренды\", t_organization.name as \"Арендатор\", t_foresty.name as \" Участковое Лесничество\", PatForesty.name as \"Лесничество\",  DateOfCommencementOfTheLease as \"Дата начала аренды\",ExpiryDateOfTheLease as \"Дата окончания аренды\", LeaseArea as \"Арендованная площадь\"  from t_RentedQuarter left join t_Organization on t_Organization.primaryKey=t_RentedQuarter.Renter left join t_ForestQuarter on t_ForestQuarter.primaryKey=t_RentedQuarter.ForestQuarter left join t_LeaseContract on t_LeaseContract.primaryKey=t_RentedQuarter.LeaseContract left join t_Foresty on t_foresty.primaryKey=t_ForestQuarter.ForestDistrict left join t_Foresty as PatForesty on t_foresty.hierarchy=PatForesty.PrimaryKey where LeaseContract='" + EscapeSqlLiteral(Data.PatId) + "' and t_RentedQuarter.actual='1' order by t_ForestQuarter.Number");
+                        dgvForestData.Columns[1].Visible = false;
                         tvForestyObjects_BeforeExpand(tvForestyObjects, new TreeViewCancelEventArgs(tvForestyObjects.Nodes.Find(Data.PatId, true)[0].Parent, true, TreeViewAction.Expand));
                         tvForestyObjects_BeforeExpand(tvForestyObjects, new TreeViewCancelEventArgs(tvForestyObjects.Nodes.Find(Data.PatId, true)[0], true, TreeViewAction.Expand));
                         break;
@@ -352,11 +350,11 @@ namespace ZaldeTro
                     // throws, and the catch below handles it.
                     NpgSqlCmd.Parameters.Add("@Primarykey", NpgsqlTypes.NpgsqlDbType.Uuid).Value = dgvForestData.SelectedRows[0].Cells[0].Value;
 
-                    // For rented quarters, the matching is by the ForestQuarter column, not by
-                    // primarykey.
+                    // For rented quarters, column 1 holds the rented-quarter key.
                     if (dgvForestData.Tag.ToString() == "t_RentedQuarter")
                     {
-                        NpgSqlCmd.CommandText = "update " + dgvForestData.Tag.ToString() + " set actual = '0' where  ForestQuarter=@Primarykey";
+                        NpgSqlCmd.Parameters["@Primarykey"].Value = dgvForestData.SelectedRows[0].Cells[1].Value;
+                        NpgSqlCmd.CommandText = "update " + dgvForestData.Tag.ToString() + " set actual = '0' where primarykey=@Primarykey";
                     }
                     else
                     {

@@ -41,7 +41,7 @@ namespace ZaldeTro.Properties
         [UserScopedSetting, DefaultSettingValue("")]
         public string Map { get { return (string)this["Map"]; } set { this["Map"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("qgis")]
         public string QGISPath { get { return (string)this["QGISPath"]; } set { this["QGISPath"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("False")]
