@@ -8,7 +8,7 @@ namespace ZaldeTro
     /// окно после создания формы). У t_special_protect_area и t_land_category есть еще kod,
     /// у t_forest_inventory_org код текстовый.
     /// </summary>
-    public partial class fAddUpdCodeName : fAddUpdBase
+    public partial class fAddUpdCodeName : fAddUpdCodeNameBase
     {
         public fAddUpdCodeName()
         {
@@ -18,8 +18,7 @@ namespace ZaldeTro
         protected override void OnLoad(EventArgs e)
         {
             Table = Tag.ToString();
-            AddField("code", tbCode, Table == "t_forest_inventory_org" ? NpgsqlDbType.Varchar : NpgsqlDbType.Integer);
-            AddField("name", tbName, NpgsqlDbType.Varchar);
+            AddCodeName(Table == "t_forest_inventory_org" ? NpgsqlDbType.Varchar : NpgsqlDbType.Integer);
             if (Table == "t_special_protect_area" || Table == "t_land_category")
             {
                 lCode.Text = "КЛ";

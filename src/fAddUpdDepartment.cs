@@ -3,14 +3,13 @@ using NpgsqlTypes;
 namespace ZaldeTro
 {
     /// <summary>Отдел: добавление и изменение записи t_Department</summary>
-    public partial class fAddUpdDepartment : fAddUpdBase
+    public partial class fAddUpdDepartment : fAddUpdCodeNameBase
     {
         public fAddUpdDepartment()
         {
             InitializeComponent();
             Table = "t_Department";
-            AddField("code", tbCode, NpgsqlDbType.Integer);
-            AddField("name", tbName, NpgsqlDbType.Varchar);
+            AddCodeName();
             AddField("fullname", tbFullname, NpgsqlDbType.Varchar);
             AddField("cabinet", tbCabinet, NpgsqlDbType.Varchar);
         }

@@ -3,14 +3,13 @@ using NpgsqlTypes;
 namespace ZaldeTro
 {
     /// <summary>Организационно правовая форма: добавление и изменение записи t_ForOfIncorporation</summary>
-    public partial class fAddUpdForOfIncorp : fAddUpdBase
+    public partial class fAddUpdForOfIncorp : fAddUpdCodeNameBase
     {
         public fAddUpdForOfIncorp()
         {
             InitializeComponent();
             Table = "t_ForOfIncorporation";
-            AddField("code", tbCode, NpgsqlDbType.Integer);
-            AddField("name", tbName, NpgsqlDbType.Varchar);
+            AddCodeName();
             AddField("shorttitle", tbShorttitle, NpgsqlDbType.Varchar);
         }
     }

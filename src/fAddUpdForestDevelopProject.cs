@@ -1,19 +1,14 @@
-using NpgsqlTypes;
-
 namespace ZaldeTro
 {
     /// <summary>Проект освоения леса: добавление и изменение записи t_ForestDevelopmentProject</summary>
-    public partial class fAddUpdForestDevelopProject : fAddUpdBase
+    public partial class fAddUpdForestDevelopProject : fAddUpdDocument
     {
         public fAddUpdForestDevelopProject()
         {
             InitializeComponent();
             Table = "t_ForestDevelopmentProject";
             ParentColumn = "LeaseContract";
-            AddField("NumberOfTheOrder", tbNumberOfTheOrder, NpgsqlDbType.Varchar);
-            AddField("DateOfTheOrder", dtpDateOfTheOrder, NpgsqlDbType.Date);
-            AddField("StartDate", dtpStartDate, NpgsqlDbType.Date);
-            AddField("ExpirationDate", dtpExpirationDate, NpgsqlDbType.Date);
+            AddDocument("NumberOfTheOrder", "DateOfTheOrder");
         }
     }
 }

@@ -4,30 +4,20 @@ namespace ZaldeTro
     {
         private void InitializeComponent()
         {
-            this.lCode = new System.Windows.Forms.Label();
-            this.tbCode = new System.Windows.Forms.TextBox();
-            this.lName = new System.Windows.Forms.Label();
-            this.tbName = new System.Windows.Forms.TextBox();
             this.lType = new System.Windows.Forms.Label();
             this.tbType = new System.Windows.Forms.TextBox();
             this.lShorttitle = new System.Windows.Forms.Label();
             this.tbShorttitle = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
-            this.lCode.Text = "Код";
-            this.lName.Text = "Наименование";
             this.lType.Text = "Тип";
             this.lShorttitle.Text = "Аббревиатура";
-            this.tlpFields.Controls.AddRange(new System.Windows.Forms.Control[] { this.lCode, this.tbCode, this.lName, this.tbName, this.lType, this.tbType, this.lShorttitle, this.tbShorttitle });
+            this.tlpFields.Controls.AddRange(new System.Windows.Forms.Control[] { this.lType, this.tbType, this.lShorttitle, this.tbShorttitle });
             this.Name = "fAddUpdForestSpecies";
             this.Text = "Порода леса";
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label lCode;
-        private System.Windows.Forms.TextBox tbCode;
-        private System.Windows.Forms.Label lName;
-        private System.Windows.Forms.TextBox tbName;
         private System.Windows.Forms.Label lType;
         private System.Windows.Forms.TextBox tbType;
         private System.Windows.Forms.Label lShorttitle;

@@ -4,10 +4,6 @@ namespace ZaldeTro
     {
         private void InitializeComponent()
         {
-            this.lCode = new System.Windows.Forms.Label();
-            this.tbCode = new System.Windows.Forms.TextBox();
-            this.lName = new System.Windows.Forms.Label();
-            this.tbName = new System.Windows.Forms.TextBox();
             this.lTypeofwork = new System.Windows.Forms.Label();
             this.cbTypeofwork = new System.Windows.Forms.ComboBox();
             this.lShorttitle = new System.Windows.Forms.Label();
@@ -18,22 +14,17 @@ namespace ZaldeTro
             this.tbKod = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             this.lCode.Text = "КЛ";
-            this.lName.Text = "Наименование";
             this.lTypeofwork.Text = "Тип работы";
             this.lShorttitle.Text = "Аббревиатура";
             this.lSchemeofwork.Text = "Схема работы";
             this.lKod.Text = "Код";
-            this.tlpFields.Controls.AddRange(new System.Windows.Forms.Control[] { this.lCode, this.tbCode, this.lName, this.tbName, this.lTypeofwork, this.cbTypeofwork, this.lShorttitle, this.tbShorttitle, this.lSchemeofwork, this.tbSchemeofwork, this.lKod, this.tbKod });
+            this.tlpFields.Controls.AddRange(new System.Windows.Forms.Control[] { this.lTypeofwork, this.cbTypeofwork, this.lShorttitle, this.tbShorttitle, this.lSchemeofwork, this.tbSchemeofwork, this.lKod, this.tbKod });
             this.Name = "fAddUpdKindOfWork";
             this.Text = "Вид работы";
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label lCode;
-        private System.Windows.Forms.TextBox tbCode;
-        private System.Windows.Forms.Label lName;
-        private System.Windows.Forms.TextBox tbName;
         private System.Windows.Forms.Label lTypeofwork;
         private System.Windows.Forms.ComboBox cbTypeofwork;
         private System.Windows.Forms.Label lShorttitle;

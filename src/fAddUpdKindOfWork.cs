@@ -3,14 +3,13 @@ using NpgsqlTypes;
 namespace ZaldeTro
 {
     /// <summary>Вид работы: добавление и изменение записи t_KindOfWork</summary>
-    public partial class fAddUpdKindOfWork : fAddUpdBase
+    public partial class fAddUpdKindOfWork : fAddUpdCodeNameBase
     {
         public fAddUpdKindOfWork()
         {
             InitializeComponent();
             Table = "t_KindOfWork";
-            AddField("code", tbCode, NpgsqlDbType.Integer);
-            AddField("name", tbName, NpgsqlDbType.Varchar);
+            AddCodeName();
             AddRef("typeofwork", cbTypeofwork, "t_TypeOfWork");
             AddField("shorttitle", tbShorttitle, NpgsqlDbType.Varchar);
             AddField("schemeofwork", tbSchemeofwork, NpgsqlDbType.Varchar);

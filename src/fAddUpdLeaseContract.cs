@@ -1,18 +1,13 @@
-using NpgsqlTypes;
-
 namespace ZaldeTro
 {
     /// <summary>Договор аренды: добавление и изменение записи t_LeaseContract</summary>
-    public partial class fAddUpdLeaseContract : fAddUpdBase
+    public partial class fAddUpdLeaseContract : fAddUpdDocument
     {
         public fAddUpdLeaseContract()
         {
             InitializeComponent();
             Table = "t_LeaseContract";
-            AddField("number", tbNumber, NpgsqlDbType.Varchar);
-            AddField("DateOfSigning", dtpDateOfSigning, NpgsqlDbType.Date);
-            AddField("StartDate", dtpStartDate, NpgsqlDbType.Date);
-            AddField("ExpirationDate", dtpExpirationDate, NpgsqlDbType.Date);
+            AddDocument("number", "DateOfSigning");
             AddRef("Renter", cbRenter, "t_Organization");
             AddRef("Foresty", cbForesty, "t_foresty");
         }

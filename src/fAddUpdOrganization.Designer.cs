@@ -4,10 +4,6 @@ namespace ZaldeTro
     {
         private void InitializeComponent()
         {
-            this.lCode = new System.Windows.Forms.Label();
-            this.tbCode = new System.Windows.Forms.TextBox();
-            this.lName = new System.Windows.Forms.Label();
-            this.tbName = new System.Windows.Forms.TextBox();
             this.lFormOfIncorporation = new System.Windows.Forms.Label();
             this.cbFormOfIncorporation = new System.Windows.Forms.ComboBox();
             this.lDirector = new System.Windows.Forms.Label();
@@ -21,25 +17,19 @@ namespace ZaldeTro
             this.lEmail = new System.Windows.Forms.Label();
             this.tbEmail = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
-            this.lCode.Text = "Код";
-            this.lName.Text = "Наименование";
             this.lFormOfIncorporation.Text = "Организационно-правовая форма";
             this.lDirector.Text = "Директор";
             this.lPhone.Text = "Телефон";
             this.lFax.Text = "Факс";
             this.lAddress.Text = "Юридический адрес";
             this.lEmail.Text = "Электронная почта";
-            this.tlpFields.Controls.AddRange(new System.Windows.Forms.Control[] { this.lCode, this.tbCode, this.lName, this.tbName, this.lFormOfIncorporation, this.cbFormOfIncorporation, this.lDirector, this.tbDirector, this.lPhone, this.tbPhone, this.lFax, this.tbFax, this.lAddress, this.tbAddress, this.lEmail, this.tbEmail });
+            this.tlpFields.Controls.AddRange(new System.Windows.Forms.Control[] { this.lFormOfIncorporation, this.cbFormOfIncorporation, this.lDirector, this.tbDirector, this.lPhone, this.tbPhone, this.lFax, this.tbFax, this.lAddress, this.tbAddress, this.lEmail, this.tbEmail });
             this.Name = "fAddUpdOrganization";
             this.Text = "Организация";
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label lCode;
-        private System.Windows.Forms.TextBox tbCode;
-        private System.Windows.Forms.Label lName;
-        private System.Windows.Forms.TextBox tbName;
         private System.Windows.Forms.Label lFormOfIncorporation;
         private System.Windows.Forms.ComboBox cbFormOfIncorporation;
         private System.Windows.Forms.Label lDirector;

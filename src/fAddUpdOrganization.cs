@@ -3,14 +3,13 @@ using NpgsqlTypes;
 namespace ZaldeTro
 {
     /// <summary>Организация: добавление и изменение записи t_Organization</summary>
-    public partial class fAddUpdOrganization : fAddUpdBase
+    public partial class fAddUpdOrganization : fAddUpdCodeNameBase
     {
         public fAddUpdOrganization()
         {
             InitializeComponent();
             Table = "t_Organization";
-            AddField("code", tbCode, NpgsqlDbType.Integer);
-            AddField("name", tbName, NpgsqlDbType.Varchar);
+            AddCodeName();
             AddRef("FormOfIncorporation", cbFormOfIncorporation, "t_ForOfIncorporation");
             AddField("director", tbDirector, NpgsqlDbType.Varchar);
             AddField("phone", tbPhone, NpgsqlDbType.Varchar);

@@ -3,14 +3,13 @@ using NpgsqlTypes;
 namespace ZaldeTro
 {
     /// <summary>Вид хоз. деятельности: добавление и изменение записи t_TypeOfCommercialActivity</summary>
-    public partial class fAddUpdTypeOfCommerActiv : fAddUpdBase
+    public partial class fAddUpdTypeOfCommerActiv : fAddUpdCodeNameBase
     {
         public fAddUpdTypeOfCommerActiv()
         {
             InitializeComponent();
             Table = "t_TypeOfCommercialActivity";
-            AddField("code", tbCode, NpgsqlDbType.Integer);
-            AddField("name", tbName, NpgsqlDbType.Varchar);
+            AddCodeName();
             AddField("description", tbDescription, NpgsqlDbType.Varchar);
         }
     }

@@ -3,14 +3,13 @@ using NpgsqlTypes;
 namespace ZaldeTro
 {
     /// <summary>Тип леса: добавление и изменение записи t_TypeOfForest</summary>
-    public partial class fAddUpdTypeOfForest : fAddUpdBase
+    public partial class fAddUpdTypeOfForest : fAddUpdCodeNameBase
     {
         public fAddUpdTypeOfForest()
         {
             InitializeComponent();
             Table = "t_TypeOfForest";
-            AddField("code", tbCode, NpgsqlDbType.Integer);
-            AddField("Name", tbName, NpgsqlDbType.Varchar);
+            AddCodeName();
             AddField("description", tbDescription, NpgsqlDbType.Varchar);
         }
     }

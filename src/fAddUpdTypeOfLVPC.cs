@@ -1,16 +1,13 @@
-using NpgsqlTypes;
-
 namespace ZaldeTro
 {
     /// <summary>Тип ЛВПЦ: добавление и изменение записи t_TypeOfLVPC</summary>
-    public partial class fAddUpdTypeOfLVPC : fAddUpdBase
+    public partial class fAddUpdTypeOfLVPC : fAddUpdCodeNameBase
     {
         public fAddUpdTypeOfLVPC()
         {
             InitializeComponent();
             Table = "t_TypeOfLVPC";
-            AddField("code", tbCode, NpgsqlDbType.Integer);
-            AddField("name", tbName, NpgsqlDbType.Varchar);
+            AddCodeName();
             AddRef("hierarchy", cbHierarchy, "t_TypeOfLVPC");
         }
     }

@@ -4,27 +4,17 @@ namespace ZaldeTro
     {
         private void InitializeComponent()
         {
-            this.lCode = new System.Windows.Forms.Label();
-            this.tbCode = new System.Windows.Forms.TextBox();
-            this.lName = new System.Windows.Forms.Label();
-            this.tbName = new System.Windows.Forms.TextBox();
             this.lShorttitle = new System.Windows.Forms.Label();
             this.tbShorttitle = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
-            this.lCode.Text = "Код";
-            this.lName.Text = "Наименование";
             this.lShorttitle.Text = "Краткое наименование";
-            this.tlpFields.Controls.AddRange(new System.Windows.Forms.Control[] { this.lCode, this.tbCode, this.lName, this.tbName, this.lShorttitle, this.tbShorttitle });
+            this.tlpFields.Controls.AddRange(new System.Windows.Forms.Control[] { this.lShorttitle, this.tbShorttitle });
             this.Name = "fAddUpdTypeOfPlot";
             this.Text = "Тип делянки";
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label lCode;
-        private System.Windows.Forms.TextBox tbCode;
-        private System.Windows.Forms.Label lName;
-        private System.Windows.Forms.TextBox tbName;
         private System.Windows.Forms.Label lShorttitle;
         private System.Windows.Forms.TextBox tbShorttitle;
     }

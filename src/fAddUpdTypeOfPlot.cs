@@ -3,14 +3,13 @@ using NpgsqlTypes;
 namespace ZaldeTro
 {
     /// <summary>Тип делянки: добавление и изменение записи t_TypeOfPlot</summary>
-    public partial class fAddUpdTypeOfPlot : fAddUpdBase
+    public partial class fAddUpdTypeOfPlot : fAddUpdCodeNameBase
     {
         public fAddUpdTypeOfPlot()
         {
             InitializeComponent();
             Table = "t_TypeOfPlot";
-            AddField("code", tbCode, NpgsqlDbType.Integer);
-            AddField("Name", tbName, NpgsqlDbType.Varchar);
+            AddCodeName();
             AddField("shorttitle", tbShorttitle, NpgsqlDbType.Varchar);
         }
     }

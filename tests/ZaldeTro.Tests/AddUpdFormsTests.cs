@@ -29,7 +29,10 @@ namespace ZaldeTro.Tests
 
         static object Control(Form f, string name)
         {
-            return f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            Type t = f.GetType();
+            while (t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+                t = t.BaseType;
+            return t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         }
 
         static void Set(Form f, string name, object value)
