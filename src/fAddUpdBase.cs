@@ -65,6 +65,7 @@ namespace ZaldeTro
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // Раскладка полей: подпись слева, поле во всю ширину, высота формы по полям
             foreach (Control c in tlpFields.Controls)
             {
                 if (c is Label)

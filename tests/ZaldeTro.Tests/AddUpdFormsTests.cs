@@ -76,6 +76,17 @@ namespace ZaldeTro.Tests
         }
 
         [Fact]
+        public void CodeNameFormWritesKodWhereTheTableHasIt()
+        {
+            var f = Open<fAddUpdCodeName>(false, "t_land_category", null, x => x.Tag = "t_land_category");
+            Set(f, "tbCode", "1998");
+            Set(f, "tbName", "Прочие");
+            Set(f, "tbKod", "ВЫР");
+            Save(f, "t_land_category");
+            Assert.Equal("ВЫР", TestDb.Scalar("select kod from t_land_category where code=1998 and name='Прочие' and actual='1'"));
+        }
+
+        [Fact]
         public void ForestyFormAddsForestryThenDistrictUnderIt()
         {
             var f = Open<fAddUpdForesty>(false, "t_Foresty", null);
