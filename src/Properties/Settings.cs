@@ -67,5 +67,11 @@ namespace ZaldeTro.Properties
 
         [UserScopedSetting, DefaultSettingValue("900, 650")]
         public Size fTaxCardSize { get { return (Size)this["fTaxCardSize"]; } set { this["fTaxCardSize"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("0, 0")]
+        public Point fReportLocation { get { return (Point)this["fReportLocation"]; } set { this["fReportLocation"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("800, 600")]
+        public Size fReportSize { get { return (Size)this["fReportSize"]; } set { this["fReportSize"] = value; } }
     }
 }
