@@ -106,7 +106,7 @@ namespace ZaldeTro
         /// "where условие" (формы ГЛР), список ключей выделов "('k1','k2')" или условие без where
         /// (выбор кварталов, лесничеств). Пустой отбор - все выделы.
         /// </summary>
-        public virtual int Fill(DataTable table, string filter)
+        public int Fill(DataTable table, string filter)
         {
             if (ClearBeforeFill)
                 table.Clear();

@@ -90,6 +90,7 @@ namespace ZaldeTro
         private void выгрузкаВExcellToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Data.ReportId = 104;
+            Data.Param = "";
             Form fReport = new fReport();
             fReport.Show();
         }
