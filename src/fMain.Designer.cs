@@ -256,21 +256,29 @@ namespace ZaldeTro
             //
             this.таксационнаяХарактеристикаToolStripMenuItem.Name = "таксационнаяХарактеристикаToolStripMenuItem";
             this.таксационнаяХарактеристикаToolStripMenuItem.Text = "Таксационная характеристика";
+            this.таксационнаяХарактеристикаToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "21" };
+            this.таксационнаяХарактеристикаToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // приложение3ToolStripMenuItem
             //
             this.приложение3ToolStripMenuItem.Name = "приложение3ToolStripMenuItem";
             this.приложение3ToolStripMenuItem.Text = "Приложение 3";
+            this.приложение3ToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "22" };
+            this.приложение3ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // приложение4ToolStripMenuItem
             //
             this.приложение4ToolStripMenuItem.Name = "приложение4ToolStripMenuItem";
             this.приложение4ToolStripMenuItem.Text = "Приложение 4";
+            this.приложение4ToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "23" };
+            this.приложение4ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // приложение12ToolStripMenuItem
             //
             this.приложение12ToolStripMenuItem.Name = "приложение12ToolStripMenuItem";
             this.приложение12ToolStripMenuItem.Text = "Приложение 12";
+            this.приложение12ToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "24" };
+            this.приложение12ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // приложение15ToolStripMenuItem
             //
@@ -301,26 +309,36 @@ namespace ZaldeTro
             //
             this.приложение20ToolStripMenuItem.Name = "приложение20ToolStripMenuItem";
             this.приложение20ToolStripMenuItem.Text = "Приложение 20";
+            this.приложение20ToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "26" };
+            this.приложение20ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // приложение21ToolStripMenuItem
             //
             this.приложение21ToolStripMenuItem.Name = "приложение21ToolStripMenuItem";
             this.приложение21ToolStripMenuItem.Text = "Приложение 21";
+            this.приложение21ToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "27" };
+            this.приложение21ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // приложение22ToolStripMenuItem
             //
             this.приложение22ToolStripMenuItem.Name = "приложение22ToolStripMenuItem";
             this.приложение22ToolStripMenuItem.Text = "Приложение 22";
+            this.приложение22ToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "28" };
+            this.приложение22ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // приложение24ToolStripMenuItem
             //
             this.приложение24ToolStripMenuItem.Name = "приложение24ToolStripMenuItem";
             this.приложение24ToolStripMenuItem.Text = "Приложение 24";
+            this.приложение24ToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "29" };
+            this.приложение24ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // категорииЗемельToolStripMenuItem
             //
             this.категорииЗемельToolStripMenuItem.Name = "категорииЗемельToolStripMenuItem";
             this.категорииЗемельToolStripMenuItem.Text = "Категории земель";
+            this.категорииЗемельToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "31" };
+            this.категорииЗемельToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // типЛесаToolStripMenuItem
             //
@@ -331,41 +349,57 @@ namespace ZaldeTro
             //
             this.бонитетToolStripMenuItem.Name = "бонитетToolStripMenuItem";
             this.бонитетToolStripMenuItem.Text = "Бонитет";
+            this.бонитетToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "33" };
+            this.бонитетToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // полнотаToolStripMenuItem
             //
             this.полнотаToolStripMenuItem.Name = "полнотаToolStripMenuItem";
             this.полнотаToolStripMenuItem.Text = "Полнота";
+            this.полнотаToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "34" };
+            this.полнотаToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // особоToolStripMenuItem
             //
             this.особоToolStripMenuItem.Name = "особоToolStripMenuItem";
             this.особоToolStripMenuItem.Text = "Особо защитные участки";
+            this.особоToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "37" };
+            this.особоToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // площадьЛесногоФондаToolStripMenuItem
             //
             this.площадьЛесногоФондаToolStripMenuItem.Name = "площадьЛесногоФондаToolStripMenuItem";
             this.площадьЛесногоФондаToolStripMenuItem.Text = "Площадь лесного фонда";
+            this.площадьЛесногоФондаToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "8" };
+            this.площадьЛесногоФондаToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // преобладающиеПородыИГруппыВозрастаToolStripMenuItem
             //
             this.преобладающиеПородыИГруппыВозрастаToolStripMenuItem.Name = "преобладающиеПородыИГруппыВозрастаToolStripMenuItem";
             this.преобладающиеПородыИГруппыВозрастаToolStripMenuItem.Text = "Преобладающие породы и группы возраста";
+            this.преобладающиеПородыИГруппыВозрастаToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "38" };
+            this.преобладающиеПородыИГруппыВозрастаToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // классПожарнойОпасностиToolStripMenuItem
             //
             this.классПожарнойОпасностиToolStripMenuItem.Name = "классПожарнойОпасностиToolStripMenuItem";
             this.классПожарнойОпасностиToolStripMenuItem.Text = "Класс пожарной опасности";
+            this.классПожарнойОпасностиToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "35" };
+            this.классПожарнойОпасностиToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // запасСпелыхИПерестойныхToolStripMenuItem
             //
             this.запасСпелыхИПерестойныхToolStripMenuItem.Name = "запасСпелыхИПерестойныхToolStripMenuItem";
             this.запасСпелыхИПерестойныхToolStripMenuItem.Text = "Запас спелых и перестойных";
+            this.запасСпелыхИПерестойныхToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "36" };
+            this.запасСпелыхИПерестойныхToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // запасПоКатегориямЗемельToolStripMenuItem
             //
             this.запасПоКатегориямЗемельToolStripMenuItem.Name = "запасПоКатегориямЗемельToolStripMenuItem";
             this.запасПоКатегориямЗемельToolStripMenuItem.Text = "Запас по категориям земель";
+            this.запасПоКатегориямЗемельToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "32" };
+            this.запасПоКатегориямЗемельToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // проектныеВедомостиToolStripMenuItem
             //
@@ -382,16 +416,22 @@ namespace ZaldeTro
             //
             this.распредеениеОбщихЗапасовДревесиныToolStripMenuItem.Name = "распредеениеОбщихЗапасовДревесиныToolStripMenuItem";
             this.распредеениеОбщихЗапасовДревесиныToolStripMenuItem.Text = "Распределение общих запасов древесины";
+            this.распредеениеОбщихЗапасовДревесиныToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "39" };
+            this.распредеениеОбщихЗапасовДревесиныToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // ведомостьЛесотаксационныхВыделовВКоторыхПроектируетсяЗаготовкаДревессиныПрил27ToolStripMenuItem
             //
             this.ведомостьЛесотаксационныхВыделовВКоторыхПроектируетсяЗаготовкаДревессиныПрил27ToolStripMenuItem.Name = "ведомостьЛесотаксационныхВыделовВКоторыхПроектируетсяЗаготовкаДревессиныПрил27ToolStripMenuItem";
             this.ведомостьЛесотаксационныхВыделовВКоторыхПроектируетсяЗаготовкаДревессиныПрил27ToolStripMenuItem.Text = "Ведомость лесотаксационных выделов, в которых проектируется заготовка древесины (Прил. 27)";
+            this.ведомостьЛесотаксационныхВыделовВКоторыхПроектируетсяЗаготовкаДревессиныПрил27ToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "30" };
+            this.ведомостьЛесотаксационныхВыделовВКоторыхПроектируетсяЗаготовкаДревессиныПрил27ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // ежегодныйОбъёмИзъятияДревесиныПриУходеЗаЛесамиToolStripMenuItem
             //
             this.ежегодныйОбъёмИзъятияДревесиныПриУходеЗаЛесамиToolStripMenuItem.Name = "ежегодныйОбъёмИзъятияДревесиныПриУходеЗаЛесамиToolStripMenuItem";
             this.ежегодныйОбъёмИзъятияДревесиныПриУходеЗаЛесамиToolStripMenuItem.Text = "Ежегодный объём изъятия древесины при уходе за лесами";
+            this.ежегодныйОбъёмИзъятияДревесиныПриУходеЗаЛесамиToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "40" };
+            this.ежегодныйОбъёмИзъятияДревесиныПриУходеЗаЛесамиToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // распределениеЗапасаИПлощадейПоСоставляющимПородамИГруппамВозрастаToolStripMenuItem
             //
@@ -423,11 +463,15 @@ namespace ZaldeTro
             //
             this.местонахождениеУчасткаToolStripMenuItem.Name = "местонахождениеУчасткаToolStripMenuItem";
             this.местонахождениеУчасткаToolStripMenuItem.Text = "Местонахождение участка";
+            this.местонахождениеУчасткаToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "46" };
+            this.местонахождениеУчасткаToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // ведомостьЗаготовкиВСпелыхИПерестойныхНасажденийToolStripMenuItem
             //
             this.ведомостьЗаготовкиВСпелыхИПерестойныхНасажденийToolStripMenuItem.Name = "ведомостьЗаготовкиВСпелыхИПерестойныхНасажденийToolStripMenuItem";
             this.ведомостьЗаготовкиВСпелыхИПерестойныхНасажденийToolStripMenuItem.Text = "Ведомость заготовки в спелых и перестойных насаждениях";
+            this.ведомостьЗаготовкиВСпелыхИПерестойныхНасажденийToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "42" };
+            this.ведомостьЗаготовкиВСпелыхИПерестойныхНасажденийToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // характеристикаНасажденийЛесногоУчасткаToolStripMenuItem
             //
@@ -457,16 +501,22 @@ namespace ZaldeTro
             //
             this.расчетнаяЛесосекаСплошныеРубкиToolStripMenuItem.Name = "расчетнаяЛесосекаСплошныеРубкиToolStripMenuItem";
             this.расчетнаяЛесосекаСплошныеРубкиToolStripMenuItem.Text = "Расчетная лесосека (сплошные рубки)";
+            this.расчетнаяЛесосекаСплошныеРубкиToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "44" };
+            this.расчетнаяЛесосекаСплошныеРубкиToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // расчетнаяЛесосекаДляВыборочныхРубокToolStripMenuItem
             //
             this.расчетнаяЛесосекаДляВыборочныхРубокToolStripMenuItem.Name = "расчетнаяЛесосекаДляВыборочныхРубокToolStripMenuItem";
             this.расчетнаяЛесосекаДляВыборочныхРубокToolStripMenuItem.Text = "Расчетная лесосека для выборочных рубок";
+            this.расчетнаяЛесосекаДляВыборочныхРубокToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "45" };
+            this.расчетнаяЛесосекаДляВыборочныхРубокToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // поквартальнаяВедомостьдляЗаготовкеДревесиныВ2ToolStripMenuItem
             //
             this.поквартальнаяВедомостьдляЗаготовкеДревесиныВ2ToolStripMenuItem.Name = "поквартальнаяВедомостьдляЗаготовкеДревесиныВ2ToolStripMenuItem";
             this.поквартальнаяВедомостьдляЗаготовкеДревесиныВ2ToolStripMenuItem.Text = "Поквартальная ведомость для заготовки древесины (вариант 2)";
+            this.поквартальнаяВедомостьдляЗаготовкеДревесиныВ2ToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "43" };
+            this.поквартальнаяВедомостьдляЗаготовкеДревесиныВ2ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // вырубаемыйЗапасПоквартальноToolStripMenuItem
             //
@@ -634,86 +684,120 @@ namespace ZaldeTro
             //
             this.гЛР11ToolStripMenuItem.Name = "гЛР11ToolStripMenuItem";
             this.гЛР11ToolStripMenuItem.Text = "ГЛР 1.1";
+            this.гЛР11ToolStripMenuItem.Tag = new string[] { "fSelectForesty", "6" };
+            this.гЛР11ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР12ToolStripMenuItem
             //
             this.гЛР12ToolStripMenuItem.Name = "гЛР12ToolStripMenuItem";
             this.гЛР12ToolStripMenuItem.Text = "ГЛР 1.2";
+            this.гЛР12ToolStripMenuItem.Tag = new string[] { "fSelectForesty", "3" };
+            this.гЛР12ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР14ToolStripMenuItem
             //
             this.гЛР14ToolStripMenuItem.Name = "гЛР14ToolStripMenuItem";
             this.гЛР14ToolStripMenuItem.Text = "ГЛР 1.4";
+            this.гЛР14ToolStripMenuItem.Tag = new string[] { "fSelectForesty", "5" };
+            this.гЛР14ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР15ToolStripMenuItem
             //
             this.гЛР15ToolStripMenuItem.Name = "гЛР15ToolStripMenuItem";
             this.гЛР15ToolStripMenuItem.Text = "ГЛР 1.5";
+            this.гЛР15ToolStripMenuItem.Tag = new string[] { "fSelectForesty", "2" };
+            this.гЛР15ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР16ToolStripMenuItem
             //
             this.гЛР16ToolStripMenuItem.Name = "гЛР16ToolStripMenuItem";
             this.гЛР16ToolStripMenuItem.Text = "ГЛР 1.6";
+            this.гЛР16ToolStripMenuItem.Tag = new string[] { "fSelectForesty", "4" };
+            this.гЛР16ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР18ToolStripMenuItem
             //
             this.гЛР18ToolStripMenuItem.Name = "гЛР18ToolStripMenuItem";
             this.гЛР18ToolStripMenuItem.Text = "ГЛР 1.8";
+            this.гЛР18ToolStripMenuItem.Tag = new string[] { "fSelectForesty", "1" };
+            this.гЛР18ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР19ToolStripMenuItem
             //
             this.гЛР19ToolStripMenuItem.Name = "гЛР19ToolStripMenuItem";
             this.гЛР19ToolStripMenuItem.Text = "ГЛР 1.9";
+            this.гЛР19ToolStripMenuItem.Tag = new string[] { "fSelectForesty", "7" };
+            this.гЛР19ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР21ToolStripMenuItem
             //
             this.гЛР21ToolStripMenuItem.Name = "гЛР21ToolStripMenuItem";
             this.гЛР21ToolStripMenuItem.Text = "ГЛР 2.1";
+            this.гЛР21ToolStripMenuItem.Tag = new string[] { "fSelectForesty", "8" };
+            this.гЛР21ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР31ToolStripMenuItem
             //
             this.гЛР31ToolStripMenuItem.Name = "гЛР31ToolStripMenuItem";
             this.гЛР31ToolStripMenuItem.Text = "ГЛР 3.1";
+            this.гЛР31ToolStripMenuItem.Tag = new string[] { "fSelectForesty", "9" };
+            this.гЛР31ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР32ToolStripMenuItem
             //
             this.гЛР32ToolStripMenuItem.Name = "гЛР32ToolStripMenuItem";
             this.гЛР32ToolStripMenuItem.Text = "ГЛР 3.2";
+            this.гЛР32ToolStripMenuItem.Tag = new string[] { "fSelectForesty", "10" };
+            this.гЛР32ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР33ToolStripMenuItem
             //
             this.гЛР33ToolStripMenuItem.Name = "гЛР33ToolStripMenuItem";
             this.гЛР33ToolStripMenuItem.Text = "ГЛР 3.3";
+            this.гЛР33ToolStripMenuItem.Tag = new string[] { "fSelectForesty", "11" };
+            this.гЛР33ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР41ToolStripMenuItem
             //
             this.гЛР41ToolStripMenuItem.Name = "гЛР41ToolStripMenuItem";
             this.гЛР41ToolStripMenuItem.Text = "ГЛР 4.1";
+            this.гЛР41ToolStripMenuItem.Tag = new string[] { "fSelectForesty", "12" };
+            this.гЛР41ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР42ToolStripMenuItem
             //
             this.гЛР42ToolStripMenuItem.Name = "гЛР42ToolStripMenuItem";
             this.гЛР42ToolStripMenuItem.Text = "ГЛР 4.2";
+            this.гЛР42ToolStripMenuItem.Tag = new string[] { "fSelectForesty", "13" };
+            this.гЛР42ToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР11УчЛеснToolStripMenuItem
             //
             this.гЛР11УчЛеснToolStripMenuItem.Name = "гЛР11УчЛеснToolStripMenuItem";
             this.гЛР11УчЛеснToolStripMenuItem.Text = "ГЛР 1.1 по участковым лесничествам";
+            this.гЛР11УчЛеснToolStripMenuItem.Tag = new string[] { "fSelectForestDistrict", "6" };
+            this.гЛР11УчЛеснToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР14УчЛеснToolStripMenuItem
             //
             this.гЛР14УчЛеснToolStripMenuItem.Name = "гЛР14УчЛеснToolStripMenuItem";
             this.гЛР14УчЛеснToolStripMenuItem.Text = "ГЛР 1.4 по участковым лесничествам";
+            this.гЛР14УчЛеснToolStripMenuItem.Tag = new string[] { "fSelectForestDistrict", "5" };
+            this.гЛР14УчЛеснToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР18УчЛеснToolStripMenuItem
             //
             this.гЛР18УчЛеснToolStripMenuItem.Name = "гЛР18УчЛеснToolStripMenuItem";
             this.гЛР18УчЛеснToolStripMenuItem.Text = "ГЛР 1.8 по участковым лесничествам";
+            this.гЛР18УчЛеснToolStripMenuItem.Tag = new string[] { "fSelectForestDistrict", "1" };
+            this.гЛР18УчЛеснToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // гЛР19УчЛеснToolStripMenuItem
             //
             this.гЛР19УчЛеснToolStripMenuItem.Name = "гЛР19УчЛеснToolStripMenuItem";
             this.гЛР19УчЛеснToolStripMenuItem.Text = "ГЛР 1.9 по участковым лесничествам";
+            this.гЛР19УчЛеснToolStripMenuItem.Tag = new string[] { "fSelectForestDistrict", "7" };
+            this.гЛР19УчЛеснToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // выборкаToolStripMenuItem
             //
