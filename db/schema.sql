@@ -306,3 +306,38 @@ GRANT SELECT ON ALL TABLES IN SCHEMA public TO "Reader";
 GRANT SELECT, INSERT, UPDATE, DELETE ON ALL TABLES IN SCHEMA public TO "Writer", "SYS";
 ALTER DEFAULT PRIVILEGES IN SCHEMA public GRANT SELECT ON TABLES TO "Reader";
 ALTER DEFAULT PRIVILEGES IN SCHEMA public GRANT SELECT, INSERT, UPDATE, DELETE ON TABLES TO "Writer", "SYS";
+
+-- main window (issue 13)
+-- Copies a quarter with its plots, layers, species, measures and supplementary sections into a district.
+CREATE OR REPLACE FUNCTION fquartcopy_copy(p_district uuid, p_quarter uuid) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    new_quarter uuid := uuid_generate_v4();
+    t text;
+BEGIN
+    INSERT INTO t_forestquarter
+        SELECT (jsonb_populate_record(q, jsonb_build_object('primarykey', new_quarter, 'forestdistrict', p_district))).*
+        FROM t_forestquarter q WHERE q.primarykey = p_quarter;
+    DROP TABLE IF EXISTS fq_plots, fq_floors;
+    CREATE TEMP TABLE fq_plots AS
+        SELECT primarykey AS old, uuid_generate_v4() AS new FROM t_taxationisolated WHERE forestquarter = p_quarter;
+    INSERT INTO t_taxationisolated
+        SELECT (jsonb_populate_record(x, jsonb_build_object('primarykey', m.new, 'forestquarter', new_quarter))).*
+        FROM t_taxationisolated x JOIN fq_plots m ON x.primarykey = m.old;
+    CREATE TEMP TABLE fq_floors AS
+        SELECT w.primarykey AS old, uuid_generate_v4() AS new, m.new AS plot
+        FROM t_wood_floor w JOIN fq_plots m ON w.taxation_isolated = m.old;
+    INSERT INTO t_wood_floor
+        SELECT (jsonb_populate_record(x, jsonb_build_object('primarykey', f.new, 'taxation_isolated', f.plot))).*
+        FROM t_wood_floor x JOIN fq_floors f ON x.primarykey = f.old;
+    INSERT INTO t_breed_wood_floor
+        SELECT (jsonb_populate_record(x, jsonb_build_object('primarykey', uuid_generate_v4(), 'wood_floor', f.new))).*
+        FROM t_breed_wood_floor x JOIN fq_floors f ON x.wood_floor = f.old;
+    INSERT INTO t_economicmeasuresisolated
+        SELECT (jsonb_populate_record(x, jsonb_build_object('primarykey', uuid_generate_v4(), 'isolated', m.new))).*
+        FROM t_economicmeasuresisolated x JOIN fq_plots m ON x.isolated = m.old;
+    FOREACH t IN ARRAY ARRAY['t_11_forest_plantations', 't_12_damage_of_plantations', 't_13_linar_objects', 't_17_farmland',
+                             't_19_swamp', 't_23_features_of_isolated', 't_26_breeding_evaluation'] LOOP
+        EXECUTE format('INSERT INTO %1$I SELECT (jsonb_populate_record(x, jsonb_build_object(''primarykey'', uuid_generate_v4(), ''isolat'', m.new))).* FROM %1$I x JOIN fq_plots m ON x.isolat = m.old', t);
+    END LOOP;
+    DROP TABLE fq_plots, fq_floors;
+END $$;
