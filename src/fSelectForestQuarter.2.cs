@@ -463,7 +463,7 @@ WHEN t_13_linar_objects.primarykey IS NOT NULL THEN ((((((((('ширина '::te
                                         prefix = prefix + MakeBufferString(reader["Захлам"].ToString(), 4) + " " + MakeBufferString(reader["ЗахламЛикв"].ToString(), 4) + " " + MakeBufferString(reader["Хоз_Мем2"].ToString(), 19) + "  \n";
                                         flines++;
                                         fpartpos++;
-                                        if (reader["Порода"].ToString() != null && reader["Порода"].ToString() != "" && reader["Запас_общ"].ToString() != "")
+                                        if (reader["Порода"].ToString() != null && reader["Порода"].ToString() != "" && reader["Запас_общ"].ToString() != "" && reader["Коэффицент"].ToString() != "" && reader["Коэффицент"].ToString() != "0")
                                         {
                                             if (!DicPorodaTypeOfWoodFloorKvart.ContainsKey(reader["Порода"].ToString())) DicPorodaTypeOfWoodFloorKvart.Add(reader["Порода"].ToString(), (int)Math.Round(((decimal)reader.GetInt16(reader.GetOrdinal("Запас_общ")) / 10 * (decimal)reader.GetInt16(reader.GetOrdinal("Коэффицент"))), 0));
                                             else { DicPorodaTypeOfWoodFloorKvart[(reader["Порода"].ToString())] += (int)Math.Round(((decimal)reader.GetInt16(reader.GetOrdinal("Запас_общ")) / 10 * (decimal)reader.GetInt16(reader.GetOrdinal("Коэффицент"))), 0); };

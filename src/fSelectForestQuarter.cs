@@ -16,16 +16,104 @@ namespace ZaldeTro
 {
     public partial class fSelectForestQuarter : Form
     {
+        string ConnStr;
+        byte ReportId;
+        NpgsqlCommand SqlCmd = null;
+        SortedSet<string> guids = new SortedSet<string>();
+        StringCollection list = new StringCollection();
+
+        public fSelectForestQuarter()
+        {
+            InitializeComponent();
+
+            ConnStr = Data.ConStr;
+            // The id is copied now: Data.ReportId is shared and another report form may change it.
+            ReportId = Data.ReportId;
+        }
+
+        /// <summary>
+        /// Makes the report on the quarters of the grid: id 0 is the taxation description (Word),
+        /// every other id is shown in the report window. Data.Param is the condition on the chosen
+        /// quarters, e.g. t_forestquarter.primarykey in ('k1','k2').
+        /// </summary>
+        private void bReport_Click(object sender, EventArgs e)
+        {
+            if (dataGridView1.Rows.Count == 0)
+            {
+                MessageBox.Show("Выборка пуста");
+                return;
+            }
+            Cursor.Current = Cursors.WaitCursor;
+            Data.Param = "t_forestquarter.primarykey in ('" + dataGridView1.Rows[0].Cells[0].Value.ToString() + "'";
+            for (int i = 1; i < dataGridView1.Rows.Count; i++)
+            {
+                Data.Param += ",'" + dataGridView1.Rows[i].Cells[0].Value.ToString() + "'";
+            }
+            Data.Param += ")";
+            Data.ReportId = ReportId;
+            if (ReportId == 0)
+            {
+                taxOps();
+            }
+            else
+            {
+                Form f = new fReport();
+                f.Show();
+            }
+            Cursor.Current = Cursors.Default;
+        }
+
+        /// <summary>
+        /// A field of exactly n characters: s padded with spaces on the right, or cut to n.
+        /// </summary>
+        private string MakeBufferString(string s, int n)
+        {
+            return s.Length > n ? s.Substring(0, n) : s.PadRight(n);
+        }
+
+        /// <summary>
+        /// Saves the quarters of the grid as a selection file ("&quarters", then one key a line),
+        /// the format the load handlers read, and puts it in the recent list.
+        /// </summary>
+        private void выбока1ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string FolderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            if (!Directory.Exists(Path.Combine(FolderPath, "Wood")))
+            {
+                Directory.CreateDirectory(Path.Combine(FolderPath, "Wood"));
+            }
+            var save = new SaveFileDialog();
+            save.InitialDirectory = Path.Combine(FolderPath, "Wood");
+            save.Filter = "file (*.mpr)|*.mpr";
+            if (save.ShowDialog() == DialogResult.OK)
+            {
+                using (StreamWriter sw = File.CreateText(save.FileName))
+                {
+                    sw.WriteLine("&quarters");
+                    foreach (DataGridViewRow row in dataGridView1.Rows)
+                        sw.WriteLine(row.Cells[0].Value.ToString());
+                }
+                if (!Settings.Default.NamesQuar.Contains(save.FileName))
+                {
+                    // At most five paths; when full, the oldest goes.
+                    if (Settings.Default.NamesQuar.Count > 4)
+                        Settings.Default.NamesQuar.RemoveAt(0);
+                    Settings.Default.NamesQuar.Add(save.FileName);
+                }
+                Settings.Default.Save();
+            }
+        }
+
         private void выбока3ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string FolderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             // The folder is created before the dialog opens so the dialog can start in it.
-            if (!Directory.Exists(FolderPath + "\\Wood"))
+            if (!Directory.Exists(Path.Combine(FolderPath, "Wood")))
             {
-                Directory.CreateDirectory(FolderPath + "\\Wood");
+                Directory.CreateDirectory(Path.Combine(FolderPath, "Wood"));
             }
             var open = new OpenFileDialog();
-            open.InitialDirectory = FolderPath + "\\Wood";
+            open.InitialDirectory = Path.Combine(FolderPath, "Wood");
             open.Filter = "file (*.mpr)|*.mpr";
             if (open.ShowDialog() == DialogResult.OK)
             {
@@ -177,7 +265,7 @@ namespace ZaldeTro
                 var lp = new ToolStripMenuItem();
                 lp.Name = "lpToolStripMenuItem";
                 lp.Size = new Size(0x98, 0x16);
-                var str = Settings.Default.NamesQuar[i2].Split('\\');
+                var str = Settings.Default.NamesQuar[i2].Split('\\', '/');
                 // The text is the last path segment without its final four characters, the ".mpr"
                 // extension. For example, "...\\Wood\\north.mpr" shows as "north".
                 lp.Text = str[str.Length - 1].Remove(str[str.Length - 1].Length - 4);

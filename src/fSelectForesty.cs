@@ -1,0 +1,61 @@
+using System;
+using System.Windows.Forms;
+using Npgsql;
+
+namespace ZaldeTro
+{
+    /// <summary>
+    /// Choice of forestries for a report by forestry (allowable cut 100, exploitable stock 110).
+    /// </summary>
+    public partial class fSelectForesty : Form
+    {
+        string ConnStr;
+        byte ReportId;
+
+        public fSelectForesty()
+        {
+            InitializeComponent();
+
+            ConnStr = Data.ConStr;
+            // The id is copied now: Data.ReportId is shared and another report form may change it.
+            ReportId = Data.ReportId;
+        }
+
+        private void fSelectForesty_Load(object sender, EventArgs e)
+        {
+            using (NpgsqlConnection conn = new NpgsqlConnection(ConnStr))
+            {
+                conn.Open();
+                NpgsqlCommand cmd = new NpgsqlCommand("select primarykey,name from t_foresty where hierarchy is null and actual='1' order by name", conn);
+                NpgsqlDataReader dr = cmd.ExecuteReader();
+                while (dr.Read())
+                {
+                    clbForesty.Items.Add(new Item(dr[1].ToString().Trim(' '), dr[0].ToString()));
+                }
+                dr.Close();
+            }
+        }
+
+        /// <summary>
+        /// Opens the report on the ticked forestries: Data.Param is
+        /// pat_foresty.primarykey in ('k1','k2'), pat_foresty being the forestry (top level).
+        /// </summary>
+        private void bReport_Click(object sender, EventArgs e)
+        {
+            if (clbForesty.CheckedItems.Count == 0)
+            {
+                MessageBox.Show("Не выбрано ни одного лесничества");
+                return;
+            }
+            Data.Param = "pat_foresty.primarykey in (";
+            for (int i = 0; i < clbForesty.CheckedItems.Count; i++)
+            {
+                Data.Param += (i == 0 ? "'" : ",'") + ((Item)clbForesty.CheckedItems[i]).ID + "'";
+            }
+            Data.Param += ")";
+            Data.ReportId = ReportId;
+            Form f = new fReport();
+            f.Show();
+        }
+    }
+}
