@@ -230,7 +230,7 @@ WHEN t_13_linar_objects.primarykey IS NOT NULL THEN ((((((((('ширина '::te
                 while (reader.Read())
                 {
                     string prefix = "";
-                    if (values[reader.GetOrdinal("Ном_выд")] != null && reader["Ном_выд"].ToString() != values[reader.GetOrdinal("Ном_выд")].ToString())
+                    if (values[reader.GetOrdinal("Ном_выд")] != null && reader["Код_выд"].ToString() != values[reader.GetOrdinal("Код_выд")].ToString())
                     {
                         if (values[reader.GetOrdinal("Подрост")].ToString() != null && values[reader.GetOrdinal("Подрост")].ToString() != "") { prefix = prefix + MakeBufferString("", 10) + MakeBufferString(values[reader.GetOrdinal("Подрост")].ToString(), 130) + "\n"; flines++;fpartpos++; }
                         if (values[reader.GetOrdinal("Подлесок")].ToString() != null && values[reader.GetOrdinal("Подлесок")].ToString() != "") { prefix = prefix + MakeBufferString("", 10) + MakeBufferString(values[reader.GetOrdinal("Подлесок")].ToString(), 130) + "\n"; flines++; fpartpos++; }
@@ -386,7 +386,7 @@ WHEN t_13_linar_objects.primarykey IS NOT NULL THEN ((((((((('ширина '::te
                         pkategor = reader["Кат_защи"].ToString();
                         flines = 13;
                     }
-                    if (values[reader.GetOrdinal("Ном_выд")] != null && reader["Ном_выд"].ToString() != values[reader.GetOrdinal("Ном_выд")].ToString())
+                    if (values[reader.GetOrdinal("Ном_выд")] != null && reader["Код_выд"].ToString() != values[reader.GetOrdinal("Код_выд")].ToString())
                     { buf3 = reader["Ном_выд"].ToString(); newrazdel = true; }
                     else if (values[reader.GetOrdinal("Ном_выд")] == null)
                         buf3 = reader["Ном_выд"].ToString();
