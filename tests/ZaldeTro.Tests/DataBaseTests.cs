@@ -250,5 +250,26 @@ namespace ZaldeTro.Tests
             Assert.Equal(3.0m, TestDb.Scalar(card, quarter, 2));
             form.Close();
         }
+
+        [Fact]
+        public void ShapefileOfQuartersGoesToQuarterOfItsDistrictAndNumber()
+        {
+            Login();
+            Guid quarter = Seed("Шейп кварталы", 4)[0];
+            var square = new GeometryFactory().CreatePolygon(new[] {
+                new Coordinate(0, 0), new Coordinate(0, 500), new Coordinate(500, 500), new Coordinate(500, 0), new Coordinate(0, 0) });
+            string shp = Path.Combine(Path.GetTempPath(), "zaldetro_i9_quarters.shp");
+            Shapefile.WriteAllFeatures(new[] { new Feature(square, new AttributesTable { { "DISTRICT", "Шейп кварталы" }, { "NUMBER", 4 } }) }, shp);
+
+            var form = new fImportShapeMain();
+            form.Show();
+            Application.DoEvents();
+            Get<TextBox>(form, "tbFile").Text = shp;
+            Get<RadioButton>(form, "rbQuarters").Checked = true;
+            Click(form, "bImport_Click");
+
+            Assert.Equal(250000.0, TestDb.Scalar("select st_area(shape) from t_forestquarter where primarykey = @p0", quarter));
+            form.Close();
+        }
     }
 }
