@@ -35,11 +35,10 @@ DO \$\$ BEGIN
 END \$\$;
 SQL
 # New databases made by the program (NewDb, issue 9) run db/schema.sql as the login: postgis is not a trusted
-# extension, so they take both extensions from template1; the schema's ALTER ROLE "SYS" needs CREATEROLE.
+# extension, so they take both extensions from template1.
 $PSQL "psql -q -v ON_ERROR_STOP=1 -d template1" <<SQL || exit 1
 CREATE EXTENSION IF NOT EXISTS "uuid-ossp";
 CREATE EXTENSION IF NOT EXISTS postgis;
-ALTER ROLE zaldetest CREATEROLE;
 SQL
 $PSQL "psql -q -v ON_ERROR_STOP=1 -d $DB -f -" < db/schema.sql >/dev/null || exit 1
 $PSQL "psql -q -v ON_ERROR_STOP=1 -d postgres -c 'GRANT \"SYS\" TO zaldetest'" || exit 1

@@ -12,11 +12,10 @@ BEGIN
         CREATE ROLE "Writer" NOLOGIN;
     END IF;
     IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = 'SYS') THEN
-        CREATE ROLE "SYS" NOLOGIN;
+        CREATE ROLE "SYS" NOLOGIN CREATEDB;
     END IF;
 END
 $$;
-ALTER ROLE "SYS" CREATEDB;
 
 -- Reference tables
 CREATE TABLE t_accessibility (primarykey uuid PRIMARY KEY DEFAULT uuid_generate_v4(), code integer, name varchar, actual bit(1) NOT NULL DEFAULT B'1');
