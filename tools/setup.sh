@@ -20,3 +20,9 @@ fi
 ver=$(ls /usr/lib/postgresql | sort -V | tail -1)
 pg_lsclusters -h | grep -q "^$ver main" || pg_createcluster "$ver" main >/dev/null
 pg_lsclusters -h | grep "^$ver main" | grep -q online || pg_ctlcluster "$ver" main start || exit 1
+# New databases made by the program (База → Новая база) run db/schema.sql as the login: postgis is not a trusted
+# extension, so they take both extensions from template1.
+su postgres -s /bin/sh -c "psql -q -v ON_ERROR_STOP=1 -d template1" <<'SQL' || exit 1
+CREATE EXTENSION IF NOT EXISTS "uuid-ossp";
+CREATE EXTENSION IF NOT EXISTS postgis;
+SQL
