@@ -306,3 +306,21 @@ GRANT SELECT ON ALL TABLES IN SCHEMA public TO "Reader";
 GRANT SELECT, INSERT, UPDATE, DELETE ON ALL TABLES IN SCHEMA public TO "Writer", "SYS";
 ALTER DEFAULT PRIVILEGES IN SCHEMA public GRANT SELECT ON TABLES TO "Reader";
 ALTER DEFAULT PRIVILEGES IN SCHEMA public GRANT SELECT, INSERT, UPDATE, DELETE ON TABLES TO "Writer", "SYS";
+
+-- mass plot entry (issue 7)
+-- Deletes a plot with its layers and their species, its economic measures and its supplementary sections.
+CREATE OR REPLACE FUNCTION delete_isoletad(isolat_key uuid) RETURNS void AS $$
+BEGIN
+    DELETE FROM t_breed_wood_floor WHERE wood_floor IN (SELECT primarykey FROM t_wood_floor WHERE taxation_isolated = isolat_key);
+    DELETE FROM t_wood_floor WHERE taxation_isolated = isolat_key;
+    DELETE FROM t_economicmeasuresisolated WHERE isolated = isolat_key;
+    DELETE FROM t_11_forest_plantations WHERE isolat = isolat_key;
+    DELETE FROM t_12_damage_of_plantations WHERE isolat = isolat_key;
+    DELETE FROM t_13_linar_objects WHERE isolat = isolat_key;
+    DELETE FROM t_17_farmland WHERE isolat = isolat_key;
+    DELETE FROM t_19_swamp WHERE isolat = isolat_key;
+    DELETE FROM t_23_features_of_isolated WHERE isolat = isolat_key;
+    DELETE FROM t_26_breeding_evaluation WHERE isolat = isolat_key;
+    DELETE FROM t_taxationisolated WHERE primarykey = isolat_key;
+END
+$$ LANGUAGE plpgsql;

@@ -62,22 +62,21 @@ namespace ZaldeTro.CardForms
                 {
                     con.Open();
                     NpgsqlCommand com = new NpgsqlCommand("", con); //Создание комманды
-                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = id;
+                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = new Guid(id);
                     // Only land codes strictly between 1100 and 2000 read the ten fields below
                     // from the grids. For example, 1150 reads them, while 1100 and 2000 fall into
                     // the else branch and store NULL.
                     if (LandCode > 1100 && LandCode < 2000)//Если ИУ - с/х земля, то считываем данный со вкладки сельхоз ресурсов
                     {
                         // bondability, typeofforest and typeofforestconditions are passed through
-                        // with no empty check. An empty cell reaches the database as whatever the
-                        // cell holds.
-                        com.Parameters.Add("@bondability", NpgsqlDbType.Varchar).Value = dgvMaket3.Rows[0].Cells[dgvcbBonability.Name].Value;
+                        // with no empty check; an empty cell is stored as NULL.
+                        com.Parameters.Add("@bondability", NpgsqlDbType.Varchar).Value = dgvMaket3.Rows[0].Cells[dgvcbBonability.Name].Value ?? System.DBNull.Value;
                         if (dgvDopifn.Rows[0].Cells[dgbtbStockOfComm.Name].Value != null && dgvDopifn.Rows[0].Cells[dgbtbStockOfComm.Name].Value.ToString() != "")
-                            com.Parameters.Add("@stockofcommon", NpgsqlDbType.Integer).Value = dgvDopifn.Rows[0].Cells[dgbtbStockOfComm.Name].Value;
+                            com.Parameters.Add("@stockofcommon", NpgsqlDbType.Integer).Value = ToInt(dgvDopifn.Rows[0].Cells[dgbtbStockOfComm.Name].Value);
                         else
                             com.Parameters.Add("@stockofcommon", NpgsqlDbType.Integer).Value = System.DBNull.Value;
                         if (dgvDopifn.Rows[0].Cells[dgvtbClassOfAge.Name].Value != null && dgvDopifn.Rows[0].Cells[dgvtbClassOfAge.Name].Value.ToString() != "")
-                            com.Parameters.Add("@classofage", NpgsqlDbType.Integer).Value = dgvDopifn.Rows[0].Cells[dgvtbClassOfAge.Name].Value;
+                            com.Parameters.Add("@classofage", NpgsqlDbType.Integer).Value = ToInt(dgvDopifn.Rows[0].Cells[dgvtbClassOfAge.Name].Value);
                         else
                             com.Parameters.Add("@classofage", NpgsqlDbType.Integer).Value = System.DBNull.Value;
                         if (dgvDopifn.Rows[0].Cells[dgvcbGroupofAge.Name].Value != null && dgvDopifn.Rows[0].Cells[dgvcbGroupofAge.Name].Value.ToString() != "")
@@ -87,21 +86,21 @@ namespace ZaldeTro.CardForms
                         if (dgvMaket3.Rows[0].Cells[dgvcbPredomBreed.Name].Value == null || dgvMaket3.Rows[0].Cells[dgvcbPredomBreed.Name].Value.ToString() == "")
                             com.Parameters.Add("@predominantbreed", NpgsqlDbType.Uuid).Value = System.DBNull.Value;
                         else
-                            com.Parameters.Add("@predominantbreed", NpgsqlDbType.Uuid).Value = dgvMaket3.Rows[0].Cells[dgvcbPredomBreed.Name].Value;
+                            com.Parameters.Add("@predominantbreed", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket3.Rows[0].Cells[dgvcbPredomBreed.Name].Value);
                         if (dgvDopifn.Rows[0].Cells[dgvcbEconomSection.Name].Value != null && dgvDopifn.Rows[0].Cells[dgvcbEconomSection.Name].Value.ToString() != "")
-                            com.Parameters.Add("@economic_section", NpgsqlDbType.Uuid).Value = dgvDopifn.Rows[0].Cells[dgvcbEconomSection.Name].Value;
+                            com.Parameters.Add("@economic_section", NpgsqlDbType.Uuid).Value = ToUuid(dgvDopifn.Rows[0].Cells[dgvcbEconomSection.Name].Value);
                         else
                             com.Parameters.Add("@economic_section", NpgsqlDbType.Uuid).Value = System.DBNull.Value;
-                        com.Parameters.Add("@typeofforest", NpgsqlDbType.Uuid).Value = dgvMaket3.Rows[0].Cells[dgvcbTypeOfForest.Name].Value;
-                        com.Parameters.Add("@typeofforestconditions", NpgsqlDbType.Uuid).Value = dgvMaket3.Rows[0].Cells[dgvcbTypeOfForestCond.Name].Value;
+                        com.Parameters.Add("@typeofforest", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket3.Rows[0].Cells[dgvcbTypeOfForest.Name].Value);
+                        com.Parameters.Add("@typeofforestconditions", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket3.Rows[0].Cells[dgvcbTypeOfForestCond.Name].Value);
 
                         if (dgvDopifn.Rows[0].Cells[dgvtbAgeOfCut.Name].Value != null && dgvDopifn.Rows[0].Cells[dgvtbAgeOfCut.Name].Value.ToString() != "")
-                            com.Parameters.Add("@age_of_cutt", NpgsqlDbType.Integer).Value = dgvDopifn.Rows[0].Cells[dgvtbAgeOfCut.Name].Value;
+                            com.Parameters.Add("@age_of_cutt", NpgsqlDbType.Integer).Value = ToInt(dgvDopifn.Rows[0].Cells[dgvtbAgeOfCut.Name].Value);
                         else
                             com.Parameters.Add("@age_of_cutt", NpgsqlDbType.Integer).Value = System.DBNull.Value;
 
                         if (dgvMaket3.Rows[0].Cells[dgvcbCellBreed.Name].Value != null && dgvMaket3.Rows[0].Cells[dgvcbCellBreed.Name].Value.ToString() != "")
-                            com.Parameters.Add("@targetbreed", NpgsqlDbType.Uuid).Value = dgvMaket3.Rows[0].Cells[dgvcbCellBreed.Name].Value;
+                            com.Parameters.Add("@targetbreed", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket3.Rows[0].Cells[dgvcbCellBreed.Name].Value);
                         else
                             com.Parameters.Add("@targetbreed", NpgsqlDbType.Uuid).Value = System.DBNull.Value;
                     }
@@ -132,35 +131,35 @@ namespace ZaldeTro.CardForms
                     {
                         com.Parameters.Add("@area", NpgsqlDbType.Numeric).Value = 0;
                     }
-                    // land_category and number are copied straight from the grid with no null or
-                    // empty check.
-                    com.Parameters.Add("@land_category", NpgsqlDbType.Uuid).Value = dgvMaket1.Rows[0].Cells[dgvcbLandCategory.Name].Value;
+                    // land_category and number are copied straight from the grid; an empty cell
+                    // is stored as NULL.
+                    com.Parameters.Add("@land_category", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket1.Rows[0].Cells[dgvcbLandCategory.Name].Value);
                     // Each optional lookup or number below becomes NULL when the cell is null or
                     // empty text. Otherwise the cell value goes through as is.
                     if (dgvMaket1.Rows[0].Cells[dgvcbSpecProAr.Name].Value == null || dgvMaket1.Rows[0].Cells[dgvcbSpecProAr.Name].Value.ToString() == "")
                         com.Parameters.Add("@special_protect_area", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                     else
-                        com.Parameters.Add("@special_protect_area", NpgsqlDbType.Uuid).Value = dgvMaket1.Rows[0].Cells[dgvcbSpecProAr.Name].Value;
+                        com.Parameters.Add("@special_protect_area", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket1.Rows[0].Cells[dgvcbSpecProAr.Name].Value);
                     if (dgvMaket3.Rows[0].Cells[dgvtbYearCut.Name].Value == null || dgvMaket3.Rows[0].Cells[dgvtbYearCut.Name].Value.ToString() == "")
                         com.Parameters.Add("@year_of_cutting", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                     else
-                        com.Parameters.Add("@year_of_cutting", NpgsqlDbType.Integer).Value = dgvMaket3.Rows[0].Cells[dgvtbYearCut.Name].Value;
+                        com.Parameters.Add("@year_of_cutting", NpgsqlDbType.Integer).Value = ToInt(dgvMaket3.Rows[0].Cells[dgvtbYearCut.Name].Value);
                     if (dgvMaket3.Rows[0].Cells[dgvtbCountStumpTotal.Name].Value == null || dgvMaket3.Rows[0].Cells[dgvtbCountStumpTotal.Name].Value.ToString() == "")
                         com.Parameters.Add("@stump_amount_total", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                     else
-                        com.Parameters.Add("@stump_amount_total", NpgsqlDbType.Integer).Value = dgvMaket3.Rows[0].Cells[dgvtbCountStumpTotal.Name].Value;
+                        com.Parameters.Add("@stump_amount_total", NpgsqlDbType.Integer).Value = ToInt(dgvMaket3.Rows[0].Cells[dgvtbCountStumpTotal.Name].Value);
                     if (dgvMaket3.Rows[0].Cells[dgvtbCountStumpPine.Name].Value == null || dgvMaket3.Rows[0].Cells[dgvtbCountStumpPine.Name].Value.ToString() == "")
                         com.Parameters.Add("@stump_amount_pine", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                     else
-                        com.Parameters.Add("@stump_amount_pine", NpgsqlDbType.Integer).Value = dgvMaket3.Rows[0].Cells[dgvtbCountStumpPine.Name].Value;
+                        com.Parameters.Add("@stump_amount_pine", NpgsqlDbType.Integer).Value = ToInt(dgvMaket3.Rows[0].Cells[dgvtbCountStumpPine.Name].Value);
                     if (dgvMaket3.Rows[0].Cells[dgvtbStumpDiam.Name].Value == null || dgvMaket3.Rows[0].Cells[dgvtbStumpDiam.Name].Value.ToString() == "")
                         com.Parameters.Add("@stump_diameter", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                     else
-                        com.Parameters.Add("@stump_diameter", NpgsqlDbType.Integer).Value = dgvMaket3.Rows[0].Cells[dgvtbStumpDiam.Name].Value;
+                        com.Parameters.Add("@stump_diameter", NpgsqlDbType.Integer).Value = ToInt(dgvMaket3.Rows[0].Cells[dgvtbStumpDiam.Name].Value);
                     if (dgvMaket3.Rows[0].Cells[dgvcbTypeOfCut.Name].Value == null || dgvMaket3.Rows[0].Cells[dgvcbTypeOfCut.Name].Value.ToString() == "")
                         com.Parameters.Add("@type_of_cutting", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                     else
-                        com.Parameters.Add("@type_of_cutting", NpgsqlDbType.Uuid).Value = dgvMaket3.Rows[0].Cells[dgvcbTypeOfCut.Name].Value;
+                        com.Parameters.Add("@type_of_cutting", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket3.Rows[0].Cells[dgvcbTypeOfCut.Name].Value);
                     // The first int.Parse only serves as a test. If the text is empty or not an
                     // integer it throws, and the catch stores NULL, unlike area which falls back
                     // to 0.
@@ -194,12 +193,12 @@ namespace ZaldeTro.CardForms
                     if (dgvMaket1.Rows[0].Cells[dgvcbSlopeExp.Name].Value == null || dgvMaket1.Rows[0].Cells[dgvcbSlopeExp.Name].Value.ToString() == "")
                         com.Parameters.Add("@slopeexposition", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                     else
-                        com.Parameters.Add("@slopeexposition", NpgsqlDbType.Uuid).Value = dgvMaket1.Rows[0].Cells[dgvcbSlopeExp.Name].Value;
+                        com.Parameters.Add("@slopeexposition", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket1.Rows[0].Cells[dgvcbSlopeExp.Name].Value);
                     if (dgvMaket1.Rows[0].Cells[dgvtbSlopeAngl.Name].Value == null || dgvMaket1.Rows[0].Cells[dgvtbSlopeAngl.Name].Value.ToString() == "")
                         com.Parameters.Add("@slopeangle", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                     else
-                        com.Parameters.Add("@slopeangle", NpgsqlDbType.Integer).Value = dgvMaket1.Rows[0].Cells[dgvtbSlopeAngl.Name].Value;
-                    com.Parameters.Add("@number", NpgsqlDbType.Integer).Value = dgvMaket1.Rows[0].Cells[dgvtbTaxNumber.Name].Value;
+                        com.Parameters.Add("@slopeangle", NpgsqlDbType.Integer).Value = ToInt(dgvMaket1.Rows[0].Cells[dgvtbSlopeAngl.Name].Value);
+                    com.Parameters.Add("@number", NpgsqlDbType.Integer).Value = ToInt(dgvMaket1.Rows[0].Cells[dgvtbTaxNumber.Name].Value);
 
                     // One UPDATE keyed by the plot id. Every name used here must have been added
                     // above on every path.
@@ -239,7 +238,7 @@ namespace ZaldeTro.CardForms
                     // UPDATE, but that UPDATE does not set categoryofprotection, so the value read
                     // is the one already stored.
                     com = new NpgsqlCommand("", con); //Создание новой комманды
-                    com.Parameters.Add("@isol", NpgsqlDbType.Uuid).Value = id;
+                    com.Parameters.Add("@isol", NpgsqlDbType.Uuid).Value = new Guid(id);
                     com.CommandText = " update t_taxationisolated"+
 	                    " set forestgroup = cel"+
 	                    "  from (select t_taxationisolated.primarykey, "+
@@ -255,23 +254,23 @@ namespace ZaldeTro.CardForms
 
                     for (int i = 0; i < dgvBreed.Rows.Count - 1; i++)
                     {
-                        // A row whose key is already in NewFlorsPk is also added to FlorsPk. That
-                        // makes the next loop UPDATE that floor first, and the INSERT check is
-                        // then skipped because the key is marked in changedFloors.
-                        if (dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value != null && NewFlorsPk.Contains(dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value.ToString()))// Проверка, если есть ярус с таки ключом
+                        // A row that already has a floor key (loaded, or written by an earlier
+                        // save) is added to FlorsPk. That makes the next loop UPDATE that floor,
+                        // and the INSERT check is then skipped because the key is marked in
+                        // changedFloors.
+                        if (dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value != null && dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value.ToString() != "")// Проверка, если есть ярус с таки ключом
                             FlorsPk.Add(dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value.ToString());
                         else
                         {
                             // Rows with the same floor type share one wood_floor key. The key is
-                            // copied from the first other row with that floor type. If that row
-                            // has no key yet, a null is copied.
+                            // copied from the first other row with that floor type that has a key.
                             bool contains = false;
                             // Если создоно нового яруса
                             if (dgvBreed.Rows[i].Cells[dgvcbWoodFloor.Name].Value != null)//Если выбрпн ярус
                             {
                                 for (int j = 0; j < dgvBreed.Rows.Count - 1 && !contains; j++)
                                 {
-                                    if (dgvBreed.Rows[j].Cells[dgvcbWoodFloor.Name].Value != null && dgvBreed.Rows[i].Cells[dgvcbWoodFloor.Name].Value.ToString() == dgvBreed.Rows[j].Cells[dgvcbWoodFloor.Name].Value.ToString() && i != j)
+                                    if (dgvBreed.Rows[j].Cells[dgvcbWoodFloor.Name].Value != null && dgvBreed.Rows[j].Cells[dgvtbWoodFloorPrimarykey.Name].Value != null && dgvBreed.Rows[i].Cells[dgvcbWoodFloor.Name].Value.ToString() == dgvBreed.Rows[j].Cells[dgvcbWoodFloor.Name].Value.ToString() && i != j)
                                     {// Проверка, если ярус уже использн для другой строки в таблице
                                         dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value = dgvBreed.Rows[j].Cells[dgvtbWoodFloorPrimarykey.Name].Value;
                                         contains = true;
@@ -311,8 +310,8 @@ namespace ZaldeTro.CardForms
 
                             com = new NpgsqlCommand("", con);//Создание новой команды
 
-                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value;// Вводим параметры за запроса
-                            com.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = dgvBreed.Rows[i].Cells[dgvcbWoodFloor.Name].Value;
+                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value);// Вводим параметры за запроса
+                            com.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvBreed.Rows[i].Cells[dgvcbWoodFloor.Name].Value);
                             // completeness uses the same '.'/',' normalisation as area, but an
                             // unparsable value is stored as NULL.
                             try
@@ -325,7 +324,7 @@ namespace ZaldeTro.CardForms
                                 com.Parameters.Add("@completeness", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                             }
                             if (dgvBreed.Rows[i].Cells[dgvtbWoodFloorStoch1h.Name].Value != null && dgvBreed.Rows[i].Cells[dgvtbWoodFloorStoch1h.Name].Value.ToString() != "")
-                                com.Parameters.Add("@stockof1hectare", NpgsqlDbType.Integer).Value = dgvBreed.Rows[i].Cells[dgvtbWoodFloorStoch1h.Name].Value;
+                                com.Parameters.Add("@stockof1hectare", NpgsqlDbType.Integer).Value = ToInt(dgvBreed.Rows[i].Cells[dgvtbWoodFloorStoch1h.Name].Value);
                             else
                                 com.Parameters.Add("@stockof1hectare", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                             com.CommandText = "UPDATE t_wood_floor SET type_floor=@type_floor, completeness=@completeness, stockof1hectare=@stockof1hectare" +
@@ -338,9 +337,9 @@ namespace ZaldeTro.CardForms
                         if (NewFlorsPk.Contains(dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value.ToString()) && !changedFloors.Contains(dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value.ToString()))// Если ярус новый
                         {
                             com = new NpgsqlCommand("", con);
-                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value;
-                            com.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = dgvBreed.Rows[i].Cells[dgvcbWoodFloor.Name].Value;
-                            com.Parameters.Add("@id", NpgsqlDbType.Uuid).Value = id;
+                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value);
+                            com.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvBreed.Rows[i].Cells[dgvcbWoodFloor.Name].Value);
+                            com.Parameters.Add("@id", NpgsqlDbType.Uuid).Value = new Guid(id);
                             try
                             {
                                 decimal.Parse(dgvBreed.Rows[i].Cells[dgvtbWoodFloorCompl.Name].Value.ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
@@ -351,7 +350,7 @@ namespace ZaldeTro.CardForms
                                 com.Parameters.Add("@completeness", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                             }
                             if (dgvBreed.Rows[i].Cells[dgvtbWoodFloorStoch1h.Name].Value != null && dgvBreed.Rows[i].Cells[dgvtbWoodFloorStoch1h.Name].Value.ToString() != "")
-                                com.Parameters.Add("@stockof1hectare", NpgsqlDbType.Integer).Value = dgvBreed.Rows[i].Cells[dgvtbWoodFloorStoch1h.Name].Value;
+                                com.Parameters.Add("@stockof1hectare", NpgsqlDbType.Integer).Value = ToInt(dgvBreed.Rows[i].Cells[dgvtbWoodFloorStoch1h.Name].Value);
                             else
                                 com.Parameters.Add("@stockof1hectare", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                             // The new floor is tied to the plot through taxation_isolated = id.
@@ -379,24 +378,24 @@ namespace ZaldeTro.CardForms
                             {
                                 a = Convert.ToInt32(dgvBreed.Rows[i].Cells[dgvtbAge.Name].Value.ToString());
                             }
-                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvBreed.Rows[i].Cells[dgvtbBreedPrimarykey.Name].Value;
-                            com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvBreed.Rows[i].Cells[dgvtbCoeff.Name].Value;
+                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvBreed.Rows[i].Cells[dgvtbBreedPrimarykey.Name].Value);
+                            com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = ToInt(dgvBreed.Rows[i].Cells[dgvtbCoeff.Name].Value);
                             com.Parameters.Add("@age", NpgsqlDbType.Integer).Value = a;
                             if (dgvBreed.Rows[i].Cells[dgvtbHeight.Name].Value != null && dgvBreed.Rows[i].Cells[dgvtbHeight.Name].Value.ToString() != "")
-                                com.Parameters.Add("@height", NpgsqlDbType.Integer).Value = dgvBreed.Rows[i].Cells[dgvtbHeight.Name].Value;
+                                com.Parameters.Add("@height", NpgsqlDbType.Integer).Value = ToInt(dgvBreed.Rows[i].Cells[dgvtbHeight.Name].Value);
                             else
                                 com.Parameters.Add("@height", NpgsqlDbType.Integer).Value = System.DBNull.Value;
                             if (dgvBreed.Rows[i].Cells[dgvtbDiametr.Name].Value != null && dgvBreed.Rows[i].Cells[dgvtbDiametr.Name].Value.ToString() != "")
-                                com.Parameters.Add("@diameter", NpgsqlDbType.Integer).Value = dgvBreed.Rows[i].Cells[dgvtbDiametr.Name].Value;
+                                com.Parameters.Add("@diameter", NpgsqlDbType.Integer).Value = ToInt(dgvBreed.Rows[i].Cells[dgvtbDiametr.Name].Value);
                             else
                                 com.Parameters.Add("@diameter", NpgsqlDbType.Integer).Value = System.DBNull.Value;
                             if (dgvBreed.Rows[i].Cells[dgvtbclass.Name].Value != null && dgvBreed.Rows[i].Cells[dgvtbclass.Name].Value.ToString() != "")
-                                com.Parameters.Add("@classofcommerchantability", NpgsqlDbType.Integer).Value = dgvBreed.Rows[i].Cells[dgvtbclass.Name].Value;
+                                com.Parameters.Add("@classofcommerchantability", NpgsqlDbType.Integer).Value = ToInt(dgvBreed.Rows[i].Cells[dgvtbclass.Name].Value);
                             else
                                 com.Parameters.Add("@classofcommerchantability", NpgsqlDbType.Integer).Value = System.DBNull.Value;
-                            com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvBreed.Rows[i].Cells[dgvcbBreed.Name].Value;
+                            com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvBreed.Rows[i].Cells[dgvcbBreed.Name].Value);
                             if (dgvBreed.Rows[i].Cells[dgvcbOrigin.Name].Value != null && dgvBreed.Rows[i].Cells[dgvcbOrigin.Name].Value.ToString() != "")
-                                com.Parameters.Add("@origin", NpgsqlDbType.Uuid).Value = dgvBreed.Rows[i].Cells[dgvcbOrigin.Name].Value;
+                                com.Parameters.Add("@origin", NpgsqlDbType.Uuid).Value = ToUuid(dgvBreed.Rows[i].Cells[dgvcbOrigin.Name].Value);
                             else
                                 com.Parameters.Add("@origin", NpgsqlDbType.Uuid).Value = System.DBNull.Value;
                             com.CommandText = "UPDATE t_breed_wood_floor SET rate=@rate, age=@age, height=@height, diameter=@diameter,"+
@@ -413,28 +412,28 @@ namespace ZaldeTro.CardForms
                             }
                             com = new NpgsqlCommand("", con);
                             com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g;
-                            com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value;
-                            com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvBreed.Rows[i].Cells[dgvtbCoeff.Name].Value;
+                            com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvBreed.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value);
+                            com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = ToInt(dgvBreed.Rows[i].Cells[dgvtbCoeff.Name].Value);
                             com.Parameters.Add("@age", NpgsqlDbType.Integer).Value = a;
                             if (dgvBreed.Rows[i].Cells[dgvtbHeight.Name].Value != null && dgvBreed.Rows[i].Cells[dgvtbHeight.Name].Value.ToString() != "")
-                                com.Parameters.Add("@height", NpgsqlDbType.Integer).Value = dgvBreed.Rows[i].Cells[dgvtbHeight.Name].Value;
+                                com.Parameters.Add("@height", NpgsqlDbType.Integer).Value = ToInt(dgvBreed.Rows[i].Cells[dgvtbHeight.Name].Value);
                             else
                                 com.Parameters.Add("@height", NpgsqlDbType.Integer).Value = System.DBNull.Value;
                             if (dgvBreed.Rows[i].Cells[dgvtbDiametr.Name].Value != null && dgvBreed.Rows[i].Cells[dgvtbDiametr.Name].Value.ToString() != "")
-                                com.Parameters.Add("@diameter", NpgsqlDbType.Integer).Value = dgvBreed.Rows[i].Cells[dgvtbDiametr.Name].Value;
+                                com.Parameters.Add("@diameter", NpgsqlDbType.Integer).Value = ToInt(dgvBreed.Rows[i].Cells[dgvtbDiametr.Name].Value);
                             else
                                 com.Parameters.Add("@diameter", NpgsqlDbType.Integer).Value = System.DBNull.Value;
                             if (dgvBreed.Rows[i].Cells[dgvtbclass.Name].Value != null && dgvBreed.Rows[i].Cells[dgvtbclass.Name].Value.ToString() != "")
-                                com.Parameters.Add("@classofcommerchantability", NpgsqlDbType.Integer).Value = dgvBreed.Rows[i].Cells[dgvtbclass.Name].Value;
+                                com.Parameters.Add("@classofcommerchantability", NpgsqlDbType.Integer).Value = ToInt(dgvBreed.Rows[i].Cells[dgvtbclass.Name].Value);
                             else
                                 com.Parameters.Add("@classofcommerchantability", NpgsqlDbType.Integer).Value = System.DBNull.Value;
-                            com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvBreed.Rows[i].Cells[dgvcbBreed.Name].Value;
+                            com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvBreed.Rows[i].Cells[dgvcbBreed.Name].Value);
                             // grade is the row position plus one, so grid order sets the grade,
                             // e.g. the third data row gets grade 3. Only inserts set grade; the
                             // UPDATE above leaves the stored grade unchanged.
                             com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = i + 1;
                             if (dgvBreed.Rows[i].Cells[dgvcbOrigin.Name].Value != null && dgvBreed.Rows[i].Cells[dgvcbOrigin.Name].Value.ToString() != "")
-                                com.Parameters.Add("@origin", NpgsqlDbType.Uuid).Value = dgvBreed.Rows[i].Cells[dgvcbOrigin.Name].Value;
+                                com.Parameters.Add("@origin", NpgsqlDbType.Uuid).Value = ToUuid(dgvBreed.Rows[i].Cells[dgvcbOrigin.Name].Value);
                             else
                                 com.Parameters.Add("@origin", NpgsqlDbType.Uuid).Value = System.DBNull.Value;
                             com.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, rate, age, height, diameter, " +
@@ -467,7 +466,7 @@ namespace ZaldeTro.CardForms
                         {
                             com = new NpgsqlCommand("", con); //Создание комманды
                             //Формирование параметров комманды SQL
-                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = str;
+                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = new Guid(str);
                             com.CommandText = "Delete  from t_breed_wood_floor where wood_floor=@primarykey; Delete  from t_wood_floor where primarykey=@primarykey;";
                             com.ExecuteNonQuery();//Выполнение
                         }
@@ -477,7 +476,7 @@ namespace ZaldeTro.CardForms
                     {
                         com = new NpgsqlCommand("", con); //Создание комманды
                         //Формирование параметров комманды SQL
-                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = str;
+                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = new Guid(str);
                         com.CommandText = "Delete  from t_breed_wood_floor where primarykey=@primarykey";
                         com.ExecuteNonQuery();//Выполнение
                     }
@@ -522,7 +521,7 @@ namespace ZaldeTro.CardForms
                                 com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g;
                                 // This fixed type_floor value marks the floor as undergrowth. The
                                 // UPDATE branch must keep the same value.
-                                com.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = "52aebf9b-0d14-4979-89f9-97c3cba7e817";
+                                com.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = new Guid("52aebf9b-0d14-4979-89f9-97c3cba7e817");
                                 try
                                 {
                                     // An unparsable trunk count or height is stored as NULL.
@@ -544,9 +543,9 @@ namespace ZaldeTro.CardForms
                                     com.Parameters.Add("@hight", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                                 }
 
-                                // Age goes through as the raw cell value with no empty check.
-                                com.Parameters.Add("@age", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergAge.Name].Value;
-                                com.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = id;
+                                // Age goes through as the cell value; an empty cell is stored as NULL.
+                                com.Parameters.Add("@age", NpgsqlDbType.Integer).Value = ToInt(dgvMaket31.Rows[0].Cells[dgvtbUndergAge.Name].Value);
+                                com.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
                                 // The formula is each coefficient followed by that slot's
                                 // displayed species name. For example, 7 with name X and 3 with
                                 // name Y gives "7X3Y". Slot 1's coefficient is read with no null
@@ -580,10 +579,10 @@ namespace ZaldeTro.CardForms
                                         com = new NpgsqlCommand("", con);
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
                                         com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = g;
-                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value;
+                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = ToInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value);
 
                                         com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 1;
-                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].Value;
+                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].Value);
                                         com.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, rate," +
                                             "forestspecies, wood_floor, grade ) Values (@primarykey, " +
                                             " @rate, " +
@@ -600,10 +599,10 @@ namespace ZaldeTro.CardForms
                                         com = new NpgsqlCommand("", con);
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
                                         com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = g;
-                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value;
+                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = ToInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value);
 
                                         com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 2;
-                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].Value;
+                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].Value);
                                         com.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, rate," +
                                             "forestspecies, wood_floor, grade ) Values (@primarykey, " +
                                             " @rate, " +
@@ -620,10 +619,10 @@ namespace ZaldeTro.CardForms
                                         com = new NpgsqlCommand("", con);
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
                                         com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = g;
-                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value;
+                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = ToInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value);
 
                                         com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 3;
-                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed3.Name].Value;
+                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed3.Name].Value);
                                         com.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, rate," +
                                             "forestspecies, wood_floor, grade ) Values (@primarykey, " +
                                             " @rate, " +
@@ -649,8 +648,8 @@ namespace ZaldeTro.CardForms
                             {
                                 com = new NpgsqlCommand("", con);
 
-                                com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
-                                com.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = "52aebf9b-0d14-4979-89f9-97c3cba7e817";
+                                com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
+                                com.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = new Guid("52aebf9b-0d14-4979-89f9-97c3cba7e817");
                                 try
                                 {
                                     decimal.Parse(dgvMaket31.Rows[0].Cells[dgvtbTrunkCount.Name].Value.ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
@@ -671,8 +670,8 @@ namespace ZaldeTro.CardForms
                                     com.Parameters.Add("@hight", NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                                 }
 
-                                com.Parameters.Add("@age", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergAge.Name].Value;
-                                com.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = id;
+                                com.Parameters.Add("@age", NpgsqlDbType.Integer).Value = ToInt(dgvMaket31.Rows[0].Cells[dgvtbUndergAge.Name].Value);
+                                com.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
                                 string formula = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value.ToString() + dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].FormattedValue.ToString();
                                 if(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value!=null)
                                 formula += dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value.ToString() + dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].FormattedValue.ToString();
@@ -697,11 +696,11 @@ namespace ZaldeTro.CardForms
 
                                         com = new NpgsqlCommand("", con);
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
-                                        com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
-                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value;
+                                        com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
+                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = ToInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value);
 
                                         com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 1;
-                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].Value;
+                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].Value);
                                         com.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, rate," +
                                             "forestspecies, wood_floor, grade ) Values (@primarykey, " +
                                             " @rate, " +
@@ -718,12 +717,12 @@ namespace ZaldeTro.CardForms
                                         
 
                                         com = new NpgsqlCommand("", con);
-                                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk1.Name].Value;
-                                        com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
-                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value;
+                                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk1.Name].Value);
+                                        com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
+                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = ToInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value);
 
                                         com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 1;
-                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].Value;
+                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].Value);
                                         com.CommandText = "Update  public.t_breed_wood_floor set " +
                                             " rate=@rate,"+
                                             "forestspecies=@forestspecies,"+
@@ -735,7 +734,7 @@ namespace ZaldeTro.CardForms
                                     else
                                     {
                                         com = new NpgsqlCommand("", con);
-                                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk1.Name].Value;
+                                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk1.Name].Value);
                                         com.CommandText = "delete from  public.t_breed_wood_floor  where primarykey=@primarykey";
                                         com.ExecuteNonQuery();
                                     }
@@ -748,11 +747,11 @@ namespace ZaldeTro.CardForms
 
                                         com = new NpgsqlCommand("", con);
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
-                                        com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
-                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value;
+                                        com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
+                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = ToInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value);
 
                                         com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 2;
-                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].Value;
+                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].Value);
                                         com.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, rate," +
                                             "forestspecies, wood_floor, grade ) Values (@primarykey, " +
                                             " @rate, " +
@@ -766,12 +765,12 @@ namespace ZaldeTro.CardForms
                                     {
                                         
                                         com = new NpgsqlCommand("", con);
-                                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk2.Name].Value;
-                                        com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
-                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value;
+                                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk2.Name].Value);
+                                        com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
+                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = ToInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value);
 
                                         com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 2;
-                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].Value;
+                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].Value);
                                         com.CommandText = "Update  public.t_breed_wood_floor set " +
                                             " rate=@rate," +
                                             "forestspecies=@forestspecies," +
@@ -784,7 +783,7 @@ namespace ZaldeTro.CardForms
                                     {
                                         com = new NpgsqlCommand("", con);
                                        
-                                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk2.Name].Value;
+                                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk2.Name].Value);
                                         com.CommandText = "delete from  public.t_breed_wood_floor  where primarykey=@primarykey";
                                         com.ExecuteNonQuery();
                                     }
@@ -797,11 +796,11 @@ namespace ZaldeTro.CardForms
 
                                         com = new NpgsqlCommand("", con);
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
-                                        com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
-                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value;
+                                        com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
+                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = ToInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value);
 
                                         com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 3;
-                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed3.Name].Value;
+                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed3.Name].Value);
                                         com.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, rate," +
                                             "forestspecies, wood_floor, grade ) Values (@primarykey, " +
                                             " @rate, " +
@@ -818,12 +817,12 @@ namespace ZaldeTro.CardForms
                                     {
                                         
                                         com = new NpgsqlCommand("", con);
-                                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk3.Name].Value;
-                                        com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
-                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value;
+                                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk3.Name].Value);
+                                        com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
+                                        com.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = ToInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value);
 
                                         com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 3;
-                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed3.Name].Value;
+                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed3.Name].Value);
                                         com.CommandText = "Update  public.t_breed_wood_floor set " +
                                             " rate=@rate," +
                                             "forestspecies=@forestspecies," +
@@ -836,7 +835,7 @@ namespace ZaldeTro.CardForms
                                     {
                                         com = new NpgsqlCommand("", con);
                                        
-                                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk3.Name].Value;
+                                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk3.Name].Value);
                                         com.CommandText = "delete from  public.t_breed_wood_floor  where primarykey=@primarykey";
                                         com.ExecuteNonQuery();
                                     }
@@ -847,7 +846,7 @@ namespace ZaldeTro.CardForms
                                     // Delete the breed rows before the floor row that they
                                     // reference.
                                     com = new NpgsqlCommand("", con);
-                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
+                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
                                     com.CommandText = "delete from  public.t_breed_wood_floor  where wood_floor=@primarykey ;";
                                     com.ExecuteNonQuery();
                                     com.CommandText = "delete from  public.t_wood_floor  where primarykey=@primarykey ;";
@@ -883,9 +882,9 @@ namespace ZaldeTro.CardForms
                             Guid g = Guid.NewGuid();                           
                             com = new NpgsqlCommand("", con);                           
                             com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value =g;
-                            com.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = "f40da889-f34c-4f0d-88a6-bc29b2759d10";
-                            com.Parameters.Add("@density", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbDensity.Name].Value;
-                            com.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = id;
+                            com.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = new Guid("f40da889-f34c-4f0d-88a6-bc29b2759d10");
+                            com.Parameters.Add("@density", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvcbDensity.Name].Value);
+                            com.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
                             // The underwood formula is the displayed species names joined by
                             // commas. Slots 2 and 3 are left out when null, empty, or equal to the
                             // fixed value that stands for no species.
@@ -915,7 +914,7 @@ namespace ZaldeTro.CardForms
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
                                         com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = g;
                                         com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value =1;
-                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value;
+                                        com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value);
                                         com.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, forestspecies, wood_floor" +
                                             ", grade ) Values (@primarykey, " +
                                             
@@ -933,7 +932,7 @@ namespace ZaldeTro.CardForms
                                     com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
                                     com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = g;
                                     com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 2;
-                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value;
+                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value);
                                     com.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, forestspecies, wood_floor" +
                                         ", grade ) Values (@primarykey, " +
 
@@ -951,7 +950,7 @@ namespace ZaldeTro.CardForms
                                     com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
                                     com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = g;
                                     com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 3;
-                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value;
+                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value);
                                     com.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, forestspecies, wood_floor" +
                                         ", grade ) Values (@primarykey, " +
 
@@ -969,10 +968,10 @@ namespace ZaldeTro.CardForms
                         if (dgvMaket32.Rows[0].Cells[dgvcbDensity.Name].Value.ToString()!="b8b5876c-684b-4edf-b45c-613c853eac44")
                         {
                             com = new NpgsqlCommand("", con);
-                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
-                            com.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = "f40da889-f34c-4f0d-88a6-bc29b2759d10";
-                            com.Parameters.Add("@density", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbDensity.Name].Value;
-                            com.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = id;
+                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
+                            com.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = new Guid("f40da889-f34c-4f0d-88a6-bc29b2759d10");
+                            com.Parameters.Add("@density", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvcbDensity.Name].Value);
+                            com.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
                             string formula = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].FormattedValue.ToString();
                             if (dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value != null && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value.ToString() != "7f412451-fa8e-430d-8f0e-e4975792b1b2" && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value.ToString() != "")
                                 formula += "," + dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].FormattedValue.ToString();
@@ -995,9 +994,9 @@ namespace ZaldeTro.CardForms
 
                                     com = new NpgsqlCommand("", con);
                                     com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
-                                    com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                                    com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                                     com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 1;
-                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value;
+                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value);
                                     com.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, forestspecies, wood_floor" +
                                         ", grade ) Values (@primarykey, " +
 
@@ -1013,10 +1012,10 @@ namespace ZaldeTro.CardForms
                                 {                                    
 
                                     com = new NpgsqlCommand("", con);
-                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk1.Name].Value;
-                                    com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk1.Name].Value);
+                                    com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                                     com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 1;
-                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value;
+                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value);
                                     com.CommandText = "Update  public.t_breed_wood_floor set " +
                                         
                                         "forestspecies=@forestspecies," +
@@ -1028,7 +1027,7 @@ namespace ZaldeTro.CardForms
                                 else
                                 {
                                     com = new NpgsqlCommand("", con);
-                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk1.Name].Value;
+                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk1.Name].Value);
                                     com.CommandText = "delete from  public.t_breed_wood_floor  where primarykey=@primarykey";
                                     com.ExecuteNonQuery();
                                 }
@@ -1042,9 +1041,9 @@ namespace ZaldeTro.CardForms
 
                                     com = new NpgsqlCommand("", con);
                                     com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
-                                    com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                                    com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                                     com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 2;
-                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value;
+                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value);
                                     com.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, forestspecies, wood_floor" +
                                         ", grade ) Values (@primarykey, " +
 
@@ -1058,10 +1057,10 @@ namespace ZaldeTro.CardForms
                                 {                                    
 
                                     com = new NpgsqlCommand("", con);
-                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk2.Name].Value;
-                                    com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk2.Name].Value);
+                                    com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                                     com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 2;
-                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value;
+                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value);
                                     com.CommandText = "Update  public.t_breed_wood_floor set " +
                                         
                                         "forestspecies=@forestspecies," +
@@ -1073,7 +1072,7 @@ namespace ZaldeTro.CardForms
                                 else
                                 {
                                     com = new NpgsqlCommand("", con);
-                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk2.Name].Value;
+                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk2.Name].Value);
                                     com.CommandText = "delete from  public.t_breed_wood_floor  where primarykey=@primarykey";
                                     com.ExecuteNonQuery();
                                 }
@@ -1086,9 +1085,9 @@ namespace ZaldeTro.CardForms
 
                                     com = new NpgsqlCommand("", con);
                                     com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
-                                    com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                                    com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                                     com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 3;
-                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value;
+                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value);
                                     com.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, forestspecies, wood_floor" +
                                         ", grade ) Values (@primarykey, " +
 
@@ -1102,10 +1101,10 @@ namespace ZaldeTro.CardForms
                                 {                                    
 
                                     com = new NpgsqlCommand("", con);
-                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk3.Name].Value;
-                                    com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk3.Name].Value);
+                                    com.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                                     com.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 3;
-                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value;
+                                    com.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value);
                                     com.CommandText = "Update  public.t_breed_wood_floor set " +
 
                                         "forestspecies=@forestspecies," +
@@ -1117,7 +1116,7 @@ namespace ZaldeTro.CardForms
                                 else
                                 {
                                     com = new NpgsqlCommand("", con);
-                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk3.Name].Value;
+                                    com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk3.Name].Value);
                                     com.CommandText = "delete from  public.t_breed_wood_floor  where primarykey=@primarykey";
                                     com.ExecuteNonQuery();
                                 }
@@ -1127,7 +1126,7 @@ namespace ZaldeTro.CardForms
                         {
                             //delete form t_wood_floor,delete from t_breed_wood_flor
                             com = new NpgsqlCommand("", con);
-                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                             com.CommandText = "delete from  public.t_breed_wood_floor  where wood_floor=@primarykey ;";
                             com.ExecuteNonQuery();
                             com.CommandText = "delete from  public.t_wood_floor  where primarykey=@primarykey ;";
@@ -1138,14 +1137,14 @@ namespace ZaldeTro.CardForms
                     if (dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value != null && dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value.ToString() != "")
                     {// если существующия ключ
                         com = new NpgsqlCommand("", con);
-                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value;
+                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value);
                         if (dgvMeasure1.Rows[0].Cells[dgvcbMeasure1.Name].Value != null && dgvMeasure1.Rows[0].Cells[dgvcbMeasure1.Name].Value.ToString() != "")
                         {
-                            com.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = id;
-                            com.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = dgvMeasure1.Rows[0].Cells[dgvcbMeasure1.Name].Value;
+                            com.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
+                            com.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = ToUuid(dgvMeasure1.Rows[0].Cells[dgvcbMeasure1.Name].Value);
                             com.Parameters.Add("@order", NpgsqlDbType.Integer).Value = 1;
                             if (dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value != null && dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value.ToString() != "")
-                                com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value;
+                                com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = ToInt(dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value);
                             else
                                 com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = 0;
                             com.CommandText = "UPDATE public.t_economicmeasuresisolated SET " +
@@ -1169,12 +1168,12 @@ namespace ZaldeTro.CardForms
                             Guid g = Guid.NewGuid();
                             com = new NpgsqlCommand("", con);
                             dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value = g.ToString();
-                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value;
-                            com.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = id;
-                            com.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = dgvMeasure1.Rows[0].Cells[dgvcbMeasure1.Name].Value;
+                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value);
+                            com.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
+                            com.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = ToUuid(dgvMeasure1.Rows[0].Cells[dgvcbMeasure1.Name].Value);
                             com.Parameters.Add("@order", NpgsqlDbType.Integer).Value = 1;
                             if (dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value != null && dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value.ToString() != "")
-                                com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value;
+                                com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = ToInt(dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value);
                             else
                                 com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = 0;
                             // actual is set to bit 1 only on insert. Updates leave it unchanged.
@@ -1193,14 +1192,14 @@ namespace ZaldeTro.CardForms
                     if (dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value != null && dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value.ToString() != "")
                     {// если существующия ключ
                         com = new NpgsqlCommand("", con);
-                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value;
+                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value);
                         if (dgvMeasure2.Rows[0].Cells[dgvcbMeasure2.Name].Value != null && dgvMeasure2.Rows[0].Cells[dgvcbMeasure2.Name].Value.ToString() != "")
                         {
-                            com.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = id;
-                            com.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = dgvMeasure2.Rows[0].Cells[dgvcbMeasure2.Name].Value;
+                            com.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
+                            com.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = ToUuid(dgvMeasure2.Rows[0].Cells[dgvcbMeasure2.Name].Value);
                             com.Parameters.Add("@order", NpgsqlDbType.Integer).Value = 2;
                             if (dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value != null && dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value.ToString() != "")
-                                com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value;
+                                com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = ToInt(dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value);
                             else
                                 com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = 0;
                             com.CommandText = "UPDATE public.t_economicmeasuresisolated SET " +
@@ -1224,12 +1223,12 @@ namespace ZaldeTro.CardForms
                             Guid g = Guid.NewGuid();
                             com = new NpgsqlCommand("", con);
                             dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value = g.ToString();
-                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value;
-                            com.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = id;
-                            com.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = dgvMeasure2.Rows[0].Cells[dgvcbMeasure2.Name].Value;
+                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value);
+                            com.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
+                            com.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = ToUuid(dgvMeasure2.Rows[0].Cells[dgvcbMeasure2.Name].Value);
                             com.Parameters.Add("@order", NpgsqlDbType.Integer).Value = 2;
                             if (dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value != null && dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value.ToString() != "")
-                                com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value;
+                                com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = ToInt(dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value);
                             else
                                 com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = 0;
                             com.CommandText = "INSERT INTO public.t_economicmeasuresisolated( " +
@@ -1247,14 +1246,14 @@ namespace ZaldeTro.CardForms
                     if (dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value != null && dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value.ToString() != "")
                     {// если существующия ключ
                         com = new NpgsqlCommand("", con);
-                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value;
+                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value);
                         if (dgvMeasure3.Rows[0].Cells[dgvcbMeasure3.Name].Value != null && dgvMeasure3.Rows[0].Cells[dgvcbMeasure3.Name].Value.ToString() != "")
                         {
-                            com.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = id;
-                            com.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = dgvMeasure3.Rows[0].Cells[dgvcbMeasure3.Name].Value;
+                            com.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
+                            com.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = ToUuid(dgvMeasure3.Rows[0].Cells[dgvcbMeasure3.Name].Value);
                             com.Parameters.Add("@order", NpgsqlDbType.Integer).Value = 3;
                             if (dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value != null && dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value.ToString() != "")
-                                com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value;
+                                com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = ToInt(dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value);
                             else
                                 com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = 0;
                             com.CommandText = "UPDATE public.t_economicmeasuresisolated SET " +
@@ -1278,12 +1277,12 @@ namespace ZaldeTro.CardForms
                             Guid g = Guid.NewGuid();
                             com = new NpgsqlCommand("", con);
                             dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value = g.ToString();
-                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value;
-                            com.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = id;
-                            com.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = dgvMeasure3.Rows[0].Cells[dgvcbMeasure3.Name].Value;
+                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value);
+                            com.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
+                            com.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = ToUuid(dgvMeasure3.Rows[0].Cells[dgvcbMeasure3.Name].Value);
                             com.Parameters.Add("@order", NpgsqlDbType.Integer).Value = 3;
                             if (dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value != null && dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value.ToString() != "")
-                                com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value;
+                                com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = ToInt(dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value);
                             else
                                 com.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = 0;
                             com.CommandText = "INSERT INTO public.t_economicmeasuresisolated( " +
@@ -1321,7 +1320,7 @@ namespace ZaldeTro.CardForms
                                     // insert. If two grid rows carry the same code, only the last
                                     // one is kept.
                                     var tomb3 = new NpgsqlCommand("Delete  from t_11_forest_plantations where isolat=@isolat ", conex);
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
                                     tomb3.ExecuteNonQuery();
                                     // unnest(ARRAY['a']) yields exactly one row, so the insert
                                     // always happens. Any code that matches nothing leaves its
@@ -1353,7 +1352,7 @@ namespace ZaldeTro.CardForms
      " left join t_way_of_creating on  t_way_of_creating.code=@t_way_of_creating "+
      " left join t_forest_plantations_condition on  t_forest_plantations_condition.code=@t_forest_plantations_condition"+
      " left join t_cause_of_death_poor_st on  t_cause_of_death_poor_st.code=@t_cause_of_death_poor_st limit 1",conex);
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;                                 
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);                                 
 
                                     // Convert.ToInt32 throws on non-numeric text. Because the
                                     // DELETE has already run, the plot is left with no row in this
@@ -1420,7 +1419,7 @@ namespace ZaldeTro.CardForms
                                 {
                                     conex.Open();
                                     var tomb3 = new NpgsqlCommand("Delete  from t_12_damage_of_plantations where isolat=@isolat ", conex);
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
                                     tomb3.ExecuteNonQuery();
                                     tomb3 = new NpgsqlCommand(" INSERT INTO public.t_12_damage_of_plantations("+
                                             "primarykey," +
@@ -1451,7 +1450,7 @@ namespace ZaldeTro.CardForms
      "  left join t_grade_of_damage as grad2 on  grad2.code=@grad2"+
      
       " limit 1",conex);
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
 
                                     // Species are matched on their short title, upper-cased after
                                     // trimming spaces.
@@ -1504,7 +1503,7 @@ namespace ZaldeTro.CardForms
                                 {
                                     conex.Open();
                                     var tomb3 = new NpgsqlCommand("Delete  from t_13_linar_objects where isolat=@isolat ", conex);
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
                                     tomb3.ExecuteNonQuery();
                                     tomb3 = new NpgsqlCommand(" INSERT INTO public.t_13_linar_objects(" +
                                         " primarykey, "+
@@ -1535,7 +1534,7 @@ namespace ZaldeTro.CardForms
      "  left join t_season_action on t_season_action.code=@t_season_action"+
      " limit 1", conex);
 
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
                               
                                     if (dgvDopMaket.Rows[i].Cells[3].Value != null && dgvDopMaket.Rows[i].Cells[3].Value.ToString().Trim(' ') != "")
                                         tomb3.Parameters.Add("@t_features_of_isolated", NpgsqlDbType.Integer).Value = Convert.ToInt32(dgvDopMaket.Rows[i].Cells[3].Value.ToString().Trim(' '));
@@ -1614,7 +1613,7 @@ namespace ZaldeTro.CardForms
                                     if(Length*Width/10>0.1m)
                                     {
                                         tomb3 = new NpgsqlCommand("UPDATE t_taxationisolated SET area=@area  WHERE t_taxationisolated.primarykey=@isolat ", conex);
-                                        tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                        tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
                                         tomb3.Parameters.Add("@area", NpgsqlDbType.Numeric).Value = Math.Round(Length*Width/10,1);
                                         dgvMaket1.Rows[0].Cells[dgvtbArea.Name].Value = Math.Round(Length * Width / 10, 1);
                                         tomb3.ExecuteNonQuery();
@@ -1622,7 +1621,7 @@ namespace ZaldeTro.CardForms
                                     else
                                     {
                                         tomb3 = new NpgsqlCommand("UPDATE t_taxationisolated SET area=@area  WHERE t_taxationisolated.primarykey=@isolat ", conex);
-                                        tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                        tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
                                         tomb3.Parameters.Add("@area", NpgsqlDbType.Numeric).Value = 0.1;
                                             dgvMaket1.Rows[0].Cells[dgvtbArea.Name].Value =0.1;
                                         tomb3.ExecuteNonQuery();
@@ -1635,7 +1634,7 @@ namespace ZaldeTro.CardForms
                                 {
                                     conex.Open();
                                     var tomb3 = new NpgsqlCommand("Delete  from t_17_farmland where isolat=@isolat ", conex);
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
                                     tomb3.ExecuteNonQuery();
                                     tomb3 = new NpgsqlCommand(" INSERT INTO public.t_17_farmland( primarykey,"+
                                         " user_type,  "+
@@ -1663,7 +1662,7 @@ namespace ZaldeTro.CardForms
      " left join t_farmland_condition on t_farmland_condition.code=@t_farmland_condition"+
      " left join t_forestspecies on t_forestspecies.shorttitle=@t_forestspecies"+
      " limit 1", conex);
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
 
                                     if (dgvDopMaket.Rows[i].Cells[1].Value != null && dgvDopMaket.Rows[i].Cells[1].Value.ToString().Trim(' ') != "")
                                         tomb3.Parameters.Add("@t_user_type", NpgsqlDbType.Integer).Value = Convert.ToInt32(dgvDopMaket.Rows[i].Cells[1].Value.ToString().Trim(' '));
@@ -1720,7 +1719,7 @@ namespace ZaldeTro.CardForms
                                 {
                                     conex.Open();
                                     var tomb3 = new NpgsqlCommand("Delete  from t_19_swamp where isolat=@isolat ", conex);
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
                                     tomb3.ExecuteNonQuery();
                                     tomb3 = new NpgsqlCommand(" INSERT INTO public.t_19_swamp( primarykey, "+
                                         "type_of_swamp,  "+
@@ -1742,7 +1741,7 @@ namespace ZaldeTro.CardForms
      " left join t_type_of_vegetation on t_type_of_vegetation.code=@t_type_of_vegetation"+
      " left join t_forestspecies on t_forestspecies.shorttitle=@t_forestspecies "+
      " limit 1", conex);
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
 
                                     if (dgvDopMaket.Rows[i].Cells[1].Value != null && dgvDopMaket.Rows[i].Cells[1].Value.ToString().Trim(' ') != "")
                                         tomb3.Parameters.Add("@t_type_of_swamp", NpgsqlDbType.Integer).Value = Convert.ToInt32(dgvDopMaket.Rows[i].Cells[1].Value.ToString().Trim(' '));
@@ -1788,7 +1787,7 @@ namespace ZaldeTro.CardForms
                                 {
                                     conex.Open();
                                     var tomb3 = new NpgsqlCommand("Delete  from t_23_features_of_isolated where isolat=@isolat ", conex);
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
                                     tomb3.ExecuteNonQuery();
                                     // One row is inserted per lookup entry whose code equals any
                                     // of the eight cells. NULL codes match nothing, and a code
@@ -1810,7 +1809,7 @@ namespace ZaldeTro.CardForms
        "or t_features_of_isolated.code=@code6 "+
        "or t_features_of_isolated.code=@code7 "+
        "or t_features_of_isolated.code=@code8 ", conex);
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
 
                                     if (dgvDopMaket.Rows[i].Cells[1].Value != null && dgvDopMaket.Rows[i].Cells[1].Value.ToString().Trim(' ') != "")
                                         tomb3.Parameters.Add("@code1", NpgsqlDbType.Integer).Value = Convert.ToInt32(dgvDopMaket.Rows[i].Cells[1].Value.ToString().Trim(' '));
@@ -1865,7 +1864,7 @@ namespace ZaldeTro.CardForms
                                 {
                                     conex.Open();
                                     var tomb3 = new NpgsqlCommand("Delete  from t_26_breeding_evaluation where isolat=@isolat ", conex);
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
                                     tomb3.ExecuteNonQuery();
                                     // At most one row is inserted. If the code is empty or not
                                     // found, the table is left empty for this plot.
@@ -1879,7 +1878,7 @@ namespace ZaldeTro.CardForms
      " FROM t_breeding_evaluation where "+
      " t_breeding_evaluation.code=@code1" +
      " limit 1", conex);
-                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = id;
+                                    tomb3.Parameters.Add("@isolat", NpgsqlDbType.Uuid).Value = new Guid(id);
                                     if (dgvDopMaket.Rows[i].Cells[1].Value != null && dgvDopMaket.Rows[i].Cells[1].Value.ToString().Trim(' ') != "")
                                         tomb3.Parameters.Add("@code1", NpgsqlDbType.Integer).Value = Convert.ToInt32(dgvDopMaket.Rows[i].Cells[1].Value.ToString().Trim(' '));
 

@@ -57,7 +57,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_11_forest_plantations where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -66,7 +66,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_12_damage_of_plantations where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -75,7 +75,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_13_linar_objects where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -84,7 +84,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_17_farmland where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -93,7 +93,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_19_swamp where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -102,7 +102,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_23_features_of_isolated where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -111,7 +111,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_26_breeding_evaluation where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -150,7 +150,7 @@ namespace ZaldeTro.CardForms
                 // For example, numbers 1 to 4 give 5. When the quarter has no current parcels, no
                 // row comes back and num stays 1.
                 Npgsql.NpgsqlCommand sqlCommand = new Npgsql.NpgsqlCommand("select number+1 from t_taxationisolated where forestquarter=@ID and actual='1'::bit order by  number desc limit 1", conn);
-                sqlCommand.Parameters.Add("@ID", NpgsqlTypes.NpgsqlDbType.Uuid).Value = ID[0].Trim('\'');
+                sqlCommand.Parameters.Add("@ID", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(ID[0].Trim('\''));
 
                 Npgsql.NpgsqlDataReader dr = sqlCommand.ExecuteReader();
                 int num = 1;
@@ -163,7 +163,7 @@ namespace ZaldeTro.CardForms
                 // This reuses the same command, so @ID stays bound to the quarter key from the
                 // select.
                 sqlCommand.CommandText = @"INSERT INTO public.t_taxationisolated(primarykey, ""number"",forestquarter,land_category,actual,categoryofprotection)  VALUES (uuid_generate_v4()," + num.ToString() + @",@ID,'7d3acc89-245c-45b3-8e5e-ddd7b8ffe323',1::bit,@catprot); ";
-                sqlCommand.Parameters.Add("@catprot", NpgsqlTypes.NpgsqlDbType.Uuid).Value = ID[1].Trim('\'');
+                sqlCommand.Parameters.Add("@catprot", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(ID[1].Trim('\''));
                 sqlCommand.ExecuteScalar();
             }
             // Collapsing and then expanding raises the node's expand events again after the new
@@ -188,7 +188,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLUpdate = new Npgsql.NpgsqlCommand("select  delete_isoletad(@ID)", conn);
-                        SQLUpdate.Parameters.Add("@ID", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.tvQuartTax.SelectedNode.Name;
+                        SQLUpdate.Parameters.Add("@ID", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.tvQuartTax.SelectedNode.Name);
                         SQLUpdate.ExecuteNonQuery();
                         this.tvQuartTax.SelectedNode.Remove();
                     }
