@@ -35,8 +35,9 @@ namespace ZaldeTro.CardForms
                     var table = menu.SourceControl as DataGridView;
                     if (table != null)
                     {
-                        // This always clears cells 1 to 3 of the first row, whichever row was
-                        // clicked. The grid needs at least one row and four columns.
+                        // The menu belongs to dgvMaket31 (undergrowth) only: cells 1 to 3 of its
+                        // single row are trunk count, height and age, and with all three empty
+                        // the next save deletes the undergrowth floor.
                         table.Rows[0].Cells[1].Value = null;
                         table.Rows[0].Cells[2].Value = null;
                         table.Rows[0].Cells[3].Value = null;

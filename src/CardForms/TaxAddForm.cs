@@ -200,8 +200,8 @@ namespace ZaldeTro.CardForms {
                 conn.Open();
                 //1.1
                 Npgsql.NpgsqlCommand com = new Npgsql.NpgsqlCommand(@"SELECT patforesty.name as ""Foresty"" ,round((st_area(t_taxationisolated.shape)/10000)::numeric,1) as areageom,t_foresty.name as ""distForest"",t_forestquarter.number as ""quarNumber"", t_taxationisolated.number as ""taxNumber"", bondability, forestformula, stockofcommon,  stockof1hectare, classofage, groupofage, note, forestquarter,  predominantbreed, categoryofprotection, forestgroup, t_taxationisolated.area, completeness, typeofforest, typeofforestconditions, undergrowth,  destiny, height, age, fixed_area, land_category, functional_area, economic_category, special_protect_area, economic_section, year_of_actualization,  municipal_area, slope_exposition, slope_angle, slope_erosion, slope_erosion_grade, year_of_cutting, stump_amount_total,  stump_amount_pine, stump_diameter, type_of_cutting, firezard, age_of_cutt, stockofclutter, stockofclutterli, stockofdeadtree, targetbreed FROM public.t_taxationisolated left join t_forestquarter on t_taxationisolated.forestquarter=t_forestquarter.primarykey left join t_foresty on t_forestquarter.forestdistrict=t_foresty.primarykey left join t_foresty as patforesty on patforesty.primarykey=t_foresty.hierarchy  where t_taxationisolated.primarykey=@isolat", conn);
-                // The id is sent as a Uuid parameter, so a string that is not a valid uuid fails
-                // when the command runs.
+                // The id is sent as a Uuid parameter (a Guid), so a string that is not a valid
+                // uuid fails here.
                 com.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                 Npgsql.NpgsqlDataReader dr = com.ExecuteReader();
                 // The result of Read is not checked, so this step expects the plot key to match an

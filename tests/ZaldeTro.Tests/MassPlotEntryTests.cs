@@ -175,6 +175,8 @@ namespace ZaldeTro.Tests
             Ins("insert into t_breed_wood_floor(wood_floor, rate, forestspecies, age, grade) values (@p0, 6, @p1, 60, 1)", floorA, q.PineKey);
             Ins("insert into t_breed_wood_floor(wood_floor, rate, forestspecies, age, grade) values (@p0, 4, @p1, 60, 2)", floorA, q.BirchKey);
             Ins("insert into t_breed_wood_floor(wood_floor, rate, forestspecies, age, grade) values (@p0, 10, @p1, 30, 3)", floorB, q.BirchKey);
+            Guid feature = Ins("insert into t_features_of_isolated(code, name) values (906, 'Признак')");
+            Ins("insert into t_23_features_of_isolated(isolat, features_of_isolated) values (@p0, @p1)", q.Plot, feature);
             var form = Open();
             try
             {
@@ -186,6 +188,7 @@ namespace ZaldeTro.Tests
                 Assert.Equal(2L, Count("select count(*) from t_wood_floor where taxation_isolated = @p0", q.Plot));
                 Assert.Equal(35, (int)TestDb.Scalar("select age from t_breed_wood_floor where wood_floor = @p0", floorB));
                 Assert.Equal(q.PineKey, (Guid)TestDb.Scalar("select targetbreed from t_taxationisolated where primarykey = @p0", q.Plot));
+                Assert.Equal(feature, (Guid)TestDb.Scalar("select features_of_isolated from t_23_features_of_isolated where isolat = @p0", q.Plot));
             }
             finally { form.Close(); }
         }
