@@ -515,6 +515,9 @@ namespace ZaldeTro.CardForms
                             if (test.Length > 0)//если данные изменились -= создаем подрост
                             {
                                 Guid g = Guid.NewGuid();
+                                // New floor and species keys are written back into the grid, so the next
+                                // save in this session updates these rows instead of inserting them again.
+                                dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value = g.ToString();
 
                                 com = new NpgsqlCommand("", con);
 
@@ -575,6 +578,7 @@ namespace ZaldeTro.CardForms
                                     if (dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value != null && dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value.ToString() != "")
                                     {
                                         Guid g1 = Guid.NewGuid();
+                                        dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk1.Name].Value = g1.ToString();
 
                                         com = new NpgsqlCommand("", con);
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
@@ -595,6 +599,7 @@ namespace ZaldeTro.CardForms
                                     if (dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value != null && dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value.ToString() != "")
                                     {
                                         Guid g1 = Guid.NewGuid();
+                                        dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk2.Name].Value = g1.ToString();
 
                                         com = new NpgsqlCommand("", con);
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
@@ -615,6 +620,7 @@ namespace ZaldeTro.CardForms
                                     if (dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value != null && dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value.ToString() != "")
                                     {
                                         Guid g1 = Guid.NewGuid();
+                                        dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk3.Name].Value = g1.ToString();
 
                                         com = new NpgsqlCommand("", con);
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
@@ -688,11 +694,12 @@ namespace ZaldeTro.CardForms
 
                                 com.ExecuteNonQuery();
                                 //Создание и обновление представителей пород.
-                                if(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk1.Name].Value.ToString()=="")
+                                if(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk1.Name].Value == null || dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk1.Name].Value.ToString()=="")
                                 {
                                     if (dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value != null && dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value.ToString() != "")
                                     {
                                         Guid g1 = Guid.NewGuid();
+                                        dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk1.Name].Value = g1.ToString();
 
                                         com = new NpgsqlCommand("", con);
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
@@ -739,11 +746,12 @@ namespace ZaldeTro.CardForms
                                         com.ExecuteNonQuery();
                                     }
                                 }
-                                if (dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk2.Name].Value.ToString() == "")
+                                if (dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk2.Name].Value == null || dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk2.Name].Value.ToString() == "")
                                 {
                                     if (dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value != null && dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value.ToString() != "")
                                     {
                                         Guid g1 = Guid.NewGuid();
+                                        dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk2.Name].Value = g1.ToString();
 
                                         com = new NpgsqlCommand("", con);
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
@@ -788,11 +796,12 @@ namespace ZaldeTro.CardForms
                                         com.ExecuteNonQuery();
                                     }
                                 }
-                                if (dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk3.Name].Value.ToString() == "")
+                                if (dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk3.Name].Value == null || dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk3.Name].Value.ToString() == "")
                                 {
                                     if (dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value != null && dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value.ToString() != "")
                                     {
                                         Guid g1 = Guid.NewGuid();
+                                        dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk3.Name].Value = g1.ToString();
 
                                         com = new NpgsqlCommand("", con);
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
@@ -880,6 +889,9 @@ namespace ZaldeTro.CardForms
                         if (dgvMaket32.Rows[0].Cells[dgvcbDensity.Name].Value != null && dgvMaket32.Rows[0].Cells[dgvcbDensity.Name].Value.ToString() != "b8b5876c-684b-4edf-b45c-613c853eac44")
                         {
                             Guid g = Guid.NewGuid();                           
+                            // New floor and species keys are written back into the grid, so the next
+                            // save in this session updates these rows instead of inserting them again.
+                            dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value = g.ToString();
                             com = new NpgsqlCommand("", con);                           
                             com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value =g;
                             com.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = new Guid("f40da889-f34c-4f0d-88a6-bc29b2759d10");
@@ -909,6 +921,7 @@ namespace ZaldeTro.CardForms
                                     if (dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value != null && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value.ToString() != "7f412451-fa8e-430d-8f0e-e4975792b1b2" && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value.ToString() != "")
                                     {
                                         Guid g1 = Guid.NewGuid();
+                                        dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk1.Name].Value = g1.ToString();
 
                                         com = new NpgsqlCommand("", con);
                                         com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
@@ -927,6 +940,7 @@ namespace ZaldeTro.CardForms
                                 if (dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value != null && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value.ToString() != "7f412451-fa8e-430d-8f0e-e4975792b1b2" && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value.ToString() != "")
                                 {
                                     Guid g1 = Guid.NewGuid();
+                                    dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk2.Name].Value = g1.ToString();
 
                                     com = new NpgsqlCommand("", con);
                                     com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
@@ -945,6 +959,7 @@ namespace ZaldeTro.CardForms
                                 if (dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value != null && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value.ToString() != "7f412451-fa8e-430d-8f0e-e4975792b1b2" && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value.ToString() != "")
                                 {
                                     Guid g1 = Guid.NewGuid();
+                                    dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk3.Name].Value = g1.ToString();
 
                                     com = new NpgsqlCommand("", con);
                                     com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
@@ -991,6 +1006,7 @@ namespace ZaldeTro.CardForms
                                 if (dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value != null && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value.ToString() != "7f412451-fa8e-430d-8f0e-e4975792b1b2" && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value.ToString() != "")
                                 {
                                     Guid g1 = Guid.NewGuid();
+                                    dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk1.Name].Value = g1.ToString();
 
                                     com = new NpgsqlCommand("", con);
                                     com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
@@ -1038,6 +1054,7 @@ namespace ZaldeTro.CardForms
                                 if (dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value != null && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value.ToString() != "7f412451-fa8e-430d-8f0e-e4975792b1b2" && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value.ToString() != "")
                                 {
                                     Guid g1 = Guid.NewGuid();
+                                    dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk2.Name].Value = g1.ToString();
 
                                     com = new NpgsqlCommand("", con);
                                     com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;
@@ -1082,6 +1099,7 @@ namespace ZaldeTro.CardForms
                                 if (dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value != null && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value.ToString() != "7f412451-fa8e-430d-8f0e-e4975792b1b2" && dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value.ToString() != "")
                                 {
                                     Guid g1 = Guid.NewGuid();
+                                    dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk3.Name].Value = g1.ToString();
 
                                     com = new NpgsqlCommand("", con);
                                     com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = g1;

@@ -145,19 +145,24 @@ namespace ZaldeTro.Tests
                 underg.Cells["dgvtbUndergAge"].Value = "10";
                 underg.Cells["dgvtbUndergCoeff1"].Value = "10";
                 underg.Cells["dgvcbUndergBreed1"].Value = q.PineKey.ToString();
+                var underw = Grid(form, "dgvMaket32").Rows[0];
+                underw.Cells["dgvcbDensity"].Value = Ins("insert into t_density(code, name) values (2, 'Средний')").ToString();
+                underw.Cells["dgvcbUndeWoodBreed1"].Value = q.BirchKey.ToString();
                 Grid(form, "dgvMeasure1").Rows[0].Cells["dgvcbMeasure1"].Value = q.Measure.ToString();
                 Grid(form, "dgvMeasure1").Rows[0].Cells["dgvtbPercent1"].Value = "40";
                 TestDb.Scalar("insert into t_features_of_isolated(code, name) values (905, 'Признак')");
                 Grid(form, "dgvDopMaket").Rows.Add("23", "905");
 
                 var boxes = Answering(DialogResult.OK, () => Call(form, "bSave_Click", form, EventArgs.Empty));
+                Answering(DialogResult.OK, () => Call(form, "bSave_Click", form, EventArgs.Empty));
 
                 Assert.Equal(new[] { "Сохранение" }, boxes);
                 Guid plot = new Guid((string)Field(form, "id"));
                 Assert.Equal(3.4m, (decimal)TestDb.Scalar("select area from t_taxationisolated where primarykey = @p0", plot));
                 Assert.Equal(1L, Count("select count(*) from t_wood_floor where taxation_isolated = @p0 and type_floor = '" + FirstFloor + "'", plot));
                 Assert.Equal(2L, Count("select count(*) from t_breed_wood_floor b join t_wood_floor w on w.primarykey = b.wood_floor where w.taxation_isolated = @p0 and w.type_floor = '" + FirstFloor + "'", plot));
-                Assert.Equal(1L, Count("select count(*) from t_wood_floor where taxation_isolated = @p0 and type_floor = '52aebf9b-0d14-4979-89f9-97c3cba7e817'", plot));
+                Assert.Equal(1L, Count("select count(*) from t_breed_wood_floor b join t_wood_floor w on w.primarykey = b.wood_floor where w.taxation_isolated = @p0 and w.type_floor = '52aebf9b-0d14-4979-89f9-97c3cba7e817'", plot));
+                Assert.Equal(1L, Count("select count(*) from t_breed_wood_floor b join t_wood_floor w on w.primarykey = b.wood_floor where w.taxation_isolated = @p0 and w.type_floor = 'f40da889-f34c-4f0d-88a6-bc29b2759d10'", plot));
                 Assert.Equal(40, (int)TestDb.Scalar("select percent from t_economicmeasuresisolated where isolated = @p0 and \"order\" = 1", plot));
                 Assert.Equal(1L, Count("select count(*) from t_23_features_of_isolated where isolat = @p0", plot));
             }
