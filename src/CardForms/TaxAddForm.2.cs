@@ -466,7 +466,7 @@ namespace ZaldeTro.CardForms
                         {
                             com = new NpgsqlCommand("", con); //Создание комманды
                             //Формирование параметров комманды SQL
-                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = new Guid(str);
+                            com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(str);
                             com.CommandText = "Delete  from t_breed_wood_floor where wood_floor=@primarykey; Delete  from t_wood_floor where primarykey=@primarykey;";
                             com.ExecuteNonQuery();//Выполнение
                         }
@@ -476,7 +476,7 @@ namespace ZaldeTro.CardForms
                     {
                         com = new NpgsqlCommand("", con); //Создание комманды
                         //Формирование параметров комманды SQL
-                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = new Guid(str);
+                        com.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = ToUuid(str);
                         com.CommandText = "Delete  from t_breed_wood_floor where primarykey=@primarykey";
                         com.ExecuteNonQuery();//Выполнение
                     }
