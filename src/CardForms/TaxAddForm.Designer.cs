@@ -280,7 +280,7 @@ namespace ZaldeTro.CardForms
             this.dgvMaket1.Location = new System.Drawing.Point(8, 28);
             this.dgvMaket1.Name = "dgvMaket1";
             this.dgvMaket1.RowHeadersWidth = 24;
-            this.dgvMaket1.Size = new System.Drawing.Size(860, 50);
+            this.dgvMaket1.Size = new System.Drawing.Size(860, 64);
             this.dgvMaket1.TabIndex = 2;
             this.dgvMaket1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaket1_CellContentClick);
             // 
@@ -341,7 +341,7 @@ namespace ZaldeTro.CardForms
             // lblMaket3
             // 
             this.lblMaket3.AutoSize = true;
-            this.lblMaket3.Location = new System.Drawing.Point(8, 84);
+            this.lblMaket3.Location = new System.Drawing.Point(8, 98);
             this.lblMaket3.Name = "lblMaket3";
             this.lblMaket3.TabIndex = 3;
             this.lblMaket3.Text = "Насаждение";
@@ -362,10 +362,10 @@ namespace ZaldeTro.CardForms
             this.dgvtbCountStumpPine,
             this.dgvtbStumpDiam,
             this.dgvcbTypeOfCut});
-            this.dgvMaket3.Location = new System.Drawing.Point(8, 104);
+            this.dgvMaket3.Location = new System.Drawing.Point(8, 118);
             this.dgvMaket3.Name = "dgvMaket3";
             this.dgvMaket3.RowHeadersWidth = 24;
-            this.dgvMaket3.Size = new System.Drawing.Size(860, 50);
+            this.dgvMaket3.Size = new System.Drawing.Size(860, 64);
             this.dgvMaket3.TabIndex = 4;
             // 
             // dgvcbCellBreed
@@ -431,7 +431,7 @@ namespace ZaldeTro.CardForms
             // lblDopifn
             // 
             this.lblDopifn.AutoSize = true;
-            this.lblDopifn.Location = new System.Drawing.Point(8, 160);
+            this.lblDopifn.Location = new System.Drawing.Point(8, 188);
             this.lblDopifn.Name = "lblDopifn";
             this.lblDopifn.TabIndex = 5;
             this.lblDopifn.Text = "Дополнительно";
@@ -448,10 +448,10 @@ namespace ZaldeTro.CardForms
             this.dgvcbEconomSection,
             this.dgvtbAgeOfCut,
             this.dgvtbClassOfAge});
-            this.dgvDopifn.Location = new System.Drawing.Point(8, 180);
+            this.dgvDopifn.Location = new System.Drawing.Point(8, 208);
             this.dgvDopifn.Name = "dgvDopifn";
             this.dgvDopifn.RowHeadersWidth = 24;
-            this.dgvDopifn.Size = new System.Drawing.Size(860, 50);
+            this.dgvDopifn.Size = new System.Drawing.Size(860, 64);
             this.dgvDopifn.TabIndex = 6;
             // 
             // dgvtbDopifnEmpty
@@ -497,14 +497,14 @@ namespace ZaldeTro.CardForms
             // lblStockOfClutter
             // 
             this.lblStockOfClutter.AutoSize = true;
-            this.lblStockOfClutter.Location = new System.Drawing.Point(8, 239);
+            this.lblStockOfClutter.Location = new System.Drawing.Point(8, 281);
             this.lblStockOfClutter.Name = "lblStockOfClutter";
             this.lblStockOfClutter.TabIndex = 7;
             this.lblStockOfClutter.Text = "Захламленность общая";
             // 
             // tbStockOfClutter
             // 
-            this.tbStockOfClutter.Location = new System.Drawing.Point(158, 236);
+            this.tbStockOfClutter.Location = new System.Drawing.Point(158, 278);
             this.tbStockOfClutter.Name = "tbStockOfClutter";
             this.tbStockOfClutter.Size = new System.Drawing.Size(100, 20);
             this.tbStockOfClutter.TabIndex = 8;
@@ -512,14 +512,14 @@ namespace ZaldeTro.CardForms
             // lblStockOfClutterLi
             // 
             this.lblStockOfClutterLi.AutoSize = true;
-            this.lblStockOfClutterLi.Location = new System.Drawing.Point(288, 239);
+            this.lblStockOfClutterLi.Location = new System.Drawing.Point(288, 281);
             this.lblStockOfClutterLi.Name = "lblStockOfClutterLi";
             this.lblStockOfClutterLi.TabIndex = 9;
             this.lblStockOfClutterLi.Text = "в т.ч. ликвидная";
             // 
             // tbStockOfClutterLi
             // 
-            this.tbStockOfClutterLi.Location = new System.Drawing.Point(438, 236);
+            this.tbStockOfClutterLi.Location = new System.Drawing.Point(438, 278);
             this.tbStockOfClutterLi.Name = "tbStockOfClutterLi";
             this.tbStockOfClutterLi.Size = new System.Drawing.Size(100, 20);
             this.tbStockOfClutterLi.TabIndex = 10;
@@ -527,14 +527,14 @@ namespace ZaldeTro.CardForms
             // lblStockOfDeadtree
             // 
             this.lblStockOfDeadtree.AutoSize = true;
-            this.lblStockOfDeadtree.Location = new System.Drawing.Point(568, 239);
+            this.lblStockOfDeadtree.Location = new System.Drawing.Point(568, 281);
             this.lblStockOfDeadtree.Name = "lblStockOfDeadtree";
             this.lblStockOfDeadtree.TabIndex = 11;
             this.lblStockOfDeadtree.Text = "Сухостой";
             // 
             // tbStockOfDeadtree
             // 
-            this.tbStockOfDeadtree.Location = new System.Drawing.Point(718, 236);
+            this.tbStockOfDeadtree.Location = new System.Drawing.Point(718, 278);
             this.tbStockOfDeadtree.Name = "tbStockOfDeadtree";
             this.tbStockOfDeadtree.Size = new System.Drawing.Size(100, 20);
             this.tbStockOfDeadtree.TabIndex = 12;
@@ -542,7 +542,7 @@ namespace ZaldeTro.CardForms
             // lblBreed
             // 
             this.lblBreed.AutoSize = true;
-            this.lblBreed.Location = new System.Drawing.Point(8, 266);
+            this.lblBreed.Location = new System.Drawing.Point(8, 308);
             this.lblBreed.Name = "lblBreed";
             this.lblBreed.TabIndex = 14;
             this.lblBreed.Text = "Состав (ярусы и породы)";
@@ -564,7 +564,7 @@ namespace ZaldeTro.CardForms
             this.dgvtbWoodFloorCompl,
             this.dgvtbBreedEmpty,
             this.dgvtbWoodFloorStoch1h});
-            this.dgvBreed.Location = new System.Drawing.Point(8, 286);
+            this.dgvBreed.Location = new System.Drawing.Point(8, 328);
             this.dgvBreed.Name = "dgvBreed";
             this.dgvBreed.RowHeadersWidth = 24;
             this.dgvBreed.Size = new System.Drawing.Size(860, 200);
@@ -643,7 +643,7 @@ namespace ZaldeTro.CardForms
             // lblMaket31
             // 
             this.lblMaket31.AutoSize = true;
-            this.lblMaket31.Location = new System.Drawing.Point(8, 492);
+            this.lblMaket31.Location = new System.Drawing.Point(8, 534);
             this.lblMaket31.Name = "lblMaket31";
             this.lblMaket31.TabIndex = 16;
             this.lblMaket31.Text = "Подрост";
@@ -668,10 +668,10 @@ namespace ZaldeTro.CardForms
             this.dgvtbUndergCoeff3,
             this.dgvcbUndergBreed3});
             this.dgvMaket31.ContextMenuStrip = this.cmsUndergrowth;
-            this.dgvMaket31.Location = new System.Drawing.Point(8, 512);
+            this.dgvMaket31.Location = new System.Drawing.Point(8, 554);
             this.dgvMaket31.Name = "dgvMaket31";
             this.dgvMaket31.RowHeadersWidth = 24;
-            this.dgvMaket31.Size = new System.Drawing.Size(860, 50);
+            this.dgvMaket31.Size = new System.Drawing.Size(860, 64);
             this.dgvMaket31.TabIndex = 17;
             // 
             // dgvtbUndergPrimarykey
@@ -746,7 +746,7 @@ namespace ZaldeTro.CardForms
             // lblMaket32
             // 
             this.lblMaket32.AutoSize = true;
-            this.lblMaket32.Location = new System.Drawing.Point(8, 568);
+            this.lblMaket32.Location = new System.Drawing.Point(8, 624);
             this.lblMaket32.Name = "lblMaket32";
             this.lblMaket32.TabIndex = 18;
             this.lblMaket32.Text = "Подлесок";
@@ -765,10 +765,10 @@ namespace ZaldeTro.CardForms
             this.dgvcbUndeWoodBreed2,
             this.dgvtbUnderWoodPk3,
             this.dgvcbUndeWoodBreed3});
-            this.dgvMaket32.Location = new System.Drawing.Point(8, 588);
+            this.dgvMaket32.Location = new System.Drawing.Point(8, 644);
             this.dgvMaket32.Name = "dgvMaket32";
             this.dgvMaket32.RowHeadersWidth = 24;
-            this.dgvMaket32.Size = new System.Drawing.Size(860, 50);
+            this.dgvMaket32.Size = new System.Drawing.Size(860, 64);
             this.dgvMaket32.TabIndex = 19;
             // 
             // dgvtbUnderWoodPrimarykey
@@ -818,7 +818,7 @@ namespace ZaldeTro.CardForms
             // lblMeasure1
             // 
             this.lblMeasure1.AutoSize = true;
-            this.lblMeasure1.Location = new System.Drawing.Point(8, 644);
+            this.lblMeasure1.Location = new System.Drawing.Point(8, 714);
             this.lblMeasure1.Name = "lblMeasure1";
             this.lblMeasure1.TabIndex = 20;
             this.lblMeasure1.Text = "Хозяйственные мероприятия";
@@ -832,10 +832,10 @@ namespace ZaldeTro.CardForms
             this.dgvtbMeasPrimarykey1,
             this.dgvcbMeasure1,
             this.dgvtbPercent1});
-            this.dgvMeasure1.Location = new System.Drawing.Point(8, 664);
+            this.dgvMeasure1.Location = new System.Drawing.Point(8, 734);
             this.dgvMeasure1.Name = "dgvMeasure1";
             this.dgvMeasure1.RowHeadersWidth = 24;
-            this.dgvMeasure1.Size = new System.Drawing.Size(860, 50);
+            this.dgvMeasure1.Size = new System.Drawing.Size(860, 64);
             this.dgvMeasure1.TabIndex = 21;
             // 
             // dgvtbMeasPrimarykey1
@@ -863,10 +863,10 @@ namespace ZaldeTro.CardForms
             this.dgvtbMeasPrimarykey2,
             this.dgvcbMeasure2,
             this.dgvtbPercent2});
-            this.dgvMeasure2.Location = new System.Drawing.Point(8, 720);
+            this.dgvMeasure2.Location = new System.Drawing.Point(8, 804);
             this.dgvMeasure2.Name = "dgvMeasure2";
             this.dgvMeasure2.RowHeadersWidth = 24;
-            this.dgvMeasure2.Size = new System.Drawing.Size(860, 50);
+            this.dgvMeasure2.Size = new System.Drawing.Size(860, 64);
             this.dgvMeasure2.TabIndex = 22;
             // 
             // dgvtbMeasPrimarykey2
@@ -894,10 +894,10 @@ namespace ZaldeTro.CardForms
             this.dgvtbMeasPrimarykey3,
             this.dgvcbMeasure3,
             this.dgvtbPercent3});
-            this.dgvMeasure3.Location = new System.Drawing.Point(8, 776);
+            this.dgvMeasure3.Location = new System.Drawing.Point(8, 874);
             this.dgvMeasure3.Name = "dgvMeasure3";
             this.dgvMeasure3.RowHeadersWidth = 24;
-            this.dgvMeasure3.Size = new System.Drawing.Size(860, 50);
+            this.dgvMeasure3.Size = new System.Drawing.Size(860, 64);
             this.dgvMeasure3.TabIndex = 23;
             // 
             // dgvtbMeasPrimarykey3
@@ -919,7 +919,7 @@ namespace ZaldeTro.CardForms
             // lblDopMaket
             // 
             this.lblDopMaket.AutoSize = true;
-            this.lblDopMaket.Location = new System.Drawing.Point(8, 832);
+            this.lblDopMaket.Location = new System.Drawing.Point(8, 944);
             this.lblDopMaket.Name = "lblDopMaket";
             this.lblDopMaket.TabIndex = 24;
             this.lblDopMaket.Text = "Дополнительные макеты (в первой ячейке номер макета: 11, 12, 13, 17, 19, 23, 26)";
@@ -937,7 +937,7 @@ namespace ZaldeTro.CardForms
             this.dgvtbDopMaket6,
             this.dgvtbDopMaket7,
             this.dgvtbDopMaket8});
-            this.dgvDopMaket.Location = new System.Drawing.Point(8, 852);
+            this.dgvDopMaket.Location = new System.Drawing.Point(8, 964);
             this.dgvDopMaket.Name = "dgvDopMaket";
             this.dgvDopMaket.RowHeadersWidth = 24;
             this.dgvDopMaket.Size = new System.Drawing.Size(860, 140);
@@ -992,7 +992,7 @@ namespace ZaldeTro.CardForms
             // 
             // bSave
             // 
-            this.bSave.Location = new System.Drawing.Point(8, 998);
+            this.bSave.Location = new System.Drawing.Point(8, 1110);
             this.bSave.Name = "bSave";
             this.bSave.Size = new System.Drawing.Size(120, 28);
             this.bSave.TabIndex = 26;
