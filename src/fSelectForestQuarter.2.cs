@@ -230,7 +230,7 @@ WHEN t_13_linar_objects.primarykey IS NOT NULL THEN ((((((((('ширина '::te
                 while (reader.Read())
                 {
                     string prefix = "";
-                    if (values[reader.GetOrdinal("Ном_выд")] != null && reader["Ном_выд"].ToString() != values[reader.GetOrdinal("Ном_выд")].ToString())
+                    if (values[reader.GetOrdinal("Ном_выд")] != null && reader["Код_выд"].ToString() != values[reader.GetOrdinal("Код_выд")].ToString())
                     {
                         if (values[reader.GetOrdinal("Подрост")].ToString() != null && values[reader.GetOrdinal("Подрост")].ToString() != "") { prefix = prefix + MakeBufferString("", 10) + MakeBufferString(values[reader.GetOrdinal("Подрост")].ToString(), 130) + "\n"; flines++;fpartpos++; }
                         if (values[reader.GetOrdinal("Подлесок")].ToString() != null && values[reader.GetOrdinal("Подлесок")].ToString() != "") { prefix = prefix + MakeBufferString("", 10) + MakeBufferString(values[reader.GetOrdinal("Подлесок")].ToString(), 130) + "\n"; flines++; fpartpos++; }
@@ -386,7 +386,7 @@ WHEN t_13_linar_objects.primarykey IS NOT NULL THEN ((((((((('ширина '::te
                         pkategor = reader["Кат_защи"].ToString();
                         flines = 13;
                     }
-                    if (values[reader.GetOrdinal("Ном_выд")] != null && reader["Ном_выд"].ToString() != values[reader.GetOrdinal("Ном_выд")].ToString())
+                    if (values[reader.GetOrdinal("Ном_выд")] != null && reader["Код_выд"].ToString() != values[reader.GetOrdinal("Код_выд")].ToString())
                     { buf3 = reader["Ном_выд"].ToString(); newrazdel = true; }
                     else if (values[reader.GetOrdinal("Ном_выд")] == null)
                         buf3 = reader["Ном_выд"].ToString();
@@ -463,7 +463,7 @@ WHEN t_13_linar_objects.primarykey IS NOT NULL THEN ((((((((('ширина '::te
                                         prefix = prefix + MakeBufferString(reader["Захлам"].ToString(), 4) + " " + MakeBufferString(reader["ЗахламЛикв"].ToString(), 4) + " " + MakeBufferString(reader["Хоз_Мем2"].ToString(), 19) + "  \n";
                                         flines++;
                                         fpartpos++;
-                                        if (reader["Порода"].ToString() != null && reader["Порода"].ToString() != "" && reader["Запас_общ"].ToString() != "")
+                                        if (reader["Порода"].ToString() != null && reader["Порода"].ToString() != "" && reader["Запас_общ"].ToString() != "" && reader["Коэффицент"].ToString() != "" && reader["Коэффицент"].ToString() != "0")
                                         {
                                             if (!DicPorodaTypeOfWoodFloorKvart.ContainsKey(reader["Порода"].ToString())) DicPorodaTypeOfWoodFloorKvart.Add(reader["Порода"].ToString(), (int)Math.Round(((decimal)reader.GetInt16(reader.GetOrdinal("Запас_общ")) / 10 * (decimal)reader.GetInt16(reader.GetOrdinal("Коэффицент"))), 0));
                                             else { DicPorodaTypeOfWoodFloorKvart[(reader["Порода"].ToString())] += (int)Math.Round(((decimal)reader.GetInt16(reader.GetOrdinal("Запас_общ")) / 10 * (decimal)reader.GetInt16(reader.GetOrdinal("Коэффицент"))), 0); };
