@@ -35,8 +35,9 @@ namespace ZaldeTro.CardForms
                     var table = menu.SourceControl as DataGridView;
                     if (table != null)
                     {
-                        // This always clears cells 1 to 3 of the first row, whichever row was
-                        // clicked. The grid needs at least one row and four columns.
+                        // The menu belongs to dgvMaket31 (undergrowth) only: cells 1 to 3 of its
+                        // single row are trunk count, height and age, and with all three empty
+                        // the next save deletes the undergrowth floor.
                         table.Rows[0].Cells[1].Value = null;
                         table.Rows[0].Cells[2].Value = null;
                         table.Rows[0].Cells[3].Value = null;
@@ -57,7 +58,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_11_forest_plantations where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -66,7 +67,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_12_damage_of_plantations where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -75,7 +76,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_13_linar_objects where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -84,7 +85,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_17_farmland where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -93,7 +94,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_19_swamp where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -102,7 +103,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_23_features_of_isolated where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -111,7 +112,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLInsert = new Npgsql.NpgsqlCommand(@"Delete  from t_26_breeding_evaluation where isolat=@isolat ", conn);
-                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.id;
+                        SQLInsert.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.id);
                         SQLInsert.ExecuteNonQuery();
                     }
                     break;
@@ -150,7 +151,7 @@ namespace ZaldeTro.CardForms
                 // For example, numbers 1 to 4 give 5. When the quarter has no current parcels, no
                 // row comes back and num stays 1.
                 Npgsql.NpgsqlCommand sqlCommand = new Npgsql.NpgsqlCommand("select number+1 from t_taxationisolated where forestquarter=@ID and actual='1'::bit order by  number desc limit 1", conn);
-                sqlCommand.Parameters.Add("@ID", NpgsqlTypes.NpgsqlDbType.Uuid).Value = ID[0].Trim('\'');
+                sqlCommand.Parameters.Add("@ID", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(ID[0].Trim('\''));
 
                 Npgsql.NpgsqlDataReader dr = sqlCommand.ExecuteReader();
                 int num = 1;
@@ -163,7 +164,7 @@ namespace ZaldeTro.CardForms
                 // This reuses the same command, so @ID stays bound to the quarter key from the
                 // select.
                 sqlCommand.CommandText = @"INSERT INTO public.t_taxationisolated(primarykey, ""number"",forestquarter,land_category,actual,categoryofprotection)  VALUES (uuid_generate_v4()," + num.ToString() + @",@ID,'7d3acc89-245c-45b3-8e5e-ddd7b8ffe323',1::bit,@catprot); ";
-                sqlCommand.Parameters.Add("@catprot", NpgsqlTypes.NpgsqlDbType.Uuid).Value = ID[1].Trim('\'');
+                sqlCommand.Parameters.Add("@catprot", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(ID[1].Trim('\''));
                 sqlCommand.ExecuteScalar();
             }
             // Collapsing and then expanding raises the node's expand events again after the new
@@ -188,7 +189,7 @@ namespace ZaldeTro.CardForms
                     {
                         conn.Open();
                         var SQLUpdate = new Npgsql.NpgsqlCommand("select  delete_isoletad(@ID)", conn);
-                        SQLUpdate.Parameters.Add("@ID", NpgsqlTypes.NpgsqlDbType.Uuid).Value = this.tvQuartTax.SelectedNode.Name;
+                        SQLUpdate.Parameters.Add("@ID", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(this.tvQuartTax.SelectedNode.Name);
                         SQLUpdate.ExecuteNonQuery();
                         this.tvQuartTax.SelectedNode.Remove();
                     }
