@@ -306,3 +306,38 @@ GRANT SELECT ON ALL TABLES IN SCHEMA public TO "Reader";
 GRANT SELECT, INSERT, UPDATE, DELETE ON ALL TABLES IN SCHEMA public TO "Writer", "SYS";
 ALTER DEFAULT PRIVILEGES IN SCHEMA public GRANT SELECT ON TABLES TO "Reader";
 ALTER DEFAULT PRIVILEGES IN SCHEMA public GRANT SELECT, INSERT, UPDATE, DELETE ON TABLES TO "Writer", "SYS";
+
+-- Access import (issue 10)
+-- Staging tables of FramImportData: each Access table is copied here as it is, then moved into the
+-- program's tables by code; the import empties them before use.
+CREATE TABLE "KlsSpravochnik" ("Code" integer, "Name" varchar);
+CREATE TABLE "TblKvr" ("NomZ" integer, "KvrNomK" integer, "KvrNomKD" varchar, "KvrPls" numeric, "Relief" integer, "PozharKlsKvr" numeric,
+    "LupINN" integer, "LupTaksator" integer, "LesBaz" integer, "Plansh" integer, "TehUchas" integer, "Obhod" integer, "Info" text,
+    "GodLu" integer, "RazTaks" integer, "RajonTaks" integer);
+CREATE TABLE "TblVyd" ("NomZ" integer, "NomSoed" integer, "Vybor0" integer, "Vybor1" integer, "KvrNom" integer, "KvrNomD" varchar,
+    "VydNom" integer, "VydNomD" varchar, "VydPls" numeric, "VydPlsFiks" boolean, "VydTip" integer, "KatZem" integer, "KatZasch" integer,
+    "FunZona" integer, "HozKat" integer, "OZU" integer, "HozSek" integer, "PorodaPrb" integer, "PorodaCel" integer, "Bonitet" integer,
+    "TipLesa" integer, "TLU" integer, "ZapasVyd" numeric, "ZapasZah" numeric, "ZapasZahL" numeric, "ZapasSuh" numeric,
+    "VozGrpVyd" integer, "VozKls" integer, "VozRubki" integer, "PozharKlsVyd" numeric, "GodAkt" timestamp, "MetodTaks" integer,
+    "RajonMunic" integer, "SklonEkspoz" integer, "SklonKrut" integer, "VNUM" integer, "SklonEroz" integer, "SklonErozStep" integer,
+    "Strata" integer, "Info" text, "DataIzm" timestamp, "LesohozZona" integer);
+CREATE TABLE "TblVydDopMaket" ("NomZ" integer, "NomSoed" integer, "Vybor0" integer, "Maket" integer);
+CREATE TABLE "TblVydDopParam" ("NomZ" integer, "NomSoed" integer, "ParamId" integer, "Parametr" varchar);
+CREATE TABLE "TblVydIarus" ("NomZ" integer, "NomSoed" integer, "Vybor0" integer, "Iarus" integer, "Sostav" varchar, "VozrastIar" integer,
+    "VozGrpIar" integer, "VysotaIar" numeric, "DiamIar" integer, "Polnota" numeric, "SumPlsS" numeric, "SumPlsS_A" numeric,
+    "ZapasGa" numeric, "Prois" integer, "IGP" boolean, "KolStvol" numeric, "ProcentPrizh" integer, "Ocenka" integer, "Gustota" integer,
+    "IarusNom" integer);
+CREATE TABLE "TblVydMer" ("NomZ" integer, "NomSoed" integer, "Vybor0" integer, "MerNom" integer, "MerKl" integer, "MerProcent" integer,
+    "MerRTK" integer, "Info" text);
+CREATE TABLE "TblVydPoroda" ("NomZ" integer, "NomSoed" integer, "Vybor0" integer, "PorodaNom" integer, "KoefSos" integer, "Poroda" integer,
+    "VozrastPor" integer, "Vozrast_A" integer, "VozrastTaks" integer, "VysotaPor" numeric, "Vysota_A" numeric, "VysotaTaks" integer,
+    "DiamPor" integer, "Diam_A" numeric, "DiamTaks" integer, "KlsTov" integer, "MerProcent" integer, "ProisPor" integer);
+-- Lookups of the survey codes: bonitet and age group as the plot card shows them, cutting age by
+-- its code. The codes are those of the survey's reference data as far as known; add any missing.
+CREATE TABLE klsbonitet (kl integer PRIMARY KEY, tx varchar(2));
+CREATE TABLE klsvozgrp (kl integer PRIMARY KEY, tx varchar);
+CREATE TABLE "LogVozRub" ("VozRubkiKod" integer PRIMARY KEY, "VozRubki" integer);
+INSERT INTO klsbonitet (kl, tx) VALUES (1, '1А'), (2, '1'), (3, '2'), (4, '3'), (5, '4'), (6, '5'), (7, '5А'), (8, '5Б');
+INSERT INTO klsvozgrp (kl, tx) VALUES (1, 'Молодняки I гр.'), (2, 'Молодняки II гр.'), (3, 'Средневозрастные'),
+    (4, 'Средневозр. вкл. в расчет'), (5, 'Приспевающие'), (6, 'Спелые'), (7, 'Перестойные');
+INSERT INTO "LogVozRub" ("VozRubkiKod", "VozRubki") VALUES (1, 41), (2, 51), (3, 61), (4, 71), (5, 81), (6, 101), (7, 121);

@@ -139,7 +139,7 @@ namespace ZaldeTro.DataBase.FrameImport
                         pb_importprogress.Value = 0;
                         pb_importprogress.Maximum = 1;
                         limport.Visible = true;
-                        limport.Text = "Добавляем лестинечтво";
+                        limport.Text = "Добавляем лесничество";
                         cn.Open();
                         Npgsql.NpgsqlCommand querynpg = new Npgsql.NpgsqlCommand();
 
@@ -168,7 +168,7 @@ namespace ZaldeTro.DataBase.FrameImport
                             // assigned before any table adapter of this pass is created. It is
                             // changed in memory and not saved here.
                             Properties.Settings.Default.TopolDataBaseConnection = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+path+"\\2011\\R057\\" + Kv.Name + "_Vyd.mdb;Persist Security Info=False;Cache Authentication=True";
-                            limport.Text = "Добавляем Участковое лестинечтво";
+                            limport.Text = "Добавляем Участковое лесничество";
                             DataSetTopolBase.ParametryDataTable ParametryDataTable1 = new DataSetTopolBase.ParametryDataTable();
                             DataSetTopolBaseTableAdapters.ParametryTableAdapter ParametryTableAdapter1 = new DataSetTopolBaseTableAdapters.ParametryTableAdapter();
                             ParametryTableAdapter1.ClearBeforeFill = true;
@@ -757,8 +757,8 @@ namespace ZaldeTro.DataBase.FrameImport
 	"from (SELECT t_taxationisolated.primarykey ,sum(t_wood_floor.stockof1hectare)as stock1h,(sum(t_wood_floor.stockof1hectare)*area)::int as stockcomm "+
 	"FROM public.t_taxationisolated left join t_wood_floor on taxation_isolated=t_taxationisolated.primarykey " +
 	"where t_wood_floor.stockof1hectare >0 group by t_taxationisolated.primarykey ,t_taxationisolated.stockofcommon ) as asd "+
-	"WHERE asd.primarykey=t_taxationisolated.primarykey ";
-	                                // The batch above sums the per-hectare stock of all layers
+	"WHERE asd.primarykey=t_taxationisolated.primarykey and t_taxationisolated.\"NomVyd\" is not null ";
+	                                // The batch above sums, for the plots of this pass, the per-hectare stock of all layers
 	                                // whose stock is above zero. It writes that sum to
 	                                // stockof1hectare and the sum times the plot area, cast to
 	                                // int, to stockofcommon. For example, layers of 120 and 30 on
@@ -794,9 +794,8 @@ namespace ZaldeTro.DataBase.FrameImport
  " else '587cdc18-8274-49f1-af02-183e6b0091a3' " +
  " end::uuid as cel " +
  " from t_taxationisolated left join t_categoryofprotection on t_categoryofprotection.primarykey = t_taxationisolated.categoryofprotection " +
- " ) as asd where t_taxationisolated.primarykey = asd.primarykey ";
-                                // The update above has no WHERE on district or "NomVyd", so it
-                                // recomputes forestgroup for every row of t_taxationisolated. The
+ " ) as asd where t_taxationisolated.primarykey = asd.primarykey and t_taxationisolated.\"NomVyd\" is not null ";
+                                // The "NomVyd" test limits the update to plots of the current pass. The
                                 // category code is cast to varchar(1), which keeps only its first
                                 // character. Codes 1, 12 and 15 all take the first uuid. Any other
                                 // code, and plots with no category, take the second.
