@@ -39,7 +39,7 @@ namespace ZaldeTro.DataBase.FrameImport
             this.limport.Name = "limport";
             this.limport.Size = new System.Drawing.Size(35, 13);
             this.limport.TabIndex = 22;
-            this.limport.Text = "label2";
+            this.limport.Text = "";
             // 
             // pb_importprogress
             // 
