@@ -15,10 +15,13 @@ DO \$\$ BEGIN
   IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = 'zaldetest') THEN
     CREATE ROLE zaldetest LOGIN PASSWORD 'zaldetest' CREATEDB;
   END IF;
+  IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = 'zaldereader') THEN
+    CREATE ROLE zaldereader LOGIN PASSWORD 'zaldereader';
+  END IF;
 END \$\$;
 SQL
 $PSQL "psql -q -v ON_ERROR_STOP=1 -d $DB -f -" < db/schema.sql >/dev/null || exit 1
-$PSQL "psql -q -v ON_ERROR_STOP=1 -d postgres -c 'GRANT \"SYS\" TO zaldetest'" || exit 1
+$PSQL "psql -q -v ON_ERROR_STOP=1 -d postgres -c 'GRANT \"SYS\" TO zaldetest; GRANT \"Reader\" TO zaldereader'" || exit 1
 export ZALDETRO_TEST_DB="HOST=127.0.0.1;PORT=5432;USER ID=zaldetest;PASSWORD=zaldetest;DATABASE=$DB;COMMANDTIMEOUT=360;TIMEOUT=60"
 export MONO_IOMAP=all
 

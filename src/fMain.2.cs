@@ -419,8 +419,11 @@ namespace ZaldeTro
                 table=new DataTable();
                 table.Locale=CultureInfo.InvariantCulture;
                 dataAdapter.Fill(table);
+                // Under Mono the grid takes up a new list of the binding source only when bound anew.
+                dgvForestData.DataSource = null;
                 bindingSource1.DataSource = null;
                 bindingSource1.DataSource = table;
+                dgvForestData.DataSource = bindingSource1;
                 dgvForestData.Columns[1].Visible = true;
                 dgvForestData.Columns[0].Visible = false;
             }

@@ -528,11 +528,11 @@ namespace ZaldeTro
 
                         }
 
-                        // The root is collapsed and re-expanded before the lookups below,
-                        // presumably so that expanding loads the child nodes; the Find calls after
-                        // it expect those nodes to be present in the tree.
+                        // The root is collapsed with all its branches and re-expanded before the
+                        // lookups below, so that expanding loads the child nodes again; the Find
+                        // calls after it expect those nodes to be present in the tree.
                         TreeNode leshoztn = tvForestyObjects.Nodes.Find("LesHoz", false)[0];
-                        leshoztn.Collapse();
+                        leshoztn.Collapse(false);
                         leshoztn.Expand();
 
                         leshoztn.FirstNode.Expand();
@@ -716,7 +716,7 @@ namespace ZaldeTro
                     }
                     
                     TreeNode leshoztn = tvForestyObjects.Nodes.Find("LesHoz", false)[0];
-                    leshoztn.Collapse();
+                    leshoztn.Collapse(false);
                     leshoztn.Expand();
 
                     leshoztn.FirstNode.Expand();

@@ -36,6 +36,8 @@ namespace ZaldeTro
             открытьКартуToolStripMenuItem.Visible = false;
             базаToolStripMenuItem.Visible = false;
             мДобавлениеВыделовToolStripMenuItem.Visible = false;
+            // Вход без окна входа (сохранённый, из других форм) закрыл и освободил прежнее окно.
+            f = new fAuthentication();
         }
     }
 }

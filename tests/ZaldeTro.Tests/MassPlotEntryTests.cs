@@ -32,21 +32,6 @@ namespace ZaldeTro.Tests
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        /// <summary>Answers every message box that opens while act runs; returns their captions.</summary>
-        static List<string> Answering(DialogResult answer, Action act)
-        {
-            var captions = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name == "MessageBoxForm") { captions.Add(f.Text); f.DialogResult = answer; }
-            };
-            timer.Start();
-            try { act(); } finally { timer.Stop(); timer.Dispose(); }
-            return captions;
-        }
-
         /// <summary>A district with one quarter holding plot 1 of the exploitative category.</summary>
         class Quarter
         {
@@ -153,8 +138,8 @@ namespace ZaldeTro.Tests
                 TestDb.Scalar("insert into t_features_of_isolated(code, name) values (905, 'Признак')");
                 Grid(form, "dgvDopMaket").Rows.Add("23", "905");
 
-                var boxes = Answering(DialogResult.OK, () => Call(form, "bSave_Click", form, EventArgs.Empty));
-                Answering(DialogResult.OK, () => Call(form, "bSave_Click", form, EventArgs.Empty));
+                var boxes = UiDriver.Run(() => Call(form, "bSave_Click", form, EventArgs.Empty)).Captions;
+                UiDriver.Run(() => Call(form, "bSave_Click", form, EventArgs.Empty));
 
                 Assert.Equal(new[] { "Сохранение" }, boxes);
                 Guid plot = new Guid((string)Field(form, "id"));
@@ -187,8 +172,8 @@ namespace ZaldeTro.Tests
             {
                 OpenPlot(form, q, 1);
                 Grid(form, "dgvBreed").Rows[2].Cells["dgvtbAge"].Value = "35";
-                Answering(DialogResult.OK, () => Call(form, "bSave_Click", form, EventArgs.Empty));
-                Answering(DialogResult.OK, () => Call(form, "bSave_Click", form, EventArgs.Empty));
+                UiDriver.Run(() => Call(form, "bSave_Click", form, EventArgs.Empty));
+                UiDriver.Run(() => Call(form, "bSave_Click", form, EventArgs.Empty));
 
                 Assert.Equal(2L, Count("select count(*) from t_wood_floor where taxation_isolated = @p0", q.Plot));
                 Assert.Equal(35, (int)TestDb.Scalar("select age from t_breed_wood_floor where wood_floor = @p0", floorB));
@@ -213,7 +198,7 @@ namespace ZaldeTro.Tests
                 quarter.Expand();
                 tree.SelectedNode = quarter.Nodes[0];
 
-                var boxes = Answering(DialogResult.Yes, () => Call(form, "toolStripMenuItem1_Click", form, EventArgs.Empty));
+                var boxes = UiDriver.Run(() => Call(form, "toolStripMenuItem1_Click", form, EventArgs.Empty), answer: DialogResult.Yes).Captions;
 
                 Assert.Equal(new[] { "Подтверждение удаления выдела" }, boxes);
                 Assert.Empty(quarter.Nodes);
@@ -259,7 +244,7 @@ namespace ZaldeTro.Tests
             {
                 OpenPlot(form, q, 1);
                 fill(form, q);
-                var boxes = Answering(DialogResult.OK, () => Call(form, "bSave_Click", form, EventArgs.Empty));
+                var boxes = UiDriver.Run(() => Call(form, "bSave_Click", form, EventArgs.Empty)).Captions;
                 errMess = (string)Field(form, "ErrMess");
                 return boxes;
             }

@@ -1,0 +1,385 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+using ZaldeTro.Properties;
+
+namespace ZaldeTro.Tests
+{
+    /// <summary>The main window's jobs, behind the licence check, through fMain as the program builds it.</summary>
+    public class MainWindowTests : IDisposable
+    {
+        /// <summary>fMain without the licence check (Load) and the exit question (FormClosing).</summary>
+        class TestMain : fMain
+        {
+            protected override void OnLoad(EventArgs e) { }
+            protected override void OnFormClosing(FormClosingEventArgs e) { }
+        }
+
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        static readonly NpgsqlConnectionStringBuilder Db = new NpgsqlConnectionStringBuilder(TestDb.ConStr);
+        TestMain main;
+
+        public void Dispose()
+        {
+            UiDriver.Run(() =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+                Application.DoEvents();
+            });
+            Data.Forms.Clear();
+        }
+
+        static T Get<T>(object o, string name)
+        {
+            return (T)typeof(fMain).GetField(name, Private).GetValue(o);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            return typeof(fMain).GetMethod(name, Private).Invoke(o, args);
+        }
+
+        /// <summary>Shows the main window and logs in as the login form would, against the test database.</summary>
+        UiDriver LogIn(string login = null, string password = null)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "zaldetro_main_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Settings.Default.Map = Path.Combine(dir, "testmap.qgs");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testmap.qgs"), Settings.Default.Map);
+            Settings.Default.Server = "127.0.0.1";
+            Settings.Default.Database = Db.Database;
+            Settings.Default.IsNoMapStart = true;
+            main = new TestMain();
+            main.Show();
+            Application.DoEvents();
+            return UiDriver.Run(() => Call(main, "Connection", main, new ConnectionEventArgs(login ?? Db.Username, password ?? Db.Password)));
+        }
+
+        TreeView Tree { get { return Get<TreeView>(main, "tvForestyObjects"); } }
+        DataGridView Grid { get { return Get<DataGridView>(main, "dgvForestData"); } }
+        Button Button(string name) { return Get<Button>(main, name); }
+        ToolStripMenuItem Item(string name) { return Get<ToolStripMenuItem>(main, name); }
+
+        TreeNode Node(Guid key) { return Tree.Nodes.Find(key.ToString(), true)[0]; }
+
+        /// <summary>Double-clicks a node as the user does: the handler acts on the selected node.</summary>
+        UiDriver DoubleClick(TreeNode node)
+        {
+            Tree.SelectedNode = node;
+            return UiDriver.Run(() => Call(main, "tvForestyObjects_NodeMouseDoubleClick", Tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0)));
+        }
+
+        static T Field<T>(Form f, string name)
+        {
+            for (Type t = f.GetType(); ; t = t.BaseType)
+                if (t.GetField(name, Private) != null) return (T)t.GetField(name, Private).GetValue(f);
+        }
+
+        static T Last<T>() where T : Form { return Application.OpenForms.OfType<T>().LastOrDefault(); }
+
+        List<string> Column(int i)
+        {
+            return Grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[i].Value)).ToList();
+        }
+
+        static Guid Ins(string sql, params object[] args)
+        {
+            return (Guid)TestDb.Scalar(sql + " returning primarykey", args);
+        }
+
+        /// <summary>A forestry with two districts; the first holds quarter 7 with plot 3.</summary>
+        class Forest
+        {
+            public readonly Guid Forestry, District, Other, Quarter, Plot;
+            public readonly string Name = "Лесничество " + Guid.NewGuid().ToString().Substring(0, 6);
+            public Forest()
+            {
+                Forestry = Ins("insert into t_foresty(name) values (@p0)", Name);
+                District = Ins("insert into t_foresty(name, hierarchy) values ('Участковое А', @p0)", Forestry);
+                Other = Ins("insert into t_foresty(name, hierarchy) values ('Участковое Б', @p0)", Forestry);
+                Quarter = Ins("insert into t_forestquarter(number, forestdistrict, area, actual) values (7, @p0, 120, '1')", District);
+                Plot = Ins("insert into t_taxationisolated(number, forestquarter, actual) values (3, @p0, '1')", Quarter);
+            }
+        }
+
+        /// <summary>Expands the tree from the root down to the forest's quarters and their plots.</summary>
+        void Expand(Forest f)
+        {
+            Tree.Nodes.Find("LesHoz", false)[0].Expand();
+            Tree.Nodes.Find("t_Foresty", true)[0].Expand();
+            Node(f.Forestry).Expand();
+            Node(f.District).Expand();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void LogInShowsEditButtonsByRoleRefusesWrongPasswordAndDisconnects()
+        {
+            Assert.Empty(LogIn().Texts);
+            Assert.True(Get<SplitContainer>(main, "splitContainer1").Visible, "split");
+            Assert.False(Item("войтиToolStripMenuItem").Available);
+            Assert.True(Button("bAdd").Visible && Button("bUpdate").Visible && Button("bDelete").Visible);
+            Assert.Equal(Db.Database, new NpgsqlConnectionStringBuilder(Data.ConStr).Database);
+
+            UiDriver.Run(() => Item("отключитьсяToolStripMenuItem").PerformClick());
+            Assert.False(Get<SplitContainer>(main, "splitContainer1").Visible);
+            Assert.True(Item("войтиToolStripMenuItem").Available);
+            Assert.Equal(new[] { typeof(fAuthentication) }, UiDriver.Run(() => Item("войтиToolStripMenuItem").PerformClick()).Closed);
+            main.Close();
+
+            Assert.Empty(LogIn("zaldereader", "zaldereader").Texts);
+            Assert.True(Get<SplitContainer>(main, "splitContainer1").Visible);
+            Assert.False(Button("bAdd").Visible || Button("bUpdate").Visible || Button("bDelete").Visible);
+            main.Close();
+
+            Assert.Equal(new[] { "Неправильный логин или пароль" }, LogIn(Db.Username, "wrong").Texts);
+            Assert.False(Get<SplitContainer>(main, "splitContainer1").Visible);
+        }
+
+        [Fact]
+        public void TreeExpandsToPlotsAndOpensEveryListAndCard()
+        {
+            var f = new Forest();
+            LogIn();
+            Expand(f);
+            Assert.Equal("3", Node(f.Plot).Text);
+            Assert.Equal("Квартал 7 [1]", Node(f.Quarter).Text);
+
+            Assert.Empty(DoubleClick(Tree.Nodes.Find("t_Foresty", true)[0]).Texts);
+            Assert.Equal("t_Foresty", Grid.Tag);
+            Assert.Contains(f.Name, Column(1));
+            DoubleClick(Node(f.Forestry));
+            Assert.Equal(new[] { "Участковое А", "Участковое Б" }, Column(1).OrderBy(s => s));
+            DoubleClick(Node(f.District));
+            Assert.Equal("t_ForestQuarter", Grid.Tag);
+            Assert.Equal(new[] { f.Quarter.ToString() }, Column(0));
+
+            DoubleClick(Node(f.Quarter));
+            Assert.Equal(f.Quarter.ToString(), Data.CurId);
+            Assert.NotNull(Last<fForestQuarterCard>());
+            DoubleClick(Node(f.Plot));
+            Assert.Equal(f.Plot.ToString(), Data.CurId);
+            Assert.NotNull(Last<TaxIsolform>());
+
+            // Every reference table, the lease contracts and the three document lists.
+            var lists = Tree.Nodes.Find("References", false)[0].Nodes.Cast<TreeNode>()
+                .Concat(new[] { "t_LeaseContract", "t_salecontract", "t_contractlogging", "t_ForestDevelopmentProject" }.Select(n => Tree.Nodes.Find(n, true)[0]));
+            foreach (TreeNode n in lists)
+            {
+                Grid.Tag = null;
+                var ui = DoubleClick(n);
+                Assert.True(ui.Texts.Count == 0, n.Text + ": " + string.Join("; ", ui.Texts));
+                Assert.True(Grid.Tag != null, n.Text);
+                Assert.Equal((n.Tag ?? n.Name).ToString().ToLower(), Grid.Tag.ToString().ToLower());
+            }
+        }
+
+        [Fact]
+        public void GridButtonsAddEditAndSoftDeleteRowsAndRefreshTheList()
+        {
+            var f = new Forest();
+            LogIn();
+            Expand(f);
+            DoubleClick(Node(f.District));
+
+            Button("bAdd").PerformClick();
+            var add = Last<fAddUpdForestQuarter>();
+            Field<TextBox>(add, "tbNumber").Text = "8";
+            Field<Button>(add, "bSave").PerformClick();
+            Application.DoEvents();
+            Guid added = (Guid)TestDb.Scalar("select primarykey from t_forestquarter where forestdistrict=@p0 and number=8 and actual='1'", f.District);
+            Assert.Equal(new[] { f.Quarter.ToString(), added.ToString() }, Column(0));
+
+            Grid.ClearSelection();
+            Grid.Rows[1].Selected = true;
+            Button("bUpdate").PerformClick();
+            var edit = Last<fAddUpdForestQuarter>();
+            Assert.Equal("8", Field<TextBox>(edit, "tbNumber").Text);
+            Field<TextBox>(edit, "tbArea").Text = "95";
+            Field<Button>(edit, "bSave").PerformClick();
+            Application.DoEvents();
+            Assert.Equal("95", Convert.ToString(Grid.Rows[1].Cells[2].Value));
+
+            Grid.ClearSelection();
+            Grid.Rows[1].Selected = true;
+            Button("bDelete").PerformClick();
+            Assert.Equal(new[] { f.Quarter.ToString() }, Column(0));
+            Assert.Equal("0", TestDb.Scalar("select actual::text from t_forestquarter where primarykey=@p0", added));
+        }
+
+        /// <summary>Ticks the quarter as the tri-state tree marks it: quarter checked, its district and forestry partly.</summary>
+        void Tick(Forest f)
+        {
+            Tree.Nodes.Find("t_Foresty", true)[0].StateImageIndex = 2;
+            Node(f.Forestry).StateImageIndex = 2;
+            Node(f.District).StateImageIndex = 2;
+            Node(f.Quarter).StateImageIndex = 1;
+        }
+
+        [Fact]
+        public void QuarterSelectionIsSavedLoadedAndReopenedFromTheRecentList()
+        {
+            var f = new Forest();
+            LogIn();
+            Settings.Default.NamesQuar.Clear();
+            Expand(f);
+            Tick(f);
+            string file = Path.Combine(Path.GetDirectoryName(Settings.Default.Map), "выборка.mpr");
+
+            var ui = UiDriver.Run(() => Item("сохранитьToolStripMenuItem").PerformClick(), file);
+            Assert.Equal(new[] { "Сохранение прошло успешно!" }, ui.Texts);
+            Assert.Equal(new[] { "&quarters", f.Quarter.ToString() }, File.ReadAllLines(file));
+            Assert.Equal(new[] { file }, Settings.Default.NamesQuar.Cast<string>());
+
+            Node(f.Quarter).StateImageIndex = 0;
+            Assert.Empty(UiDriver.Run(() => Item("загрузитьToolStripMenuItem").PerformClick(), file).Texts);
+            Assert.Equal(1, Node(f.Quarter).StateImageIndex);
+
+            Node(f.Quarter).StateImageIndex = 0;
+            Call(main, "выборкаToolStripMenuItem_DropDownOpening", Item("выборкаToolStripMenuItem"), EventArgs.Empty);
+            var recent = Item("выборкаToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Skip(3).ToList();
+            Assert.Equal(new object[] { file }, recent.Select(i => i.Tag));
+            Assert.Empty(UiDriver.Run(() => recent[0].PerformClick()).Texts);
+            Assert.Equal(1, Node(f.Quarter).StateImageIndex);
+        }
+
+        [Fact]
+        public void TickedQuartersAreCopiedIntoAnotherDistrict()
+        {
+            var f = new Forest();
+            LogIn();
+            Expand(f);
+            Tick(f);
+            Tree.SelectedNode = Node(f.District);
+            Call(main, "tvForestyObjects_KeyDown", Tree, new KeyEventArgs(Keys.C | Keys.Control));
+            Assert.Equal(new[] { f.Quarter }, Data.SelQuarters);
+
+            Tree.SelectedNode = Node(f.Other);
+            Call(main, "cmsNodDisFores_ItemClicked", Get<ContextMenuStrip>(main, "cmsNodDisFores"), new ToolStripItemClickedEventArgs(Item("tsmiPaste")));
+            Assert.Equal(1L, TestDb.Scalar("select count(*) from t_forestquarter q join t_taxationisolated p on p.forestquarter=q.primarykey where q.forestdistrict=@p0 and q.number=7 and p.number=3", f.Other));
+            Expand(f);
+            Node(f.Other).Expand();
+            Assert.Equal(new[] { "Квартал 7 [1]" }, Node(f.Other).Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+
+        [Fact]
+        public void DistrictIsMarkedAsBeingEdited()
+        {
+            var f = new Forest();
+            LogIn();
+            Expand(f);
+            Tree.SelectedNode = Node(f.Other);
+            Item("tsmiEditForesty").PerformClick();
+            Assert.Equal(System.Drawing.Color.Firebrick, Node(f.Other).ForeColor);
+            Assert.Equal(f.Other, TestDb.Scalar("select primarykey from t_foresty where isedit"));
+            Tree.Nodes.Find("t_Foresty", true)[0].Expand();
+            Assert.Equal(System.Drawing.Color.Firebrick, Node(f.Other).ForeColor);
+            Assert.NotEqual(System.Drawing.Color.Firebrick, Node(f.District).ForeColor);
+        }
+
+        [Fact]
+        public void ForestryDistrictQuarterAndPlotAreShownOnTheMap()
+        {
+            var f = new Forest();
+            LogIn();
+            Expand(f);
+            var received = new List<string[]>();
+            var listener = new TcpListener(IPAddress.Loopback, 57780);
+            listener.Start();
+            var map = new Thread(() =>
+            {
+                for (int i = 0; i < 4; i++)
+                    using (var c = listener.AcceptTcpClient())
+                    {
+                        var buf = new byte[4096];
+                        int n = c.GetStream().Read(buf, 0, buf.Length);
+                        received.Add(File.ReadAllLines(Encoding.UTF8.GetString(buf, 0, n)));
+                        c.GetStream().Write(Encoding.UTF8.GetBytes("OK"), 0, 2);
+                    }
+            });
+            map.Start();
+            try
+            {
+                foreach (var pair in new[] { Tuple.Create(f.Forestry, "tsmiShowMap"), Tuple.Create(f.District, "tsmiShoDisFor"), Tuple.Create(f.Quarter, "tsmiShoQuar"), Tuple.Create(f.Plot, "tsmiShoIsol") })
+                {
+                    Tree.SelectedNode = Node(pair.Item1);
+                    Assert.Empty(UiDriver.Run(() => Item(pair.Item2).PerformClick()).Texts);
+                }
+                Assert.True(map.Join(5000));
+            }
+            finally { listener.Stop(); }
+            Assert.Equal(new[] { "&foresties", "&distinct_foresties", "&quarters", "&isolateds" }, received.Select(r => r[0]));
+            Assert.Equal(new[] { f.Forestry, f.District, f.Quarter, f.Plot }.Select(g => g.ToString()), received.Select(r => r[1]));
+        }
+
+        static IEnumerable<ToolStripMenuItem> Leaves(ToolStripItemCollection items)
+        {
+            foreach (var i in items.OfType<ToolStripMenuItem>())
+                if (i.DropDownItems.Count == 0) yield return i;
+                else foreach (var l in Leaves(i.DropDownItems)) yield return l;
+        }
+
+        /// <summary>Clicks an item; returns the forms it opened (still open) and the modal ones the driver closed.</summary>
+        static List<Type> Click(ToolStripMenuItem item)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var ui = UiDriver.Run(() => { item.PerformClick(); Application.DoEvents(); });
+            var opened = Application.OpenForms.Cast<Form>().Except(before).ToList();
+            foreach (Form f in opened) f.Close();
+            return opened.Select(f => f.GetType()).Concat(ui.Closed).ToList();
+        }
+
+        static bool HasClick(ToolStripItem item)
+        {
+            var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", Private).GetValue(item);
+            FieldInfo key = typeof(ToolStripItem).GetField("ClickEvent", BindingFlags.NonPublic | BindingFlags.Static) ?? typeof(ToolStripItem).GetField("EventClick", BindingFlags.NonPublic | BindingFlags.Static);
+            return events[key.GetValue(null)] != null;
+        }
+
+        [Fact]
+        public void EachReportItemOpensItsSelectionFormWithTheReportIdOfTheReportWindow()
+        {
+            LogIn();
+            var items = Leaves(Get<MenuStrip>(main, "menuStrip1").Items).ToList();
+            var tagged = items.Where(i => i.Tag is string[]).ToList();
+            Assert.True(tagged.Count > 40);
+            foreach (var item in tagged)
+            {
+                var tag = (string[])item.Tag;
+                Assert.Equal(new[] { "ZaldeTro." + tag[0] }, Click(item).Select(t => t.FullName));
+                Assert.Equal(Convert.ToByte(tag[1]), Data.ReportId);
+            }
+            // The report window names the menu item of each report; items with their own handlers set that id.
+            foreach (var report in fReport.Reports)
+            {
+                var item = items.SingleOrDefault(i => i.Name == report.MenuItem);
+                if (item == null) continue;
+                Assert.True(Click(item).Count == 1, item.Name);
+                Assert.True(report.Id == Data.ReportId, item.Name);
+            }
+        }
+
+        [Fact]
+        public void EveryMenuItemOpensItsForm()
+        {
+            LogIn();
+            var skip = new[] { "выходToolStripMenuItem", "отключитьсяToolStripMenuItem", "открытьКартуToolStripMenuItem", "документацияToolStripMenuItem", "сохранитьToolStripMenuItem", "загрузитьToolStripMenuItem" };
+            var silent = new List<string>();
+            foreach (var item in Leaves(Get<MenuStrip>(main, "menuStrip1").Items).Where(i => i.Available && HasClick(i) && !skip.Contains(i.Name)))
+            {
+                Tree.SelectedNode = Tree.Nodes[0];
+                if (Click(item).Count == 0) silent.Add(item.Name);
+            }
+            Assert.True(silent.Count == 0, string.Join(", ", silent));
+        }
+    }
+}
