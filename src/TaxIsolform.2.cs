@@ -30,7 +30,7 @@ namespace ZaldeTro
 
                         NpgsqlCommand command = new NpgsqlCommand("", conn);
                         command.Parameters.Add("@primarykey", NpgsqlTypes.NpgsqlDbType.Uuid).Value = СurWoodFloorPrimarykey;
-                        command.Parameters.Add("@type_floor", NpgsqlTypes.NpgsqlDbType.Uuid).Value = dgvWoodFloor.Rows[e.RowIndex].Cells[dgvcbWoodFloor.Name].Value;
+                        command.Parameters.Add("@type_floor", NpgsqlTypes.NpgsqlDbType.Uuid).Value = DbUuid(dgvWoodFloor.Rows[e.RowIndex].Cells[dgvcbWoodFloor.Name].Value);
                         try
                         {
                             // Both "." and "," are turned into the current culture's decimal
@@ -46,16 +46,16 @@ namespace ZaldeTro
                             // Completeness is stored as NULL when it cannot be parsed.
                             command.Parameters.Add("@completeness", NpgsqlTypes.NpgsqlDbType.Unknown).Value = DBNull.Value;
                         }
-                        // A null or empty stock cell is stored as NULL. Any other value is passed
-                        // unchanged and left to Npgsql to convert to an integer.
+                        // A null or empty stock cell is stored as NULL. Any other value is
+                        // converted to an integer.
                         if ((dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorStoch1h.Name].Value != null)
                             && (dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorStoch1h.Name].Value.ToString() != ""))
-                            command.Parameters.Add("@stockof1hectare", NpgsqlTypes.NpgsqlDbType.Integer).Value = dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorStoch1h.Name].Value;
+                            command.Parameters.Add("@stockof1hectare", NpgsqlTypes.NpgsqlDbType.Integer).Value = DbInt(dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorStoch1h.Name].Value);
                         else
                             command.Parameters.Add("@stockof1hectare", NpgsqlTypes.NpgsqlDbType.Unknown).Value = DBNull.Value;
                         // The layer is tied to the plot identified by id. This link is set only on
                         // insert.
-                        command.Parameters.Add("@taxation_isolated", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                        command.Parameters.Add("@taxation_isolated", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
 
 
                         command.CommandText = "INSERT INTO public.t_wood_floor(primarykey,  type_floor,  completeness,  stockof1hectare,  taxation_isolated ) Values (@primarykey,  @type_floor,  @completeness,  @stockof1hectare,  @taxation_isolated )";
@@ -73,7 +73,7 @@ namespace ZaldeTro
 
                         NpgsqlCommand command = new NpgsqlCommand("", conn);
                         command.Parameters.Add("@primarykey", NpgsqlTypes.NpgsqlDbType.Uuid).Value = СurWoodFloorPrimarykey;
-                        command.Parameters.Add("@type_floor", NpgsqlTypes.NpgsqlDbType.Uuid).Value = dgvWoodFloor.Rows[e.RowIndex].Cells[dgvcbWoodFloor.Name].Value;
+                        command.Parameters.Add("@type_floor", NpgsqlTypes.NpgsqlDbType.Uuid).Value = DbUuid(dgvWoodFloor.Rows[e.RowIndex].Cells[dgvcbWoodFloor.Name].Value);
                         try
                         {
                             decimal.Parse(dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorCompl.Name].Value.ToString().Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
@@ -85,7 +85,7 @@ namespace ZaldeTro
                         }
                         if ((dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorStoch1h.Name].Value != null)
                             && (dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorStoch1h.Name].Value.ToString() != ""))
-                            command.Parameters.Add("@stockof1hectare", NpgsqlTypes.NpgsqlDbType.Integer).Value = dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorStoch1h.Name].Value;
+                            command.Parameters.Add("@stockof1hectare", NpgsqlTypes.NpgsqlDbType.Integer).Value = DbInt(dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorStoch1h.Name].Value);
                         else
                             command.Parameters.Add("@stockof1hectare", NpgsqlTypes.NpgsqlDbType.Unknown).Value = DBNull.Value;
 

@@ -116,14 +116,13 @@ namespace ZaldeTro
                 // group to the next. It is not restarted per group.
                 int k = 1;
                 ////Хвойные хвойного
-                for (int j = 1; j < dgvBreed.Rows.Count - 1; j++)
+                for (int j = 0; j < dgvBreed.Rows.Count - 1; j++)
                 {
                     // всегда последняя строка нулевая поэтому берем Rows.Count-1
                     int im = -1;
                     // Each pass of the j loop scans all rows and picks the best unranked row of
                     // this group, then gives it the next number. This is a selection sort. With n
-                    // data rows there are n-1 passes, which is enough for every group that has
-                    // fewer than n rows.
+                    // data rows there are n passes, enough even when every row is in this group.
                     for (int i = 0; i < dgvBreed.Rows.Count - 1; i++)
                     {
                         if (dgvBreed.Rows[i].Cells[dgvcbBreed.Name].FormattedValue.ToString() == "Хвойное"
@@ -169,7 +168,7 @@ namespace ZaldeTro
                                             (prioritykod.Contains(dgvBreed.Rows[im].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant())))
                                         { im = i; }
                                         prioritykod = "П";
-                                        if ((dgvBreed.Rows[i].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant() == "E") &&
+                                        if ((dgvBreed.Rows[i].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant() == "Е") &&
                                             (prioritykod.Contains(dgvBreed.Rows[im].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant())))
                                         { im = i; }
                                         dgvcbBreed.DisplayMember = "TYPE";
@@ -188,7 +187,7 @@ namespace ZaldeTro
                         }
                 }
                 ////Мяголиственные хвойного
-                for (int j = 1; j < dgvBreed.Rows.Count - 1; j++)
+                for (int j = 0; j < dgvBreed.Rows.Count - 1; j++)
                 {
                     // всегда последняя строка нулевая поэтому берем Rows.Count-1
                     int im = -1;
@@ -248,7 +247,7 @@ namespace ZaldeTro
                         }
                 }
                 //хвойного по нулевой ценности
-                for (int j = 1; j < dgvBreed.Rows.Count - 1; j++)
+                for (int j = 0; j < dgvBreed.Rows.Count - 1; j++)
                 {
                     // всегда последняя строка нулевая поэтому берем Rows.Count-1
                     int im = -1;
@@ -283,7 +282,7 @@ namespace ZaldeTro
                                             (prioritykod.Contains(dgvBreed.Rows[im].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant())))
                                         { im = i; }
                                         prioritykod = "П";
-                                        if ((dgvBreed.Rows[i].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant() == "E") &&
+                                        if ((dgvBreed.Rows[i].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant() == "Е") &&
                                             (prioritykod.Contains(dgvBreed.Rows[im].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant())))
                                         { im = i; }
                                         dgvcbBreed.DisplayMember = "TYPE";
@@ -299,7 +298,7 @@ namespace ZaldeTro
                         }
                 }
                 //Мягколиственное по нулевой ценности
-                for (int j = 1; j < dgvBreed.Rows.Count - 1; j++)
+                for (int j = 0; j < dgvBreed.Rows.Count - 1; j++)
                 {
                     // всегда последняя строка нулевая поэтому берем Rows.Count-1
                     int im = -1;
@@ -357,7 +356,7 @@ namespace ZaldeTro
                 int k = 1;
                 // When soft-leaved rows lead, the order is soft-leaved positive, conifer positive,
                 // soft-leaved zero, conifer zero.
-                for (int j = 1; j < dgvBreed.Rows.Count-1; j++)
+                for (int j = 0; j < dgvBreed.Rows.Count-1; j++)
                 {
                     // всегда последняя строка нулевая поэтому берем Rows.Count-1
                     int im = -1;
@@ -411,7 +410,7 @@ namespace ZaldeTro
                 }
 
                 ////Хвойные мягколиственного
-                for (int j = 1; j < dgvBreed.Rows.Count-1; j++)
+                for (int j = 0; j < dgvBreed.Rows.Count-1; j++)
                 {
                     // всегда последняя строка нулевая поэтому берем Rows.Count-1
                     int im = -1;
@@ -446,7 +445,7 @@ namespace ZaldeTro
                                             (prioritykod.Contains(dgvBreed.Rows[im].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant())))
                                         { im = i; }
                                         prioritykod = "П";
-                                        if ((dgvBreed.Rows[i].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant() == "E") &&
+                                        if ((dgvBreed.Rows[i].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant() == "Е") &&
                                             (prioritykod.Contains(dgvBreed.Rows[im].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant())))
                                         { im = i; }
                                         dgvcbBreed.DisplayMember = "TYPE";
@@ -462,7 +461,7 @@ namespace ZaldeTro
                         }
                 }
                 //Мягколиственное по нулевой ценности
-                for (int j = 1; j < dgvBreed.Rows.Count-1; j++)
+                for (int j = 0; j < dgvBreed.Rows.Count-1; j++)
                 {
                     int im = -1;
                     // Soft-leaved rows with a zero coefficient. They come before zero-coefficient
@@ -513,7 +512,7 @@ namespace ZaldeTro
                         }
                 }
                 //хвойные по нулевой ценности
-                for (int j = 1; j < dgvBreed.Rows.Count-1; j++)
+                for (int j = 0; j < dgvBreed.Rows.Count-1; j++)
                 {
                     // всегда последняя строка нулевая поэтому берем Rows.Count-1
                     int im = -1;
@@ -545,7 +544,7 @@ namespace ZaldeTro
                                             (prioritykod.Contains(dgvBreed.Rows[im].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant())))
                                         { im = i; }
                                         prioritykod = "П";
-                                        if ((dgvBreed.Rows[i].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant() == "E") &&
+                                        if ((dgvBreed.Rows[i].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant() == "Е") &&
                                             (prioritykod.Contains(dgvBreed.Rows[im].Cells[dgvcbBreed.Name].FormattedValue.ToString().ToUpperInvariant())))
                                         { im = i; }
                                         dgvcbBreed.DisplayMember = "TYPE";
@@ -590,16 +589,15 @@ namespace ZaldeTro
                         // The new row is attached to the current stand layer through wood_floor.
                         // Updates leave that column unchanged.
                         sqlquery.Parameters.Add("@wood_floor", NpgsqlTypes.NpgsqlDbType.Uuid).Value = СurWoodFloorPrimarykey;
-                        sqlquery.Parameters.Add("@rate", NpgsqlTypes.NpgsqlDbType.Integer).Value = dgvBreed.Rows[lp].Cells[dgvtbCoeff.Name].Value;
+                        sqlquery.Parameters.Add("@rate", NpgsqlTypes.NpgsqlDbType.Integer).Value = DbInt(dgvBreed.Rows[lp].Cells[dgvtbCoeff.Name].Value);
                         sqlquery.Parameters.Add("@age", NpgsqlTypes.NpgsqlDbType.Integer).Value = age;
-                        sqlquery.Parameters.Add("@height", NpgsqlTypes.NpgsqlDbType.Integer).Value = dgvBreed.Rows[lp].Cells[dgvtbHeight.Name].Value;
-                        sqlquery.Parameters.Add("@diameter", NpgsqlTypes.NpgsqlDbType.Integer).Value = dgvBreed.Rows[lp].Cells[dgvtbDiametr.Name].Value;                        
-                        // The order is passed as it stands. When it is null, this parameter
-                        // carries no value for the insert.
-                        sqlquery.Parameters.Add("@grade", NpgsqlTypes.NpgsqlDbType.Integer).Value = dgvBreed.Rows[lp].Cells[dgvtbOrder.Name].Value;
-                        sqlquery.Parameters.Add("@classofcommerchantability", NpgsqlTypes.NpgsqlDbType.Integer).Value = dgvBreed.Rows[lp].Cells[dgvtbclass.Name].Value;
+                        sqlquery.Parameters.Add("@height", NpgsqlTypes.NpgsqlDbType.Integer).Value = DbInt(dgvBreed.Rows[lp].Cells[dgvtbHeight.Name].Value);
+                        sqlquery.Parameters.Add("@diameter", NpgsqlTypes.NpgsqlDbType.Integer).Value = DbInt(dgvBreed.Rows[lp].Cells[dgvtbDiametr.Name].Value);                        
+                        // An order left empty is stored as NULL.
+                        sqlquery.Parameters.Add("@grade", NpgsqlTypes.NpgsqlDbType.Integer).Value = DbInt(dgvBreed.Rows[lp].Cells[dgvtbOrder.Name].Value);
+                        sqlquery.Parameters.Add("@classofcommerchantability", NpgsqlTypes.NpgsqlDbType.Integer).Value = DbInt(dgvBreed.Rows[lp].Cells[dgvtbclass.Name].Value);
                         // The combo cell's Value is the species key, which is sent as a uuid.
-                        sqlquery.Parameters.Add("@forestspecies", NpgsqlTypes.NpgsqlDbType.Uuid).Value = dgvBreed.Rows[lp].Cells[dgvcbBreed.Name].Value;
+                        sqlquery.Parameters.Add("@forestspecies", NpgsqlTypes.NpgsqlDbType.Uuid).Value = DbUuid(dgvBreed.Rows[lp].Cells[dgvcbBreed.Name].Value);
                         sqlquery.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, rate, age, height, diameter,  classofcommerchantability, forestspecies, wood_floor, grade ) " +
                         "Values (@primarykey,  @rate,  @age,  @height,  @diameter,@classofcommerchantability,@forestspecies,@wood_floor,@grade)";
                         sqlquery.ExecuteNonQuery();
@@ -617,11 +615,11 @@ namespace ZaldeTro
                             age = Convert.ToInt32(dgvBreed.Rows[lp].Cells[dgvtbAge.Name].Value.ToString());
                         }
                         // The update is keyed by the primary key already held in the grid row.
-                        sqlquery.Parameters.Add("@primarykey", NpgsqlTypes.NpgsqlDbType.Uuid).Value = dgvBreed.Rows[lp].Cells[dgvtbBreedPrimarykey.Name].Value;
-                        sqlquery.Parameters.Add("@rate", NpgsqlTypes.NpgsqlDbType.Integer).Value = dgvBreed.Rows[lp].Cells[dgvtbCoeff.Name].Value;
+                        sqlquery.Parameters.Add("@primarykey", NpgsqlTypes.NpgsqlDbType.Uuid).Value = DbUuid(dgvBreed.Rows[lp].Cells[dgvtbBreedPrimarykey.Name].Value);
+                        sqlquery.Parameters.Add("@rate", NpgsqlTypes.NpgsqlDbType.Integer).Value = DbInt(dgvBreed.Rows[lp].Cells[dgvtbCoeff.Name].Value);
                         sqlquery.Parameters.Add("@age", NpgsqlTypes.NpgsqlDbType.Integer).Value = age;
-                        sqlquery.Parameters.Add("@height", NpgsqlTypes.NpgsqlDbType.Integer).Value = dgvBreed.Rows[lp].Cells[dgvtbHeight.Name].Value;
-                        sqlquery.Parameters.Add("@diameter", NpgsqlTypes.NpgsqlDbType.Integer).Value = dgvBreed.Rows[lp].Cells[dgvtbDiametr.Name].Value;
+                        sqlquery.Parameters.Add("@height", NpgsqlTypes.NpgsqlDbType.Integer).Value = DbInt(dgvBreed.Rows[lp].Cells[dgvtbHeight.Name].Value);
+                        sqlquery.Parameters.Add("@diameter", NpgsqlTypes.NpgsqlDbType.Integer).Value = DbInt(dgvBreed.Rows[lp].Cells[dgvtbDiametr.Name].Value);
 
                         // A row that no group ranked is saved with grade Rows.Count - 1, which is
                         // the number of data rows. For example, 4 data rows plus the new-row give
@@ -630,18 +628,18 @@ namespace ZaldeTro
                             sqlquery.Parameters.Add("@grade", NpgsqlTypes.NpgsqlDbType.Integer).Value = dgvBreed.Rows.Count-1;
                         }
                         else{
-                            sqlquery.Parameters.Add("@grade", NpgsqlTypes.NpgsqlDbType.Integer).Value = dgvBreed.Rows[lp].Cells[dgvtbOrder.Name].Value;
+                            sqlquery.Parameters.Add("@grade", NpgsqlTypes.NpgsqlDbType.Integer).Value = DbInt(dgvBreed.Rows[lp].Cells[dgvtbOrder.Name].Value);
                         }
                         
                         // An empty class cell is stored as NULL rather than being converted to an
                         // integer.
                         if (dgvBreed.Rows[lp].Cells[dgvtbclass.Name].Value==null
                             || dgvBreed.Rows[lp].Cells[dgvtbclass.Name].Value.ToString() == "")
-                            sqlquery.Parameters.Add("@classofcommerchantability", NpgsqlTypes.NpgsqlDbType.Text).Value = DBNull.Value;
+                            sqlquery.Parameters.Add("@classofcommerchantability", NpgsqlTypes.NpgsqlDbType.Unknown).Value = DBNull.Value;
                         else
-                            sqlquery.Parameters.Add("@classofcommerchantability", NpgsqlTypes.NpgsqlDbType.Integer).Value = dgvBreed.Rows[lp].Cells[dgvtbclass.Name].Value;
+                            sqlquery.Parameters.Add("@classofcommerchantability", NpgsqlTypes.NpgsqlDbType.Integer).Value = DbInt(dgvBreed.Rows[lp].Cells[dgvtbclass.Name].Value);
 
-                        sqlquery.Parameters.Add("@forestspecies", NpgsqlTypes.NpgsqlDbType.Uuid).Value = dgvBreed.Rows[lp].Cells[dgvcbBreed.Name].Value;
+                        sqlquery.Parameters.Add("@forestspecies", NpgsqlTypes.NpgsqlDbType.Uuid).Value = DbUuid(dgvBreed.Rows[lp].Cells[dgvcbBreed.Name].Value);
                         sqlquery.CommandText = "UPDATE t_breed_wood_floor SET rate=@rate, age=@age, height=@height, diameter=@diameter,"+ 
                             "classofcommerchantability=@classofcommerchantability, forestspecies=@forestspecies, grade=@grade  where primarykey=@primarykey ;";
                         sqlquery.ExecuteNonQuery();

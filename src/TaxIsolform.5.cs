@@ -100,7 +100,9 @@ namespace ZaldeTro
                 {
                 }
                 // The form is closed and a new one opened because the database function changed
-                // rows that this instance had already loaded.
+                // rows that this instance had already loaded. Its grids are stale, so closing must
+                // not offer to save them over the copied data.
+                isDataChange = false;
                 this.Close();
                 TaxIsolform tf = new TaxIsolform();
                 tf.Show();
@@ -213,9 +215,9 @@ namespace ZaldeTro
                         con.Open();
                         var com = new NpgsqlCommand("", con);
                         com.Parameters.Add("@typeofforestcond", NpgsqlTypes.NpgsqlDbType.Uuid).Value =
-                            dgvMaket3.Rows[0].Cells[dgvcbTypeOfForestCond.Name].Value;
+                            DbUuid(dgvMaket3.Rows[0].Cells[dgvcbTypeOfForestCond.Name].Value);
                         com.Parameters.Add("@typeofforest", NpgsqlTypes.NpgsqlDbType.Uuid).Value =
-                            dgvMaket3.Rows[0].Cells[dgvcbTypeOfForest.Name].Value;
+                            DbUuid(dgvMaket3.Rows[0].Cells[dgvcbTypeOfForest.Name].Value);
                         // A missing row for the pair means this site condition is not allowed for
                         // this forest type. That is reported on the site conditions cell rather
                         // than on site class.
@@ -303,6 +305,7 @@ namespace ZaldeTro
                 catch
                 {
                 }
+                isDataChange = false;
                 this.Close();
                 TaxIsolform tf = new TaxIsolform();
                 tf.Show();
@@ -385,6 +388,7 @@ namespace ZaldeTro
                 catch
                 {
                 }
+                isDataChange = false;
                 this.Close();
                 TaxIsolform tf = new TaxIsolform();
                 tf.Show();
@@ -409,7 +413,7 @@ namespace ZaldeTro
                     con.Open();
                     var com = new NpgsqlCommand("", con);
                     com.Parameters.Add("@primarykey", NpgsqlTypes.NpgsqlDbType.Uuid).Value =
-                        e.Row.Cells[dgvtbBreedPrimarykey.Name].Value;
+                        DbUuid(e.Row.Cells[dgvtbBreedPrimarykey.Name].Value);
                     com.CommandText = ("DELETE FROM public.t_breed_wood_floor where primarykey=@primarykey");
                     com.ExecuteNonQuery();
                 }
@@ -477,8 +481,9 @@ namespace ZaldeTro
         /// <param name="e"></param>
         private void bShowMap_Click(object sender, EventArgs e)
         {
-            // The map viewer is handed the plot through a file in Documents\Wood. The first line
-            // is the "&isolateds" marker and the second is this plot's key.
+            // The map viewer is handed the plot through a file in Documents\Wood, whose path is
+            // then sent to the map on port 57780. The first line is the "&isolateds" marker and
+            // the second is this plot's key.
             string name = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
             if (!Directory.Exists(name + @"\Wood"))
             {
@@ -491,6 +496,14 @@ namespace ZaldeTro
             {
                 outputFile.WriteLine("&isolateds");
                 outputFile.WriteLine(id);
+            }
+            try
+            {
+                SenderOld.SendMessageFromSocket(57780, dest_);
+            }
+            catch
+            {
+                MessageBox.Show("проект Qgis не запущен");
             }
         }
 

@@ -39,7 +39,7 @@ namespace ZaldeTro
                             // The delete must run before the insert. The other way round, the
                             // insert's new row would be removed along with the old ones.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_11_forest_plantations where isolat=@isolat ", connection);
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             // The delete and the insert run as separate commands with no
                             // transaction around them. If anything below throws, the old record is
                             // already gone and no new one replaces it.
@@ -48,15 +48,15 @@ namespace ZaldeTro
                             command = new NpgsqlCommand(@" INSERT INTO public.t_11_forest_plantations" +
                             "(primarykey, year, way_of_tillage, way_of_creating, dist_between_rows, dist_in_row, amount, condition, cause_of_death_poor_st, isolat) " +
 
-                            "SELECT generate_uuid_v4(), @year, t_kindofwork.primarykey, t_way_of_creating.primarykey, @dist_between_rows, @dist_in_row, @amount, t_forest_plantations_condition.primarykey, t_cause_of_death_poor_st.primarykey,  @isolat " +
-                             "FROM " +
+                            "SELECT uuid_generate_v4(), @year, t_kindofwork.primarykey, t_way_of_creating.primarykey, @dist_between_rows, @dist_in_row, @amount, t_forest_plantations_condition.primarykey, t_cause_of_death_poor_st.primarykey,  @isolat " +
+                             "FROM (select 1) s left join " +
                              @" t_kindofwork on  t_kindofwork.code=@t_kindofwork " +
                              @" left join t_way_of_creating on  t_way_of_creating.code=@t_way_of_creating " +
                              @" left join t_forest_plantations_condition on  t_forest_plantations_condition.code=@t_forest_plantations_condition" +
                              @" left join t_cause_of_death_poor_st on  t_cause_of_death_poor_st.code=@t_cause_of_death_poor_st limit 1", connection);
                             // The same subdivision id used in the delete, so the new row belongs
                             // to the record just cleared.
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             // Code cells are trimmed of spaces only. An empty or blank cell
                             // becomes NULL. Any other text must be a whole number, or
                             // Convert.ToInt32 throws and the outer catch ends the save after the
@@ -128,7 +128,7 @@ namespace ZaldeTro
                             // The same delete-then-insert replacement as the plantations section,
                             // applied to the damage table.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_12_damage_of_plantations where isolat=@isolat ", connection);
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             command.ExecuteNonQuery();
 
                             // Each kind/grade pair uses its own alias on the same lookup table, so
@@ -138,13 +138,13 @@ namespace ZaldeTro
 
                             "SELECT uuid_generate_v4(), @year, t_forestspecies.primarykey, t_cause_of_death_poor_st.primarykey, kind1.primarykey, grad1.primarykey, "+ 
                             "      kind2.primarykey, grad2.primarykey, @isolat " +
-                            "  FROM t_forestspecies on  t_forestspecies.code=@t_forestspecies " +
+                            "  FROM (select 1) s left join t_forestspecies on  t_forestspecies.code=@t_forestspecies " +
                             "  left join t_cause_of_death_poor_st on t_cause_of_death_poor_st.code=@t_cause_of_death_poor_st " + 
                             "  left join t_kind_of_damage as kind1 on  kind1.code=@kind1 " +
                             "  left join t_grade_of_damage as grad1 on  grad1.code=@grad1 " + 
                             "  left join t_kind_of_damage as kind2 on  kind2.code=@kind2 "+
                             "  left join t_grade_of_damage as grad2 on  grad2.code=@grad2 limit 1", connection);
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             // Cells 2 to 7 map to species, cause, then two kind/grade pairs. Cell
                             // 1 is the year, bound last below. Binding order has no effect because
                             // parameters are matched by name.
@@ -193,7 +193,7 @@ namespace ZaldeTro
                             // The delete clears the subdivision's road record before the new one
                             // is written.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_13_linar_objects where isolat=@isolat ", connection);
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             command.ExecuteNonQuery();
 
                             // Roads and clearings. Besides storing the record, this section
@@ -202,11 +202,11 @@ namespace ZaldeTro
                             "(  primarykey, width, length, condition, use_of_road, cover_type, width_road_way, season_action, length_economic_measure, isolat) " +
                             "SELECT uuid_generate_v4(), @width, @length, t_features_of_isolated.primarykey, t_use_of_road.primarykey, t_cover_type.primarykey,  "+ 
                             "@width_road_way, t_season_action.primarykey, @length_economic_measure,@isolat " +
-                            "  FROM t_features_of_isolated on t_features_of_isolated.code=@t_features_of_isolated " +
+                            "  FROM (select 1) s left join t_features_of_isolated on t_features_of_isolated.code=@t_features_of_isolated " +
                             "  left join t_use_of_road on t_use_of_road.code=@t_use_of_road " +
                             "  left join t_cover_type on t_cover_type.code=@t_cover_type "+
                             " left join t_season_action on t_season_action.code=@t_season_action limit 1", connection);
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             // Cell 3 holds the condition code, cell 4 the road use, cell 5 the
                             // cover type and cell 7 the season. Cells 6 and 8 are decimals handled
                             // below.
@@ -300,7 +300,7 @@ namespace ZaldeTro
                             connection.Open();
                             // Replaces the farmland record for this subdivision.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_17_farmland where isolat=@isolat ", connection);
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             command.ExecuteNonQuery();
 
                             // Farmland. Cells 1 to 5 are lookup codes, cell 6 is an integer
@@ -308,14 +308,14 @@ namespace ZaldeTro
                             command = new NpgsqlCommand(@" INSERT INTO public.t_17_farmland( primarykey, user_type, quality_of_land, type_of_pasture, farmland_condition, breed, percent, productivity, isolat) " +
                            @"SELECT uuid_generate_v4(), t_user_type.primarykey, t_quality_of_land.primarykey, t_type_of_pasture.primarykey, t_farmland_condition.primarykey, " +
                            @" t_forestspecies.primarykey, @percent, @productivity, @isolat " +
-                            @"FROM t_user_type on t_user_type.code=@t_user_type " +
+                            @"FROM (select 1) s left join t_user_type on t_user_type.code=@t_user_type " +
                             @" left join t_quality_of_land on t_quality_of_land.code=@t_quality_of_land " +
                             @" left join t_type_of_pasture on t_type_of_pasture.code=@t_type_of_pasture " +
                             @" left join t_farmland_condition on t_farmland_condition.code=@t_farmland_condition " +
                             @" left join t_forestspecies on t_forestspecies.code=@t_forestspecies " +                            
                             @" limit 1"
                             , connection);
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             if (dgvDopMaket.Rows[e.RowIndex].Cells[1].Value != null && dgvDopMaket.Rows[e.RowIndex].Cells[1].Value.ToString().Trim(' ') != "")
                                 command.Parameters.Add("@t_user_type", NpgsqlTypes.NpgsqlDbType.Integer).Value = Convert.ToInt32(dgvDopMaket.Rows[e.RowIndex].Cells[1].Value.ToString().Trim(' '));
                             else
@@ -365,7 +365,7 @@ namespace ZaldeTro
                             connection.Open();
                             // Replaces the swamp record for this subdivision.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_19_swamp where isolat=@isolat ", connection);
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             command.ExecuteNonQuery();
 
                             // Swamps. Cell 3 (peat layer) is read as a decimal, while cells 1, 2,
@@ -373,14 +373,14 @@ namespace ZaldeTro
                             command = new NpgsqlCommand(@" INSERT INTO public.t_19_swamp( primarykey, type_of_swamp, type_of_vegetation, peat_layer_power, breed, percent, "  +
                             @" isolat) " +
                            @" SELECT uuid_generate_v4(), t_type_of_swamp.primarykey, t_type_of_vegetation.primarykey, @peat_layer_power, t_forestspecies.primarykey, @percent, " +
-                            @" isolat " +
-                            @" FROM t_type_of_swamp on t_type_of_swamp.code=@t_type_of_swamp "+
+                            @" @isolat " +
+                            @" FROM (select 1) s left join t_type_of_swamp on t_type_of_swamp.code=@t_type_of_swamp "+
                             @" left join t_type_of_vegetation on t_type_of_vegetation.code=@t_type_of_vegetation "+
-                            @" left join t_forestspecies on t_forestspecies.code=@code " +
+                            @" left join t_forestspecies on t_forestspecies.code=@t_forestspecies " +
                             @" limit 1"
                             , connection);
 
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             if (dgvDopMaket.Rows[e.RowIndex].Cells[1].Value != null && dgvDopMaket.Rows[e.RowIndex].Cells[1].Value.ToString().Trim(' ') != "")
                                 command.Parameters.Add("@t_type_of_swamp", NpgsqlTypes.NpgsqlDbType.Integer).Value = Convert.ToInt32(dgvDopMaket.Rows[e.RowIndex].Cells[1].Value.ToString().Trim(' '));
                             else
@@ -418,7 +418,7 @@ namespace ZaldeTro
                             // Removes every stored feature for the subdivision, since this section
                             // may have inserted several rows.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_23_features_of_isolated where isolat=@isolat ", connection);
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             command.ExecuteNonQuery();
 
                             // Special features. One row is inserted for each lookup row whose code
@@ -438,7 +438,7 @@ namespace ZaldeTro
                             // Blank cells bind NULL, and NULL never equals a code, so blank cells
                             // add no feature. If every cell is blank, the delete leaves the
                             // subdivision with no features.
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             if (dgvDopMaket.Rows[e.RowIndex].Cells[1].Value != null && dgvDopMaket.Rows[e.RowIndex].Cells[1].Value.ToString().Trim(' ') != "")
                                 command.Parameters.Add("@code1", NpgsqlTypes.NpgsqlDbType.Integer).Value = Convert.ToInt32(dgvDopMaket.Rows[e.RowIndex].Cells[1].Value.ToString().Trim(' '));
                             else
@@ -486,7 +486,7 @@ namespace ZaldeTro
                             connection.Open();
                             // Replaces the breeding assessment for this subdivision.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_26_breeding_evaluation where isolat=@isolat ", connection);
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             command.ExecuteNonQuery();
 
                             // Breeding assessment. Only cell 1 is read. limit 1 keeps it to a
@@ -494,7 +494,7 @@ namespace ZaldeTro
                             command = new NpgsqlCommand(@" INSERT INTO public.t_26_breeding_evaluation(primarykey, breeding_evaluation,  isolat) " + @" SELECT uuid_generate_v4(), t_breeding_evaluation.primarykey, @isolat " +
                             @" FROM t_breeding_evaluation where  t_breeding_evaluation.code=@code1 limit 1"                            
                             , connection);
-                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                            command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             // A blank or unknown code matches no lookup row, so nothing is
                             // inserted and the delete above leaves the assessment empty.
                             if (dgvDopMaket.Rows[e.RowIndex].Cells[1].Value != null && dgvDopMaket.Rows[e.RowIndex].Cells[1].Value.ToString().Trim(' ') != "")

@@ -80,14 +80,14 @@ namespace ZaldeTro
                     {
                         notLand = true;
                     }
-                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = id;
+                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = new Guid(id);
                     if (notLand)
                     {
-                        comm.Parameters.Add("@bondability", NpgsqlDbType.Varchar).Value = dgvMaket3.Rows[0].Cells[dgvcbBonability.Name].Value;
-                        comm.Parameters.Add("@forestformula", NpgsqlDbType.Varchar).Value = dgvMaket1.Rows[0].Cells[dgvtbForFormula.Name].Value;
+                        comm.Parameters.Add("@bondability", NpgsqlDbType.Varchar).Value = DbText(dgvMaket3.Rows[0].Cells[dgvcbBonability.Name].Value);
+                        comm.Parameters.Add("@forestformula", NpgsqlDbType.Varchar).Value = DbText(dgvMaket1.Rows[0].Cells[dgvtbForFormula.Name].Value);
 
-                        comm.Parameters.Add("@stockofcommon", NpgsqlDbType.Integer).Value = dgvMaket1.Rows[0].Cells[dgvtbStockOfCom.Name].Value;
-                        comm.Parameters.Add("@stockof1hectare", NpgsqlDbType.Integer).Value = dgvMaket1.Rows[0].Cells[dgvtbStock1h.Name].Value;
+                        comm.Parameters.Add("@stockofcommon", NpgsqlDbType.Integer).Value = DbInt(dgvMaket1.Rows[0].Cells[dgvtbStockOfCom.Name].Value);
+                        comm.Parameters.Add("@stockof1hectare", NpgsqlDbType.Integer).Value = DbInt(dgvMaket1.Rows[0].Cells[dgvtbStock1h.Name].Value);
 
 
                         comm.Parameters.Add("@classofage", NpgsqlDbType.Integer).Value = ClassOfAge;
@@ -103,18 +103,18 @@ namespace ZaldeTro
                         }
                         else
                         {
-                            comm.Parameters.Add("@groupofage", NpgsqlDbType.Varchar).Value = dgvWoodFloor.Rows[0].Cells[dgvcbWoodFloorGroupAge.Name].Value;
+                            comm.Parameters.Add("@groupofage", NpgsqlDbType.Varchar).Value = DbText(dgvWoodFloor.Rows[0].Cells[dgvcbWoodFloorGroupAge.Name].Value);
                         }
 
 
 
 
-                        comm.Parameters.Add("@predominantbreed", NpgsqlDbType.Uuid).Value = dgvMaket3.Rows[0].Cells[dgvcbPredomBreed.Name].Value;
+                        comm.Parameters.Add("@predominantbreed", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket3.Rows[0].Cells[dgvcbPredomBreed.Name].Value);
 
                         comm.Parameters.Add("@economic_section", NpgsqlDbType.Uuid).Value = EconomicSection;
 
-                        comm.Parameters.Add("@typeofforest", NpgsqlDbType.Uuid).Value = dgvMaket3.Rows[0].Cells[dgvcbTypeOfForest.Name].Value;
-                        comm.Parameters.Add("@typeofforestconditions", NpgsqlDbType.Uuid).Value = dgvMaket3.Rows[0].Cells[dgvcbTypeOfForestCond.Name].Value;
+                        comm.Parameters.Add("@typeofforest", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket3.Rows[0].Cells[dgvcbTypeOfForest.Name].Value);
+                        comm.Parameters.Add("@typeofforestconditions", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket3.Rows[0].Cells[dgvcbTypeOfForestCond.Name].Value);
                         if (dgvWoodFloor.Rows[0].Cells[dgvtbWoodFloorCompl.Name].Value == null)
                         {
                             comm.Parameters.Add("@completeness", NpgsqlDbType.Unknown).Value = DBNull.Value;
@@ -158,46 +158,46 @@ namespace ZaldeTro
 
 
 
-                    comm.Parameters.Add("@categoryofprotection", NpgsqlDbType.Uuid).Value = cbCatProt.SelectedValue;
+                    comm.Parameters.Add("@categoryofprotection", NpgsqlDbType.Uuid).Value = DbUuid(cbCatProt.SelectedValue);
                     // If no forest group is selected, the column is set to NULL instead of sending
                     // a null object as a Uuid.
                     if (cbForestGroup.SelectedValue == null)
                         comm.Parameters.Add("@forestgroup", NpgsqlDbType.Unknown).Value = DBNull.Value;
                     else
-                        comm.Parameters.Add("@forestgroup", NpgsqlDbType.Uuid).Value = cbForestGroup.SelectedValue;
+                        comm.Parameters.Add("@forestgroup", NpgsqlDbType.Uuid).Value = DbUuid(cbForestGroup.SelectedValue);
                     // Area goes through the same separator normalisation, with no fallback. The
                     // cell must hold a number, because a null or non-numeric cell throws before
                     // any statement has run.
                     comm.Parameters.Add("@area", NpgsqlDbType.Numeric).Value = decimal.Parse(dgvMaket1.Rows[0].Cells[dgvtbArea.Name].Value.ToString().Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
-                    comm.Parameters.Add("@land_category", NpgsqlDbType.Uuid).Value = dgvMaket1.Rows[0].Cells[dgvcbLandCategory.Name].Value;
+                    comm.Parameters.Add("@land_category", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket1.Rows[0].Cells[dgvcbLandCategory.Name].Value);
                     // An empty string in this cell means no choice was made and becomes NULL. The
                     // cell must not be null, because ToString is called on it.
                     if (dgvMaket1.Rows[0].Cells[dgvcbSpecProAr.Name].Value.ToString() == "")
                         comm.Parameters.Add("@special_protect_area", NpgsqlDbType.Unknown).Value = DBNull.Value;
                     else
-                        comm.Parameters.Add("@special_protect_area", NpgsqlDbType.Uuid).Value = dgvMaket1.Rows[0].Cells[dgvcbSpecProAr.Name].Value;
+                        comm.Parameters.Add("@special_protect_area", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket1.Rows[0].Cells[dgvcbSpecProAr.Name].Value);
                     // Year of cutting follows the same rule as the fields below it: an empty
                     // string becomes NULL, and the cell itself must not be null.
                     if (dgvMaket3.Rows[0].Cells[dgvtbYearCut.Name].Value.ToString() == "")
                         comm.Parameters.Add("@year_of_cutting", NpgsqlDbType.Unknown).Value = DBNull.Value;
                     else
-                        comm.Parameters.Add("@year_of_cutting", NpgsqlDbType.Integer).Value = dgvMaket3.Rows[0].Cells[dgvtbYearCut.Name].Value;
+                        comm.Parameters.Add("@year_of_cutting", NpgsqlDbType.Integer).Value = DbInt(dgvMaket3.Rows[0].Cells[dgvtbYearCut.Name].Value);
                     if (dgvMaket3.Rows[0].Cells[dgvtbCountStumpTotal.Name].Value.ToString() == "")
                         comm.Parameters.Add("@stump_amount_total", NpgsqlDbType.Unknown).Value = DBNull.Value;
                     else
-                        comm.Parameters.Add("@stump_amount_total", NpgsqlDbType.Integer).Value = dgvMaket3.Rows[0].Cells[dgvtbCountStumpTotal.Name].Value;
+                        comm.Parameters.Add("@stump_amount_total", NpgsqlDbType.Integer).Value = DbInt(dgvMaket3.Rows[0].Cells[dgvtbCountStumpTotal.Name].Value);
                     if (dgvMaket3.Rows[0].Cells[dgvtbCountStumpPine.Name].Value.ToString() == "")
                         comm.Parameters.Add("@stump_amount_pine", NpgsqlDbType.Unknown).Value = DBNull.Value;
                     else
-                        comm.Parameters.Add("@stump_amount_pine", NpgsqlDbType.Integer).Value = dgvMaket3.Rows[0].Cells[dgvtbCountStumpPine.Name].Value;
+                        comm.Parameters.Add("@stump_amount_pine", NpgsqlDbType.Integer).Value = DbInt(dgvMaket3.Rows[0].Cells[dgvtbCountStumpPine.Name].Value);
                     if (dgvMaket3.Rows[0].Cells[dgvtbStumpDiam.Name].Value.ToString() == "")
                         comm.Parameters.Add("@stump_diameter", NpgsqlDbType.Unknown).Value = DBNull.Value;
                     else
-                        comm.Parameters.Add("@stump_diameter", NpgsqlDbType.Integer).Value = dgvMaket3.Rows[0].Cells[dgvtbStumpDiam.Name].Value;
+                        comm.Parameters.Add("@stump_diameter", NpgsqlDbType.Integer).Value = DbInt(dgvMaket3.Rows[0].Cells[dgvtbStumpDiam.Name].Value);
                     if (dgvMaket3.Rows[0].Cells[dgvcbTypeOfCut.Name].Value.ToString() == "")
                         comm.Parameters.Add("@type_of_cutting", NpgsqlDbType.Unknown).Value = DBNull.Value;
                     else
-                        comm.Parameters.Add("@type_of_cutting", NpgsqlDbType.Uuid).Value = dgvMaket3.Rows[0].Cells[dgvcbTypeOfCut.Name].Value;
+                        comm.Parameters.Add("@type_of_cutting", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket3.Rows[0].Cells[dgvcbTypeOfCut.Name].Value);
 
 
                     // Text that does not parse as an integer, including an empty box, is stored as
@@ -212,29 +212,29 @@ namespace ZaldeTro
                     {
                         comm.Parameters.Add("@stockofclutter", NpgsqlDbType.Unknown).Value = DBNull.Value;
                     }
-                    // This column also takes its value from tbStockOfClutter, and text that does
+                    // The liquid clutter stock comes from tbStockOfClutterLi, and text that does
                     // not parse becomes NULL.
                     try
                     {
-                        Int32.Parse(tbStockOfClutter.Text);
-                        comm.Parameters.Add("@stockofclutterli", NpgsqlDbType.Integer).Value = Int32.Parse(tbStockOfClutter.Text);
+                        Int32.Parse(tbStockOfClutterLi.Text);
+                        comm.Parameters.Add("@stockofclutterli", NpgsqlDbType.Integer).Value = Int32.Parse(tbStockOfClutterLi.Text);
                     }
                     catch
                     {
                         comm.Parameters.Add("@stockofclutterli", NpgsqlDbType.Unknown).Value = DBNull.Value;
                     }
-                    // The dead-tree stock is read from tbStockOfClutter as well, with NULL when
-                    // the text does not parse.
+                    // The dead-tree stock is read from tbStockOfDeadtree, with NULL when the text
+                    // does not parse.
                     try
                     {
-                        Int32.Parse(tbStockOfClutter.Text);
-                        comm.Parameters.Add("@stockofdeadtree", NpgsqlDbType.Integer).Value = Int32.Parse(tbStockOfClutter.Text);
+                        Int32.Parse(tbStockOfDeadtree.Text);
+                        comm.Parameters.Add("@stockofdeadtree", NpgsqlDbType.Integer).Value = Int32.Parse(tbStockOfDeadtree.Text);
                     }
                     catch
                     {
                         comm.Parameters.Add("@stockofdeadtree", NpgsqlDbType.Unknown).Value = DBNull.Value;
                     }
-                    comm.Parameters.Add("@number", NpgsqlDbType.Integer).Value = dgvMaket1.Rows[0].Cells[dgvtbTaxNumber.Name].Value;
+                    comm.Parameters.Add("@number", NpgsqlDbType.Integer).Value = DbInt(dgvMaket1.Rows[0].Cells[dgvtbTaxNumber.Name].Value);
                     // The plot row is matched by id. If no row has that key, nothing changes and
                     // no error is raised.
                     comm.CommandText = @"UPDATE public.t_taxationisolated SET  number=@number,bondability=@bondability, forestformula=@forestformula, stockofcommon=@stockofcommon, stockof1hectare=@stockof1hectare, classofage=@classofage, groupofage=@groupofage, 
@@ -251,11 +251,11 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                     for (int i = 0; i < dgvWoodFloor.Rows.Count - 1; i++)//Сохраняем древостой 
                     {
                         comm = new NpgsqlCommand("", conn);
-                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value;
+                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value);
 
 
 
-                        comm.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = dgvWoodFloor.Rows[i].Cells[dgvcbWoodFloor.Name].Value;
+                        comm.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = DbUuid(dgvWoodFloor.Rows[i].Cells[dgvcbWoodFloor.Name].Value);
 
                         // A completeness value that cannot be parsed is saved as NULL instead of
                         // stopping the loop. Both '.' and ',' are accepted as the decimal
@@ -270,9 +270,9 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                             comm.Parameters.Add("@completeness", NpgsqlDbType.Unknown).Value = DBNull.Value;
                         }
                         // Stock per hectare is saved as NULL when the cell is null or empty.
-                        // Otherwise the raw cell value is sent as an integer.
+                        // Otherwise the cell value is converted to an integer.
                         if (dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorStoch1h.Name].Value != null && dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorStoch1h.Name].Value.ToString() != "")
-                            comm.Parameters.Add("@stockof1hectare", NpgsqlDbType.Integer).Value = dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorStoch1h.Name].Value;
+                            comm.Parameters.Add("@stockof1hectare", NpgsqlDbType.Integer).Value = DbInt(dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorStoch1h.Name].Value);
                         else
                             comm.Parameters.Add("@stockof1hectare", NpgsqlDbType.Unknown).Value = DBNull.Value;
 
@@ -289,13 +289,13 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                             comm.Parameters.Add("@hight", NpgsqlDbType.Unknown).Value = DBNull.Value;
                         }
 
-                        comm.Parameters.Add("@diametr", NpgsqlDbType.Integer).Value = dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorDiam.Name].Value;
-                        comm.Parameters.Add("@age", NpgsqlDbType.Integer).Value = dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorAge.Name].Value;
+                        comm.Parameters.Add("@diametr", NpgsqlDbType.Integer).Value = DbInt(dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorDiam.Name].Value);
+                        comm.Parameters.Add("@age", NpgsqlDbType.Integer).Value = DbInt(dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorAge.Name].Value);
 
-                        comm.Parameters.Add("@formula", NpgsqlDbType.Varchar).Value = dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorFormul.Name].Value;
+                        comm.Parameters.Add("@formula", NpgsqlDbType.Varchar).Value = DbText(dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorFormul.Name].Value);
 
                         if (dgvWoodFloor.Rows[i].Cells[dgvcbWoodFloorGroupAge.Name].Value != null)
-                            comm.Parameters.Add("@group_of_age", NpgsqlDbType.Varchar).Value = dgvWoodFloor.Rows[i].Cells[dgvcbWoodFloorGroupAge.Name].Value;
+                            comm.Parameters.Add("@group_of_age", NpgsqlDbType.Varchar).Value = DbText(dgvWoodFloor.Rows[i].Cells[dgvcbWoodFloorGroupAge.Name].Value);
                         else
                             comm.Parameters.Add("@group_of_age", NpgsqlDbType.Unknown).Value = DBNull.Value;
 
@@ -360,7 +360,7 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                 // Every undergrowth layer row is written with this fixed
                                 // type_floor GUID. The layers loop above updates rows of
                                 // t_wood_floor using the type chosen in the grid.
-                                comm.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = "52aebf9b-0d14-4979-89f9-97c3cba7e817";
+                                comm.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = new Guid("52aebf9b-0d14-4979-89f9-97c3cba7e817");
                                 try
                                 {
                                     // The first Parse only tests the text; any failure, including
@@ -383,11 +383,11 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                     comm.Parameters.Add("@hight", NpgsqlDbType.Unknown).Value = DBNull.Value;
                                 }
 
-                                comm.Parameters.Add("@age", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergAge.Name].Value;
-                                comm.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = id;
+                                comm.Parameters.Add("@age", NpgsqlDbType.Integer).Value = DbInt(dgvMaket31.Rows[0].Cells[dgvtbUndergAge.Name].Value);
+                                comm.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
                                 // A fixed evaluation GUID is written with every undergrowth layer,
                                 // on insert and on update alike.
-                                comm.Parameters.Add("@evaluation", NpgsqlDbType.Uuid).Value = "33aa4bb1-6eef-47e4-ab93-3d4bba810e78";
+                                comm.Parameters.Add("@evaluation", NpgsqlDbType.Uuid).Value = new Guid("33aa4bb1-6eef-47e4-ab93-3d4bba810e78");
                                 // FormattedValue follows DisplayMember, so switching the three
                                 // breed columns to "CODE" makes the formula below hold breed codes
                                 // rather than display names. For example, coefficients 7 and 3
@@ -430,9 +430,9 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                         comm = new NpgsqlCommand("", conn);
                                         comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = primaryBreedWoodFloor;
                                         comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = primary;
-                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value;
+                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = DbInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value);
                                         comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 1;
-                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].Value;
+                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].Value);
                                         comm.CommandText = @"INSERT INTO public.t_breed_wood_floor(primarykey, rate,forestspecies, wood_floor, grade ) Values (@primarykey,  @rate,   @forestspecies,@wood_floor,@grade)";
                                         comm.ExecuteNonQuery();
                                     }
@@ -447,9 +447,9 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                         comm = new NpgsqlCommand("", conn);
                                         comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = primaryBreedWoodFloor;
                                         comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = primary;
-                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value;
+                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = DbInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value);
                                         comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 2;
-                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].Value;
+                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].Value);
                                         comm.CommandText = @"INSERT INTO public.t_breed_wood_floor(primarykey, rate,forestspecies, wood_floor, grade ) Values (@primarykey,  @rate,   @forestspecies,@wood_floor,@grade)";
                                         comm.ExecuteNonQuery();
                                     }
@@ -465,9 +465,9 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                         comm = new NpgsqlCommand("", conn);
                                         comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = primaryBreedWoodFloor;
                                         comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = primary;
-                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value;
+                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = DbInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value);
                                         comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 3;
-                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed3.Name].Value;
+                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed3.Name].Value);
                                         comm.CommandText = @"INSERT INTO public.t_breed_wood_floor(primarykey, rate,forestspecies, wood_floor, grade ) Values (@primarykey,  @rate,   @forestspecies,@wood_floor,@grade)";
                                         comm.ExecuteNonQuery();
                                     }
@@ -492,9 +492,9 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
 
 
                                 comm = new NpgsqlCommand("", conn);
-                                comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
+                                comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
 
-                                comm.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = "52aebf9b-0d14-4979-89f9-97c3cba7e817";
+                                comm.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = new Guid("52aebf9b-0d14-4979-89f9-97c3cba7e817");
                                 try
                                 {
                                     decimal.Parse(dgvMaket31.Rows[0].Cells[dgvtbTrunkCount.Name].Value.ToString().Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
@@ -514,9 +514,9 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                     comm.Parameters.Add("@hight", NpgsqlDbType.Unknown).Value = DBNull.Value;
                                 }
 
-                                comm.Parameters.Add("@age", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergAge.Name].Value;
-                                comm.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = id;
-                                comm.Parameters.Add("@evaluation", NpgsqlDbType.Uuid).Value = "33aa4bb1-6eef-47e4-ab93-3d4bba810e78";
+                                comm.Parameters.Add("@age", NpgsqlDbType.Integer).Value = DbInt(dgvMaket31.Rows[0].Cells[dgvtbUndergAge.Name].Value);
+                                comm.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
+                                comm.Parameters.Add("@evaluation", NpgsqlDbType.Uuid).Value = new Guid("33aa4bb1-6eef-47e4-ab93-3d4bba810e78");
                                 // The breed columns switch to "CODE" only while the formula is
                                 // built, and are then restored from the first column's saved
                                 // DisplayMember. The formula is the coefficient followed by the
@@ -555,10 +555,10 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                         Guid primaryBreedWoodFloor = System.Guid.NewGuid();
                                         comm = new NpgsqlCommand("", conn);
                                         comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = primaryBreedWoodFloor;
-                                        comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
-                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value;
+                                        comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
+                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = DbInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value);
                                         comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 1;
-                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].Value;
+                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].Value);
                                         comm.CommandText = @"INSERT INTO public.t_breed_wood_floor(primarykey, rate,forestspecies, wood_floor, grade ) Values (@primarykey,  @rate,   @forestspecies,@wood_floor,@grade)";
                                         comm.ExecuteNonQuery();
                                     }
@@ -572,18 +572,18 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                     {
 
                                         comm = new NpgsqlCommand("", conn);
-                                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk1.Name].Value;
-                                        comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
-                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value;
+                                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk1.Name].Value);
+                                        comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
+                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = DbInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value);
                                         comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 1;
-                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].Value;
+                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].Value);
                                         comm.CommandText = @"Update  public.t_breed_wood_floor set  rate=@rate,forestspecies=@forestspecies, wood_floor=@wood_floor, grade=@grade   where primarykey=@primarykey";
                                         comm.ExecuteNonQuery();
                                     }
                                     else
                                     {
                                         comm = new NpgsqlCommand("", conn);
-                                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk1.Name].Value;
+                                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk1.Name].Value);
                                         comm.CommandText = @"delete from  public.t_breed_wood_floor  where primarykey=@primarykey";
                                         comm.ExecuteNonQuery();
                                     }
@@ -597,10 +597,10 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                         Guid primaryBreedWoodFloor = System.Guid.NewGuid();
                                         comm = new NpgsqlCommand("", conn);
                                         comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = primaryBreedWoodFloor;
-                                        comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
-                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value;
+                                        comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
+                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = DbInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value);
                                         comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 2;
-                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].Value;
+                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].Value);
                                         comm.CommandText = @"INSERT INTO public.t_breed_wood_floor(primarykey, rate,forestspecies, wood_floor, grade ) Values (@primarykey,  @rate,   @forestspecies,@wood_floor,@grade)";
                                         comm.ExecuteNonQuery();
                                     }
@@ -612,18 +612,18 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
 
 
                                         comm = new NpgsqlCommand("", conn);
-                                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk2.Name].Value;
-                                        comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
-                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value;
+                                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk2.Name].Value);
+                                        comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
+                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = DbInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value);
                                         comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 2;
-                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].Value;
+                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].Value);
                                         comm.CommandText = @"Update  public.t_breed_wood_floor set  rate=@rate,forestspecies=@forestspecies, wood_floor=@wood_floor, grade=@grade   where primarykey=@primarykey";
                                         comm.ExecuteNonQuery();
                                     }
                                     else
                                     {
                                         comm = new NpgsqlCommand("", conn);
-                                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk2.Name].Value;
+                                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk2.Name].Value);
                                         comm.CommandText = @"delete from  public.t_breed_wood_floor  where primarykey=@primarykey";
                                         comm.ExecuteNonQuery();
                                     }
@@ -638,10 +638,10 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                         Guid primaryBreedWoodFloor = System.Guid.NewGuid();
                                         comm = new NpgsqlCommand("", conn);
                                         comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = primaryBreedWoodFloor;
-                                        comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
-                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value;
+                                        comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
+                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = DbInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value);
                                         comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 3;
-                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed3.Name].Value;
+                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed3.Name].Value);
                                         comm.CommandText = @"INSERT INTO public.t_breed_wood_floor(primarykey, rate,forestspecies, wood_floor, grade ) Values (@primarykey,  @rate,   @forestspecies,@wood_floor,@grade)";
                                         comm.ExecuteNonQuery();
                                     }
@@ -653,18 +653,18 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
 
 
                                         comm = new NpgsqlCommand("", conn);
-                                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk3.Name].Value;
-                                        comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
-                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value;
+                                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk3.Name].Value);
+                                        comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
+                                        comm.Parameters.Add("@rate", NpgsqlDbType.Integer).Value = DbInt(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value);
                                         comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 3;
-                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvcbUndergBreed3.Name].Value;
+                                        comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvcbUndergBreed3.Name].Value);
                                         comm.CommandText = @"Update  public.t_breed_wood_floor set  rate=@rate,forestspecies=@forestspecies, wood_floor=@wood_floor, grade=@grade   where primarykey=@primarykey";
                                         comm.ExecuteNonQuery();
                                     }
                                     else
                                     {
                                         comm = new NpgsqlCommand("", conn);
-                                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk3.Name].Value;
+                                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergBreedPk3.Name].Value);
                                         comm.CommandText = @"delete from  public.t_breed_wood_floor  where primarykey=@primarykey";
                                         comm.ExecuteNonQuery();
                                     }
@@ -678,7 +678,7 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                 // exists. The same command and @primarykey are reused for both
                                 // statements.
                                 comm = new NpgsqlCommand("", conn);
-                                comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value;
+                                comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket31.Rows[0].Cells[dgvtbUndergPrimarykey.Name].Value);
                                 comm.CommandText = @"delete from  public.t_breed_wood_floor  where wood_floor=@primarykey ;";
                                 comm.ExecuteNonQuery();
                                 comm.CommandText = @"delete from  public.t_wood_floor  where primarykey=@primarykey ;";
@@ -719,13 +719,13 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
 
                             // Underbrush layer rows always get this fixed type_floor GUID, which
                             // differs from the one used for undergrowth.
-                            comm.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = "f40da889-f34c-4f0d-88a6-bc29b2759d10";
+                            comm.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = new Guid("f40da889-f34c-4f0d-88a6-bc29b2759d10");
 
 
 
-                            comm.Parameters.Add("@density", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbDensity.Name].Value;
+                            comm.Parameters.Add("@density", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvcbDensity.Name].Value);
 
-                            comm.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = id;
+                            comm.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
                             // Switching to "CODE" makes FormattedValue return breed codes for the
                             // underbrush formula. All three columns are restored from the first
                             // column's previous DisplayMember.
@@ -772,7 +772,7 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                     comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = primaryBreedWoodFloor;
                                     comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = primary;
                                     comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 1;
-                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value;
+                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value);
                                     // Underbrush breed rows carry no rate, unlike the undergrowth
                                     // rows, which store their coefficient.
                                     comm.CommandText = @"INSERT INTO public.t_breed_wood_floor(primarykey, forestspecies, wood_floor, grade ) Values (@primarykey,    @forestspecies,@wood_floor,@grade)";
@@ -790,7 +790,7 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                     comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = primaryBreedWoodFloor;
                                     comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = primary;
                                     comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 2;
-                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value;
+                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value);
                                     comm.CommandText = @"INSERT INTO public.t_breed_wood_floor(primarykey, forestspecies, wood_floor, grade ) Values (@primarykey,    @forestspecies,@wood_floor,@grade)";
                                     comm.ExecuteNonQuery();
                                 }
@@ -807,7 +807,7 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                     comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = primaryBreedWoodFloor;
                                     comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = primary;
                                     comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 3;
-                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value;
+                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value);
                                     comm.CommandText = @"INSERT INTO public.t_breed_wood_floor(primarykey, forestspecies, wood_floor, grade ) Values (@primarykey,    @forestspecies,@wood_floor,@grade)";
                                     comm.ExecuteNonQuery();
                                 }
@@ -828,15 +828,15 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
 
 
                             comm = new NpgsqlCommand("", conn);
-                            comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                            comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
 
-                            comm.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = "f40da889-f34c-4f0d-88a6-bc29b2759d10";
+                            comm.Parameters.Add("@type_floor", NpgsqlDbType.Uuid).Value = new Guid("f40da889-f34c-4f0d-88a6-bc29b2759d10");
 
 
 
-                            comm.Parameters.Add("@density", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbDensity.Name].Value;
+                            comm.Parameters.Add("@density", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvcbDensity.Name].Value);
 
-                            comm.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = id;
+                            comm.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
                             // Same code-display switch as on insert, so an updated underbrush row
                             // gets a formula in the same format.
                             string oldVal = dgvcbUndeWoodBreed1.DisplayMember;
@@ -873,9 +873,9 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                     Guid primaryBreedWoodFloor = System.Guid.NewGuid();
                                     comm = new NpgsqlCommand("", conn);
                                     comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = primaryBreedWoodFloor;
-                                    comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                                    comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                                     comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 1;
-                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value;
+                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value);
                                     comm.CommandText = @"INSERT INTO public.t_breed_wood_floor(primarykey, forestspecies, wood_floor, grade ) Values (@primarykey,    @forestspecies,@wood_floor,@grade)";
                                     comm.ExecuteNonQuery();
                                 }
@@ -890,17 +890,17 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
 
 
                                     comm = new NpgsqlCommand("", conn);
-                                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk1.Name].Value;
-                                    comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk1.Name].Value);
+                                    comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                                     comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 1;
-                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value;
+                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed1.Name].Value);
                                     comm.CommandText = @"Update  public.t_breed_wood_floor set  forestspecies=@forestspecies, wood_floor=@wood_floor, grade=@grade   where primarykey=@primarykey";
                                     comm.ExecuteNonQuery();
                                 }
                                 else
                                 {
                                     comm = new NpgsqlCommand("", conn);
-                                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk1.Name].Value;
+                                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk1.Name].Value);
                                     comm.CommandText = @"delete from  public.t_breed_wood_floor  where primarykey=@primarykey";
                                     comm.ExecuteNonQuery();
                                 }
@@ -914,9 +914,9 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                     Guid primaryBreedWoodFloor = System.Guid.NewGuid();
                                     comm = new NpgsqlCommand("", conn);
                                     comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = primaryBreedWoodFloor;
-                                    comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                                    comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                                     comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 2;
-                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value;
+                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value);
                                     comm.CommandText = @"INSERT INTO public.t_breed_wood_floor(primarykey, forestspecies, wood_floor, grade ) Values (@primarykey,    @forestspecies,@wood_floor,@grade)";
                                     comm.ExecuteNonQuery();
                                 }
@@ -928,17 +928,17 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
 
 
                                     comm = new NpgsqlCommand("", conn);
-                                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk2.Name].Value;
-                                    comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk2.Name].Value);
+                                    comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                                     comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 2;
-                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value;
+                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed2.Name].Value);
                                     comm.CommandText = @"Update  public.t_breed_wood_floor set  forestspecies=@forestspecies, wood_floor=@wood_floor, grade=@grade   where primarykey=@primarykey";
                                     comm.ExecuteNonQuery();
                                 }
                                 else
                                 {
                                     comm = new NpgsqlCommand("", conn);
-                                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk2.Name].Value;
+                                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk2.Name].Value);
                                     comm.CommandText = @"delete from  public.t_breed_wood_floor  where primarykey=@primarykey";
                                     comm.ExecuteNonQuery();
                                 }
@@ -953,9 +953,9 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                                     Guid primaryBreedWoodFloor = System.Guid.NewGuid();
                                     comm = new NpgsqlCommand("", conn);
                                     comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = primaryBreedWoodFloor;
-                                    comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                                    comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                                     comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 3;
-                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value;
+                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value);
                                     comm.CommandText = @"INSERT INTO public.t_breed_wood_floor(primarykey, forestspecies, wood_floor, grade ) Values (@primarykey,    @forestspecies,@wood_floor,@grade)";
                                     comm.ExecuteNonQuery();
                                 }
@@ -967,17 +967,17 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
 
 
                                     comm = new NpgsqlCommand("", conn);
-                                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk3.Name].Value;
-                                    comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk3.Name].Value);
+                                    comm.Parameters.Add("@wood_floor", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                                     comm.Parameters.Add("@grade", NpgsqlDbType.Integer).Value = 3;
-                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value;
+                                    comm.Parameters.Add("@forestspecies", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvcbUndeWoodBreed3.Name].Value);
                                     comm.CommandText = @"Update  public.t_breed_wood_floor set  forestspecies=@forestspecies, wood_floor=@wood_floor, grade=@grade   where primarykey=@primarykey";
                                     comm.ExecuteNonQuery();
                                 }
                                 else
                                 {
                                     comm = new NpgsqlCommand("", conn);
-                                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk3.Name].Value;
+                                    comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPk3.Name].Value);
                                     comm.CommandText = @"delete from  public.t_breed_wood_floor  where primarykey=@primarykey";
                                     comm.ExecuteNonQuery();
                                 }
@@ -989,7 +989,7 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                             // layer is removed. Its breed rows are deleted first, then the layer
                             // row itself, both using the same key parameter.
                             comm = new NpgsqlCommand("", conn);
-                            comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value;
+                            comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMaket32.Rows[0].Cells[dgvtbUnderWoodPrimarykey.Name].Value);
                             comm.CommandText = @"delete from  public.t_breed_wood_floor  where wood_floor=@primarykey ;";
                             comm.ExecuteNonQuery();
                             comm.CommandText = @"delete from  public.t_wood_floor  where primarykey=@primarykey ;";
@@ -1010,12 +1010,12 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                     if (dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value != null && dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value.ToString() != "")
                     {
                         comm = new NpgsqlCommand("", conn);
-                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value;
+                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value);
                         if (dgvMeasure1.Rows[0].Cells[dgvcbMeasure1.Name].Value != null && dgvMeasure1.Rows[0].Cells[dgvcbMeasure1.Name].Value.ToString() != "")
                         {
 
-                            comm.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = id;
-                            comm.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = dgvMeasure1.Rows[0].Cells[dgvcbMeasure1.Name].Value;
+                            comm.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
+                            comm.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = DbUuid(dgvMeasure1.Rows[0].Cells[dgvcbMeasure1.Name].Value);
                             // The order value is the slot number, 1 to 3. It is what tells the
                             // three measures of one plot apart.
                             comm.Parameters.Add("@order", NpgsqlDbType.Integer).Value = 1;
@@ -1023,7 +1023,7 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                             // An empty percent is saved as 0, not NULL, so every stored measure
                             // has a number in this column.
                             if (dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value != null && dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value.ToString() != "")
-                                comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value;
+                                comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = DbInt(dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value);
                             else
                                 comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = 0;
 
@@ -1048,14 +1048,14 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                             // Because of this, a second save from the same form takes the update
                             // branch instead of inserting a duplicate measure.
                             dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value = System.Guid.NewGuid().ToString();
-                            comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value;
+                            comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMeasure1.Rows[0].Cells[dgvtbMeasPrimarykey1.Name].Value);
 
-                            comm.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = id;
-                            comm.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = dgvMeasure1.Rows[0].Cells[dgvcbMeasure1.Name].Value;
+                            comm.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
+                            comm.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = DbUuid(dgvMeasure1.Rows[0].Cells[dgvcbMeasure1.Name].Value);
                             comm.Parameters.Add("@order", NpgsqlDbType.Integer).Value = 1;
 
                             if (dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value != null && dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value.ToString() != "")
-                                comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value;
+                                comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = DbInt(dgvMeasure1.Rows[0].Cells[dgvtbPercent1.Name].Value);
                             else
                                 comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = 0;
 
@@ -1073,16 +1073,16 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                     if (dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value != null && dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value.ToString() != "")
                     {
                         comm = new NpgsqlCommand("", conn);
-                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value;
+                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value);
                         if (dgvMeasure2.Rows[0].Cells[dgvcbMeasure2.Name].Value != null && dgvMeasure2.Rows[0].Cells[dgvcbMeasure2.Name].Value.ToString() != "")
                         {
 
-                            comm.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = id;
-                            comm.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = dgvMeasure2.Rows[0].Cells[dgvcbMeasure2.Name].Value;
+                            comm.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
+                            comm.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = DbUuid(dgvMeasure2.Rows[0].Cells[dgvcbMeasure2.Name].Value);
                             comm.Parameters.Add("@order", NpgsqlDbType.Integer).Value = 2;
 
                             if (dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value != null && dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value.ToString() != "")
-                                comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value;
+                                comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = DbInt(dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value);
                             else
                                 comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = 0;
 
@@ -1105,14 +1105,14 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                             // The key is written back to the grid so that the next save updates
                             // this measure instead of inserting it again.
                             dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value = System.Guid.NewGuid().ToString();
-                            comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value;
+                            comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMeasure2.Rows[0].Cells[dgvtbMeasPrimarykey2.Name].Value);
 
-                            comm.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = id;
-                            comm.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = dgvMeasure2.Rows[0].Cells[dgvcbMeasure2.Name].Value;
+                            comm.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
+                            comm.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = DbUuid(dgvMeasure2.Rows[0].Cells[dgvcbMeasure2.Name].Value);
                             comm.Parameters.Add("@order", NpgsqlDbType.Integer).Value = 2;
 
                             if (dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value != null && dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value.ToString() != "")
-                                comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value;
+                                comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = DbInt(dgvMeasure2.Rows[0].Cells[dgvtbPercent2.Name].Value);
                             else
                                 comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = 0;
 
@@ -1128,16 +1128,16 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                     if (dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value != null && dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value.ToString() != "")
                     {
                         comm = new NpgsqlCommand("", conn);
-                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value;
+                        comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value);
                         if (dgvMeasure3.Rows[0].Cells[dgvcbMeasure3.Name].Value != null && dgvMeasure3.Rows[0].Cells[dgvcbMeasure3.Name].Value.ToString() != "")
                         {
 
-                            comm.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = id;
-                            comm.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = dgvMeasure3.Rows[0].Cells[dgvcbMeasure3.Name].Value;
+                            comm.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
+                            comm.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = DbUuid(dgvMeasure3.Rows[0].Cells[dgvcbMeasure3.Name].Value);
                             comm.Parameters.Add("@order", NpgsqlDbType.Integer).Value = 3;
 
                             if (dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value != null && dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value.ToString() != "")
-                                comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value;
+                                comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = DbInt(dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value);
                             else
                                 comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = 0;
 
@@ -1160,14 +1160,14 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                             // The key is stored in the grid first, so that a repeated save finds
                             // it and updates the row.
                             dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value = System.Guid.NewGuid().ToString();
-                            comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value;
+                            comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvMeasure3.Rows[0].Cells[dgvtbMeasPrimarykey3.Name].Value);
 
-                            comm.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = id;
-                            comm.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = dgvMeasure3.Rows[0].Cells[dgvcbMeasure3.Name].Value;
+                            comm.Parameters.Add("@isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
+                            comm.Parameters.Add("@Kind", NpgsqlDbType.Uuid).Value = DbUuid(dgvMeasure3.Rows[0].Cells[dgvcbMeasure3.Name].Value);
                             comm.Parameters.Add("@order", NpgsqlDbType.Integer).Value = 3;
 
                             if (dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value != null && dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value.ToString() != "")
-                                comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value;
+                                comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = DbInt(dgvMeasure3.Rows[0].Cells[dgvtbPercent3.Name].Value);
                             else
                                 comm.Parameters.Add("@percent", NpgsqlDbType.Integer).Value = 0;
 

@@ -34,7 +34,7 @@ namespace ZaldeTro
                         "left join t_foresty on t_forestquarter.forestdistrict=t_foresty.primarykey " +
 		                "left join t_foresty as patforesty on patforesty.primarykey=t_foresty.hierarchy " +
                         " where t_taxationisolated.primarykey=@id", conn);
-                command.Parameters.Add("@id", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                command.Parameters.Add("@id", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                 NpgsqlDataReader dr = command.ExecuteReader();
                 // The return of Read() is not checked. If the id matches no stand, the first
                 // column read below throws. The stand table is the driving table of the left
@@ -97,7 +97,7 @@ namespace ZaldeTro
                 " left join t_economicmeasuresisolated as meas2 on meas2.isolated=t_taxationisolated.primarykey and meas2.\"order\"=2" +
                 " left join t_economicmeasuresisolated as meas3 on meas3.isolated=t_taxationisolated.primarykey and meas3.\"order\"=3" +
                 " where t_taxationisolated.primarykey=@id", conn);
-                command.Parameters.Add("@id", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                command.Parameters.Add("@id", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                 dr = command.ExecuteReader();
                 if (dr.Read())
                 {
@@ -124,7 +124,7 @@ namespace ZaldeTro
                         "FROM public.t_wood_floor "+
 	                        "left join t_type_of_wood_floor on t_type_of_wood_floor.primarykey=type_floor "+
                             "where type_floor not in ('52aebf9b-0d14-4979-89f9-97c3cba7e817','f40da889-f34c-4f0d-88a6-bc29b2759d10') and taxation_isolated=@id", conn);
-                    command.Parameters.Add("@id", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                    command.Parameters.Add("@id", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                     dr = command.ExecuteReader();
                     while (dr.Read())
                     {
@@ -142,7 +142,7 @@ namespace ZaldeTro
 		                " left join t_breed_wood_floor as breed2 on breed2.wood_floor=t_wood_floor.primarykey and breed2.grade=2" +
 		                " left join t_breed_wood_floor as breed3 on breed3.wood_floor=t_wood_floor.primarykey and breed3.grade=3" +
                         " where type_floor='52aebf9b-0d14-4979-89f9-97c3cba7e817' and taxation_isolated=@id", conn);
-                    command.Parameters.Add("@id", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                    command.Parameters.Add("@id", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                     dr = command.ExecuteReader();
                     // Only the first undergrowth layer is shown. When there is none, an empty row
                     // is added so row 0 always exists.
@@ -160,7 +160,7 @@ namespace ZaldeTro
 		                        " left join t_breed_wood_floor as breed2 on breed2.wood_floor=t_wood_floor.primarykey and breed2.grade=2" +
 		                        " left join t_breed_wood_floor as breed3 on breed3.wood_floor=t_wood_floor.primarykey and breed3.grade=3" +
                         " where type_floor='f40da889-f34c-4f0d-88a6-bc29b2759d10' and taxation_isolated=@id", conn);
-                    command.Parameters.Add("@id", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                    command.Parameters.Add("@id", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                     dr = command.ExecuteReader();
                     if (dr.Read())
                     {
@@ -179,7 +179,7 @@ namespace ZaldeTro
 	                            "left join t_forest_plantations_condition on t_forest_plantations_condition.primarykey=condition " +
 	                            "left join t_cause_of_death_poor_st on t_cause_of_death_poor_st.primarykey=cause_of_death_poor_st "+
                             "where isolat=@isolat", conn);
-                    command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                    command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
 
                     dr = command.ExecuteReader();
                     // Each extra section shows at most one record for the stand, and its first
@@ -203,7 +203,7 @@ namespace ZaldeTro
 	                        "left join t_kind_of_damage as kind2 on kind2.primarykey=kind_of_damage2 " +
 	                        "left join t_grade_of_damage as grad2 on grad2.primarykey = grade_of_dagame2 " +
                         "where isolat=@isolat", conn);
-                     command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                     command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
 
                     dr = command.ExecuteReader();
                     if (dr.Read())
@@ -220,7 +220,7 @@ namespace ZaldeTro
 	                        "  left join t_cover_type on t_cover_type.primarykey=cover_type " +
 	                        "  left join t_season_action on t_season_action.primarykey=season_action " +
 	                        "  where isolat=@isolat", conn);
-                    command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                    command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
 
                     dr = command.ExecuteReader();
                     if (dr.Read())
@@ -239,7 +239,7 @@ namespace ZaldeTro
                         "  left join t_type_of_pasture on t_type_of_pasture.primarykey=type_of_pasture " +
                         "  left join t_farmland_condition on t_farmland_condition.primarykey=farmland_condition " +
                         "  left join t_forestspecies on t_forestspecies.primarykey=breed where isolat=@isolat", conn);
-                    command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                    command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
 
                     dr = command.ExecuteReader();
                     if (dr.Read())
@@ -254,7 +254,7 @@ namespace ZaldeTro
                         "  left join t_type_of_swamp on t_type_of_swamp.primarykey=type_of_swamp " +
                         "  left join t_type_of_vegetation on t_type_of_vegetation.primarykey=type_of_vegetation " +
                         "  left join t_forestspecies on t_forestspecies.primarykey=breed where isolat=@isolat", conn);
-                    command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                    command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
 
                     dr = command.ExecuteReader();
                     if (dr.Read())
@@ -270,7 +270,7 @@ namespace ZaldeTro
                         " left join t_features_of_isolated on t_features_of_isolated.primarykey=features_of_isolated "+
                         " where  t_features_of_isolated.code is not null and isolat=@isolat "+
                         " order by  t_features_of_isolated.code),',')", conn);
-                    command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                    command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
 
                     dr = command.ExecuteReader();
                     if (dr.Read())
@@ -303,7 +303,7 @@ namespace ZaldeTro
                         "  FROM public.t_26_breeding_evaluation " +
                         "  left join t_breeding_evaluation on t_breeding_evaluation.primarykey=breeding_evaluation" +
                         " where isolat=@isolat", conn);
-                        command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = id;
+                        command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
 
                         dr = command.ExecuteReader();
                         if (dr.Read())
@@ -373,9 +373,8 @@ namespace ZaldeTro
                         conn.Open();
                         NpgsqlCommand command = new NpgsqlCommand("SELECT primarykey, rate, age, age_actual, age_afixed, height, height_actual, height_afixed, diameter, diameter_actual, diameter_afixed, classofcommerchantability" +
                                         ", origin, forestspecies, wood_floor, grade FROM t_breed_wood_floor where wood_floor=@wood_floor order by grade", conn);
-                        // The key is passed as a string to a Uuid parameter. It goes to the server
-                        // as text and must be a valid uuid there.
-                        command.Parameters.Add("@wood_floor", NpgsqlTypes.NpgsqlDbType.Uuid).Value = dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorPrimarykey.Name].Value.ToString();
+                        // The key cell holds text; it is turned into a Guid for the Uuid parameter.
+                        command.Parameters.Add("@wood_floor", NpgsqlTypes.NpgsqlDbType.Uuid).Value = DbUuid(dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorPrimarykey.Name].Value);
                         NpgsqlDataReader dr = command.ExecuteReader();
                         while (dr.Read())
                         {
