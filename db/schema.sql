@@ -306,3 +306,84 @@ GRANT SELECT ON ALL TABLES IN SCHEMA public TO "Reader";
 GRANT SELECT, INSERT, UPDATE, DELETE ON ALL TABLES IN SCHEMA public TO "Writer", "SYS";
 ALTER DEFAULT PRIVILEGES IN SCHEMA public GRANT SELECT ON TABLES TO "Reader";
 ALTER DEFAULT PRIVILEGES IN SCHEMA public GRANT SELECT, INSERT, UPDATE, DELETE ON TABLES TO "Writer", "SYS";
+
+-- plot card (issue 3)
+-- A template keeps a plot's taxation data (plot columns, layers with their species, measures,
+-- supplementary sections) as one jsonb document, the same document a copy carries.
+ALTER TABLE template_taxationisolated ADD COLUMN data jsonb;
+
+-- Taxation data of a plot: everything but its identity, place, area and shape
+CREATE FUNCTION ftaxform_data(plot uuid) RETURNS jsonb LANGUAGE plpgsql STABLE AS $$
+DECLARE
+    d jsonb;
+    rows jsonb;
+    tab text;
+BEGIN
+    SELECT jsonb_build_object('plot', to_jsonb(t) - ARRAY['primarykey', 'number', 'forestquarter', 'area', 'fixed_area', 'shape', 'NomVyd', 'actual'])
+        INTO d FROM t_taxationisolated t WHERE t.primarykey = plot;
+    SELECT coalesce(jsonb_agg(to_jsonb(w) || jsonb_build_object('breeds',
+               (SELECT coalesce(jsonb_agg(to_jsonb(b)), '[]') FROM t_breed_wood_floor b WHERE b.wood_floor = w.primarykey))), '[]')
+        INTO rows FROM t_wood_floor w WHERE w.taxation_isolated = plot;
+    d := d || jsonb_build_object('floors', rows);
+    SELECT coalesce(jsonb_agg(to_jsonb(m)), '[]') INTO rows FROM t_economicmeasuresisolated m WHERE m.isolated = plot;
+    d := d || jsonb_build_object('t_economicmeasuresisolated', rows);
+    FOREACH tab IN ARRAY ARRAY['t_11_forest_plantations', 't_12_damage_of_plantations', 't_13_linar_objects', 't_17_farmland',
+                               't_19_swamp', 't_23_features_of_isolated', 't_26_breeding_evaluation'] LOOP
+        EXECUTE format('SELECT coalesce(jsonb_agg(to_jsonb(s)), ''[]'') FROM %I s WHERE s.isolat = $1', tab) INTO rows USING plot;
+        d := d || jsonb_build_object(tab, rows);
+    END LOOP;
+    RETURN d;
+END $$;
+
+-- Puts taxation data (from ftaxform_data) onto a plot, replacing its own; child rows get new keys
+CREATE FUNCTION ftaxform_apply(d jsonb, plot uuid) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    cols text;
+    vals text;
+    f jsonb;
+    nk uuid;
+    tab text;
+BEGIN
+    SELECT string_agg(quote_ident(k), ', '), string_agg('r.' || quote_ident(k), ', ')
+        INTO cols, vals FROM jsonb_object_keys(d->'plot') k;
+    EXECUTE format('UPDATE t_taxationisolated t SET (%s) = (SELECT %s FROM jsonb_populate_record(NULL::t_taxationisolated, $1) r) WHERE t.primarykey = $2',
+                   cols, vals) USING d->'plot', plot;
+    DELETE FROM t_breed_wood_floor WHERE wood_floor IN (SELECT primarykey FROM t_wood_floor WHERE taxation_isolated = plot);
+    DELETE FROM t_wood_floor WHERE taxation_isolated = plot;
+    FOR f IN SELECT * FROM jsonb_array_elements(d->'floors') LOOP
+        nk := uuid_generate_v4();
+        INSERT INTO t_wood_floor SELECT r.*
+            FROM jsonb_populate_record(NULL::t_wood_floor, (f - 'breeds') || jsonb_build_object('primarykey', nk, 'taxation_isolated', plot)) r;
+        INSERT INTO t_breed_wood_floor SELECT r.* FROM jsonb_array_elements(f->'breeds') b,
+            LATERAL jsonb_populate_record(NULL::t_breed_wood_floor, b || jsonb_build_object('primarykey', uuid_generate_v4(), 'wood_floor', nk)) r;
+    END LOOP;
+    DELETE FROM t_economicmeasuresisolated WHERE isolated = plot;
+    INSERT INTO t_economicmeasuresisolated SELECT r.* FROM jsonb_array_elements(d->'t_economicmeasuresisolated') e,
+        LATERAL jsonb_populate_record(NULL::t_economicmeasuresisolated, e || jsonb_build_object('primarykey', uuid_generate_v4(), 'isolated', plot)) r;
+    FOREACH tab IN ARRAY ARRAY['t_11_forest_plantations', 't_12_damage_of_plantations', 't_13_linar_objects', 't_17_farmland',
+                               't_19_swamp', 't_23_features_of_isolated', 't_26_breeding_evaluation'] LOOP
+        EXECUTE format('DELETE FROM %I WHERE isolat = $1', tab) USING plot;
+        EXECUTE format('INSERT INTO %1$I SELECT r.* FROM jsonb_array_elements($1) e, '
+                       'LATERAL jsonb_populate_record(NULL::%1$I, e || jsonb_build_object(''primarykey'', uuid_generate_v4(), ''isolat'', $2)) r', tab)
+            USING d->tab, plot;
+    END LOOP;
+END $$;
+
+-- One plot's taxation data onto another (TaxIsolform: Ctrl+V / "Вставить")
+CREATE FUNCTION ftaxform_copy(oldplot uuid, newplot uuid) RETURNS void LANGUAGE sql AS $$
+    SELECT ftaxform_apply(ftaxform_data(oldplot), newplot);
+$$;
+
+-- A named template of a plot's taxation data
+CREATE FUNCTION ftaxform_template_create(plot uuid, templatename varchar) RETURNS void LANGUAGE sql AS $$
+    INSERT INTO template_taxationisolated (primarykey, name, data) VALUES (uuid_generate_v4(), templatename, ftaxform_data(plot));
+$$;
+
+-- A template applied to a plot
+CREATE FUNCTION ftaxform_template_paste(template uuid, plot uuid) RETURNS void LANGUAGE sql AS $$
+    SELECT ftaxform_apply((SELECT data FROM template_taxationisolated WHERE primarykey = template), plot);
+$$;
+
+CREATE FUNCTION ftaxform_template_delete(template uuid) RETURNS void LANGUAGE sql AS $$
+    DELETE FROM template_taxationisolated WHERE primarykey = template;
+$$;

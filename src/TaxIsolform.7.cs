@@ -125,7 +125,7 @@ namespace ZaldeTro
             return width + SystemInformation.VerticalScrollBarWidth;
         }
 
-        /// <summary>Правка в таблицах и полях формы</summary>
+        /// <summary>Правка данных, которые записывает bSave (виды и доп. макеты пишутся сами при уходе со строки)</summary>
         private void Data_Changed(object sender, EventArgs e)
         {
             isDataChange = true;

@@ -445,7 +445,6 @@ namespace ZaldeTro
             this.dgvBreed.TabIndex = 9;
             this.dgvBreed.Leave += new System.EventHandler(this.dgvBreed_Leave);
             this.dgvBreed.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dgvBreed_UserDeletingRow);
-            this.dgvBreed.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
             this.dgvBreed.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
             // 
             // dgvtbBreedPrimarykey
@@ -802,7 +801,6 @@ namespace ZaldeTro
             this.dgvDopMaket.Size = new System.Drawing.Size(960, 110);
             this.dgvDopMaket.TabIndex = 15;
             this.dgvDopMaket.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDopMaket_RowLeave);
-            this.dgvDopMaket.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
             // 
             // dgvtbMaketCode
             // 
