@@ -171,7 +171,7 @@ namespace ZaldeTro
             this.dgvMaket1.Location = new System.Drawing.Point(12, 12);
             this.dgvMaket1.Name = "dgvMaket1";
             this.dgvMaket1.RowHeadersWidth = 24;
-            this.dgvMaket1.Size = new System.Drawing.Size(960, 48);
+            this.dgvMaket1.Size = new System.Drawing.Size(860, 48);
             this.dgvMaket1.TabIndex = 0;
             this.dgvMaket1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaket1_CellValueChanged);
             this.dgvMaket1.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgvMaket1_CurrentCellDirtyStateChanged);
@@ -252,7 +252,7 @@ namespace ZaldeTro
             this.dgvMaket3.Location = new System.Drawing.Point(12, 64);
             this.dgvMaket3.Name = "dgvMaket3";
             this.dgvMaket3.RowHeadersWidth = 24;
-            this.dgvMaket3.Size = new System.Drawing.Size(960, 48);
+            this.dgvMaket3.Size = new System.Drawing.Size(860, 48);
             this.dgvMaket3.TabIndex = 1;
             this.dgvMaket3.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
             this.dgvMaket3.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
@@ -341,7 +341,7 @@ namespace ZaldeTro
             this.dgvWoodFloor.Location = new System.Drawing.Point(12, 148);
             this.dgvWoodFloor.Name = "dgvWoodFloor";
             this.dgvWoodFloor.RowHeadersWidth = 24;
-            this.dgvWoodFloor.Size = new System.Drawing.Size(600, 130);
+            this.dgvWoodFloor.Size = new System.Drawing.Size(520, 130);
             this.dgvWoodFloor.TabIndex = 8;
             this.dgvWoodFloor.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvWoodFloor_RowEnter);
             this.dgvWoodFloor.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvWoodFloor_RowLeave);
@@ -438,10 +438,10 @@ namespace ZaldeTro
             this.dgvtbHeight,
             this.dgvtbDiametr,
             this.dgvtbclass});
-            this.dgvBreed.Location = new System.Drawing.Point(618, 148);
+            this.dgvBreed.Location = new System.Drawing.Point(538, 148);
             this.dgvBreed.Name = "dgvBreed";
             this.dgvBreed.RowHeadersWidth = 24;
-            this.dgvBreed.Size = new System.Drawing.Size(354, 130);
+            this.dgvBreed.Size = new System.Drawing.Size(334, 130);
             this.dgvBreed.TabIndex = 9;
             this.dgvBreed.Leave += new System.EventHandler(this.dgvBreed_Leave);
             this.dgvBreed.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dgvBreed_UserDeletingRow);
@@ -518,7 +518,7 @@ namespace ZaldeTro
             this.dgvMaket31.Location = new System.Drawing.Point(12, 284);
             this.dgvMaket31.Name = "dgvMaket31";
             this.dgvMaket31.RowHeadersWidth = 24;
-            this.dgvMaket31.Size = new System.Drawing.Size(600, 48);
+            this.dgvMaket31.Size = new System.Drawing.Size(520, 48);
             this.dgvMaket31.TabIndex = 10;
             this.dgvMaket31.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
             this.dgvMaket31.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
@@ -615,10 +615,10 @@ namespace ZaldeTro
             this.dgvcbUndeWoodBreed2,
             this.dgvtbUnderWoodPk3,
             this.dgvcbUndeWoodBreed3});
-            this.dgvMaket32.Location = new System.Drawing.Point(618, 284);
+            this.dgvMaket32.Location = new System.Drawing.Point(538, 284);
             this.dgvMaket32.Name = "dgvMaket32";
             this.dgvMaket32.RowHeadersWidth = 24;
-            this.dgvMaket32.Size = new System.Drawing.Size(354, 48);
+            this.dgvMaket32.Size = new System.Drawing.Size(334, 48);
             this.dgvMaket32.TabIndex = 11;
             this.dgvMaket32.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaket32_CellContentClick);
             this.dgvMaket32.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
@@ -684,7 +684,7 @@ namespace ZaldeTro
             this.dgvMeasure1.Location = new System.Drawing.Point(12, 338);
             this.dgvMeasure1.Name = "dgvMeasure1";
             this.dgvMeasure1.RowHeadersWidth = 24;
-            this.dgvMeasure1.Size = new System.Drawing.Size(316, 48);
+            this.dgvMeasure1.Size = new System.Drawing.Size(280, 48);
             this.dgvMeasure1.TabIndex = 12;
             this.dgvMeasure1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMeasure1_CellContentClick);
             this.dgvMeasure1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
@@ -717,10 +717,10 @@ namespace ZaldeTro
             this.dgvtbMeasPrimarykey2,
             this.dgvcbMeasure2,
             this.dgvtbPercent2});
-            this.dgvMeasure2.Location = new System.Drawing.Point(334, 338);
+            this.dgvMeasure2.Location = new System.Drawing.Point(302, 338);
             this.dgvMeasure2.Name = "dgvMeasure2";
             this.dgvMeasure2.RowHeadersWidth = 24;
-            this.dgvMeasure2.Size = new System.Drawing.Size(316, 48);
+            this.dgvMeasure2.Size = new System.Drawing.Size(280, 48);
             this.dgvMeasure2.TabIndex = 13;
             this.dgvMeasure2.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMeasure2_CellContentClick);
             this.dgvMeasure2.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
@@ -753,10 +753,10 @@ namespace ZaldeTro
             this.dgvtbMeasPrimarykey3,
             this.dgvcbMeasure3,
             this.dgvtbPercent3});
-            this.dgvMeasure3.Location = new System.Drawing.Point(656, 338);
+            this.dgvMeasure3.Location = new System.Drawing.Point(592, 338);
             this.dgvMeasure3.Name = "dgvMeasure3";
             this.dgvMeasure3.RowHeadersWidth = 24;
-            this.dgvMeasure3.Size = new System.Drawing.Size(316, 48);
+            this.dgvMeasure3.Size = new System.Drawing.Size(280, 48);
             this.dgvMeasure3.TabIndex = 14;
             this.dgvMeasure3.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMeasure3_CellContentClick);
             this.dgvMeasure3.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
@@ -798,7 +798,7 @@ namespace ZaldeTro
             this.dgvDopMaket.Location = new System.Drawing.Point(12, 392);
             this.dgvDopMaket.Name = "dgvDopMaket";
             this.dgvDopMaket.RowHeadersWidth = 24;
-            this.dgvDopMaket.Size = new System.Drawing.Size(960, 110);
+            this.dgvDopMaket.Size = new System.Drawing.Size(860, 110);
             this.dgvDopMaket.TabIndex = 15;
             this.dgvDopMaket.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDopMaket_RowLeave);
             // 
@@ -866,28 +866,28 @@ namespace ZaldeTro
             // lcbCatProt
             // 
             this.lcbCatProt.AutoSize = true;
-            this.lcbCatProt.Location = new System.Drawing.Point(262, 122);
+            this.lcbCatProt.Location = new System.Drawing.Point(242, 122);
             this.lcbCatProt.Name = "lcbCatProt";
             this.lcbCatProt.Text = "Категория защитности:";
             // 
             // lStockOfClutter
             // 
             this.lStockOfClutter.AutoSize = true;
-            this.lStockOfClutter.Location = new System.Drawing.Point(560, 122);
+            this.lStockOfClutter.Location = new System.Drawing.Point(532, 122);
             this.lStockOfClutter.Name = "lStockOfClutter";
-            this.lStockOfClutter.Text = "Захламленность:";
+            this.lStockOfClutter.Text = "Захламл.:";
             // 
             // lStockOfClutterLi
             // 
             this.lStockOfClutterLi.AutoSize = true;
-            this.lStockOfClutterLi.Location = new System.Drawing.Point(700, 122);
+            this.lStockOfClutterLi.Location = new System.Drawing.Point(636, 122);
             this.lStockOfClutterLi.Name = "lStockOfClutterLi";
             this.lStockOfClutterLi.Text = "ликвид:";
             // 
             // lStockOfDeadtree
             // 
             this.lStockOfDeadtree.AutoSize = true;
-            this.lStockOfDeadtree.Location = new System.Drawing.Point(820, 122);
+            this.lStockOfDeadtree.Location = new System.Drawing.Point(728, 122);
             this.lStockOfDeadtree.Name = "lStockOfDeadtree";
             this.lStockOfDeadtree.Text = "Сухостой:";
             // 
@@ -895,9 +895,9 @@ namespace ZaldeTro
             // 
             this.cbForestGroup.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbForestGroup.FormattingEnabled = true;
-            this.cbForestGroup.Location = new System.Drawing.Point(100, 118);
+            this.cbForestGroup.Location = new System.Drawing.Point(95, 118);
             this.cbForestGroup.Name = "cbForestGroup";
-            this.cbForestGroup.Size = new System.Drawing.Size(150, 21);
+            this.cbForestGroup.Size = new System.Drawing.Size(140, 21);
             this.cbForestGroup.TabIndex = 2;
             this.cbForestGroup.SelectedIndexChanged += new System.EventHandler(this.cbForestGroup_SelectedIndexChanged);
             // 
@@ -905,7 +905,7 @@ namespace ZaldeTro
             // 
             this.cbCatProt.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbCatProt.FormattingEnabled = true;
-            this.cbCatProt.Location = new System.Drawing.Point(400, 118);
+            this.cbCatProt.Location = new System.Drawing.Point(375, 118);
             this.cbCatProt.Name = "cbCatProt";
             this.cbCatProt.Size = new System.Drawing.Size(150, 21);
             this.cbCatProt.TabIndex = 3;
@@ -916,32 +916,32 @@ namespace ZaldeTro
             this.cbTemplate.ContextMenuStrip = this.cmsDelTemp;
             this.cbTemplate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbTemplate.FormattingEnabled = true;
-            this.cbTemplate.Location = new System.Drawing.Point(592, 512);
+            this.cbTemplate.Location = new System.Drawing.Point(588, 512);
             this.cbTemplate.Name = "cbTemplate";
-            this.cbTemplate.Size = new System.Drawing.Size(170, 21);
+            this.cbTemplate.Size = new System.Drawing.Size(150, 21);
             this.cbTemplate.TabIndex = 20;
             // 
             // tbStockOfClutter
             // 
-            this.tbStockOfClutter.Location = new System.Drawing.Point(650, 118);
+            this.tbStockOfClutter.Location = new System.Drawing.Point(590, 118);
             this.tbStockOfClutter.Name = "tbStockOfClutter";
-            this.tbStockOfClutter.Size = new System.Drawing.Size(45, 20);
+            this.tbStockOfClutter.Size = new System.Drawing.Size(40, 20);
             this.tbStockOfClutter.TabIndex = 4;
             this.tbStockOfClutter.TextChanged += new System.EventHandler(this.Data_Changed);
             // 
             // tbStockOfClutterLi
             // 
-            this.tbStockOfClutterLi.Location = new System.Drawing.Point(750, 118);
+            this.tbStockOfClutterLi.Location = new System.Drawing.Point(682, 118);
             this.tbStockOfClutterLi.Name = "tbStockOfClutterLi";
-            this.tbStockOfClutterLi.Size = new System.Drawing.Size(45, 20);
+            this.tbStockOfClutterLi.Size = new System.Drawing.Size(40, 20);
             this.tbStockOfClutterLi.TabIndex = 5;
             this.tbStockOfClutterLi.TextChanged += new System.EventHandler(this.Data_Changed);
             // 
             // tbStockOfDeadtree
             // 
-            this.tbStockOfDeadtree.Location = new System.Drawing.Point(880, 118);
+            this.tbStockOfDeadtree.Location = new System.Drawing.Point(790, 118);
             this.tbStockOfDeadtree.Name = "tbStockOfDeadtree";
-            this.tbStockOfDeadtree.Size = new System.Drawing.Size(45, 20);
+            this.tbStockOfDeadtree.Size = new System.Drawing.Size(40, 20);
             this.tbStockOfDeadtree.TabIndex = 6;
             this.tbStockOfDeadtree.TextChanged += new System.EventHandler(this.Data_Changed);
             // 
@@ -987,7 +987,7 @@ namespace ZaldeTro
             // 
             // bApply
             // 
-            this.bApply.Location = new System.Drawing.Point(768, 510);
+            this.bApply.Location = new System.Drawing.Point(744, 510);
             this.bApply.Name = "bApply";
             this.bApply.Size = new System.Drawing.Size(120, 25);
             this.bApply.TabIndex = 21;
@@ -1050,7 +1050,7 @@ namespace ZaldeTro
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(984, 547);
+            this.ClientSize = new System.Drawing.Size(884, 547);
             this.ContextMenuStrip = this.cmsCopyPast;
             this.Controls.Add(this.bShowMap);
             this.Controls.Add(this.bApply);
@@ -1079,6 +1079,7 @@ namespace ZaldeTro
             this.Controls.Add(this.dgvWoodFloor);
             this.Controls.Add(this.dgvMaket3);
             this.Controls.Add(this.dgvMaket1);
+            this.AutoScroll = true;
             this.KeyPreview = true;
             this.Name = "TaxIsolform";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
