@@ -59,7 +59,7 @@ namespace ZaldeTro.Tests
                 VALUES (@p1, @p0, @p10, '10С', 60, 20, 24, 0.7, 250);
                 INSERT INTO t_breed_wood_floor (wood_floor, forestspecies, rate, grade, age, height, diameter) VALUES (@p1, @p9, 10, 1, 60, 20, 24);
                 INSERT INTO t_economicmeasuresisolated (isolated, kind, ""order"", percent) VALUES (@p0, @p11, 1, 15);
-                INSERT INTO t_19_swamp (isolat, type_of_swamp, percent) VALUES (@p0, (SELECT primarykey FROM t_type_of_swamp LIMIT 1), 30);",
+                INSERT INTO t_19_swamp (isolat, type_of_swamp, percent) VALUES (@p0, (SELECT primarykey FROM t_type_of_swamp WHERE code = 3 LIMIT 1), 30);",
                 plot, floor, Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid(), number, new Guid(Forest), TypeOfForest, Conditions, Pine,
                 new Guid(FirstFloor), Work);
             return plot.ToString();
