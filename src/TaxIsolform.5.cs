@@ -426,7 +426,8 @@ namespace ZaldeTro
 
         private void dgvMaket1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvMaket1.Rows.Count > 0)
+            // Under Mono adding the header row already raises this event, before dgvMaket3 has its row.
+            if (dgvMaket1.Rows.Count > 0 && dgvMaket3.Rows.Count > 0)
             {
                 // Reacts only to column 3, the land category cell.
                 if (e.ColumnIndex == 3)

@@ -348,14 +348,18 @@ namespace ZaldeTro.Tests
         [Fact]
         public void NonForestLandLocksLayersAndNeedsNoForestType()
         {
-            TaxIsolform card = Open(NewPlot(16));
+            string plot = NewPlot(16);
+            TestDb.Scalar("UPDATE t_taxationisolated SET land_category = @p1 WHERE primarykey = @p0", new Guid(plot), NonForest);
+            TaxIsolform card = Open(plot);
             try
             {
-                Set(card, "dgvMaket1", "dgvcbLandCategory", NonForest.ToString());
                 Assert.False(Grid(card, "dgvWoodFloor").Enabled);
-                Assert.Null(Grid(card, "dgvMaket3").Rows[0].Cells["dgvcbTypeOfForest"].Value);
+                Assert.Equal(1, Grid(card, "dgvWoodFloor").Rows.Count);
                 Assert.True((bool)Call(card, "validate"));
-                Assert.Equal(2101, Field<int>(card, "LandCode"));
+                Set(card, "dgvMaket1", "dgvcbLandCategory", Forest);
+                Assert.True(Grid(card, "dgvWoodFloor").Enabled);
+                Assert.False((bool)Call(card, "validate"));
+                Assert.Contains("Тип леса не указан", Field<string>(card, "ErrMess"));
             }
             finally { CloseAll(); }
         }
