@@ -100,7 +100,9 @@ namespace ZaldeTro
                 {
                 }
                 // The form is closed and a new one opened because the database function changed
-                // rows that this instance had already loaded.
+                // rows that this instance had already loaded. Its grids are stale, so closing must
+                // not offer to save them over the copied data.
+                isDataChange = false;
                 this.Close();
                 TaxIsolform tf = new TaxIsolform();
                 tf.Show();
@@ -213,9 +215,9 @@ namespace ZaldeTro
                         con.Open();
                         var com = new NpgsqlCommand("", con);
                         com.Parameters.Add("@typeofforestcond", NpgsqlTypes.NpgsqlDbType.Uuid).Value =
-                            dgvMaket3.Rows[0].Cells[dgvcbTypeOfForestCond.Name].Value;
+                            DbUuid(dgvMaket3.Rows[0].Cells[dgvcbTypeOfForestCond.Name].Value);
                         com.Parameters.Add("@typeofforest", NpgsqlTypes.NpgsqlDbType.Uuid).Value =
-                            dgvMaket3.Rows[0].Cells[dgvcbTypeOfForest.Name].Value;
+                            DbUuid(dgvMaket3.Rows[0].Cells[dgvcbTypeOfForest.Name].Value);
                         // A missing row for the pair means this site condition is not allowed for
                         // this forest type. That is reported on the site conditions cell rather
                         // than on site class.
@@ -303,6 +305,7 @@ namespace ZaldeTro
                 catch
                 {
                 }
+                isDataChange = false;
                 this.Close();
                 TaxIsolform tf = new TaxIsolform();
                 tf.Show();
@@ -385,6 +388,7 @@ namespace ZaldeTro
                 catch
                 {
                 }
+                isDataChange = false;
                 this.Close();
                 TaxIsolform tf = new TaxIsolform();
                 tf.Show();
@@ -409,7 +413,7 @@ namespace ZaldeTro
                     con.Open();
                     var com = new NpgsqlCommand("", con);
                     com.Parameters.Add("@primarykey", NpgsqlTypes.NpgsqlDbType.Uuid).Value =
-                        e.Row.Cells[dgvtbBreedPrimarykey.Name].Value;
+                        DbUuid(e.Row.Cells[dgvtbBreedPrimarykey.Name].Value);
                     com.CommandText = ("DELETE FROM public.t_breed_wood_floor where primarykey=@primarykey");
                     com.ExecuteNonQuery();
                 }
@@ -422,7 +426,8 @@ namespace ZaldeTro
 
         private void dgvMaket1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvMaket1.Rows.Count > 0)
+            // Under Mono adding the header row already raises this event, before dgvMaket3 has its row.
+            if (dgvMaket1.Rows.Count > 0 && dgvMaket3.Rows.Count > 0)
             {
                 // Reacts only to column 3, the land category cell.
                 if (e.ColumnIndex == 3)
@@ -477,8 +482,9 @@ namespace ZaldeTro
         /// <param name="e"></param>
         private void bShowMap_Click(object sender, EventArgs e)
         {
-            // The map viewer is handed the plot through a file in Documents\Wood. The first line
-            // is the "&isolateds" marker and the second is this plot's key.
+            // The map viewer is handed the plot through a file in Documents\Wood, whose path is
+            // then sent to the map on port 57780. The first line is the "&isolateds" marker and
+            // the second is this plot's key.
             string name = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
             if (!Directory.Exists(name + @"\Wood"))
             {
@@ -491,6 +497,14 @@ namespace ZaldeTro
             {
                 outputFile.WriteLine("&isolateds");
                 outputFile.WriteLine(id);
+            }
+            try
+            {
+                SenderOld.SendMessageFromSocket(57780, dest_);
+            }
+            catch
+            {
+                MessageBox.Show("проект Qgis не запущен");
             }
         }
 
