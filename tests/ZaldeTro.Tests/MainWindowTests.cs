@@ -107,7 +107,7 @@ namespace ZaldeTro.Tests
                 District = Ins("insert into t_foresty(name, hierarchy) values ('Участковое А', @p0)", Forestry);
                 Other = Ins("insert into t_foresty(name, hierarchy) values ('Участковое Б', @p0)", Forestry);
                 Quarter = Ins("insert into t_forestquarter(number, forestdistrict, area, actual) values (7, @p0, 120, '1')", District);
-                Plot = Ins("insert into t_taxationisolated(number, forestquarter, actual) values (3, @p0, '1')", Quarter);
+                Plot = Ins("insert into t_taxationisolated(number, forestquarter, area, land_category, actual) values (3, @p0, 2.5, '7d3acc89-245c-45b3-8e5e-ddd7b8ffe323', '1')", Quarter);
             }
         }
 
@@ -163,10 +163,10 @@ namespace ZaldeTro.Tests
             Assert.Equal("t_ForestQuarter", Grid.Tag);
             Assert.Equal(new[] { f.Quarter.ToString() }, Column(0));
 
-            DoubleClick(Node(f.Quarter));
+            Assert.Empty(DoubleClick(Node(f.Quarter)).Texts);
             Assert.Equal(f.Quarter.ToString(), Data.CurId);
             Assert.NotNull(Last<fForestQuarterCard>());
-            DoubleClick(Node(f.Plot));
+            Assert.Empty(DoubleClick(Node(f.Plot)).Texts);
             Assert.Equal(f.Plot.ToString(), Data.CurId);
             Assert.NotNull(Last<TaxIsolform>());
 
@@ -181,6 +181,54 @@ namespace ZaldeTro.Tests
                 Assert.True(Grid.Tag != null, n.Text);
                 Assert.Equal((n.Tag ?? n.Name).ToString().ToLower(), Grid.Tag.ToString().ToLower());
             }
+        }
+
+        [Fact]
+        public void LeaseAndDocumentBranchesOpenTheirListsAndCardsAndDeleteOneRentedQuarter()
+        {
+            var f = new Forest();
+            Guid contract = Ins("insert into t_leasecontract(number) values ('А-1')"), other = Ins("insert into t_leasecontract(number) values ('А-2')");
+            Guid rented = Ins("insert into t_rentedquarter(leasecontract, forestquarter) values (@p0, @p1)", contract, f.Quarter);
+            Guid otherRented = Ins("insert into t_rentedquarter(leasecontract, forestquarter) values (@p0, @p1)", other, f.Quarter);
+            Guid project = Ins("insert into t_forestdevelopmentproject(numberoftheorder, leasecontract) values ('П-1', @p0)", contract);
+            Guid declaration = Ins("insert into t_declaration(number, forestdevelopentproject) values ('Д-1', @p0)", project);
+            LogIn();
+
+            TreeNode lease = Tree.Nodes.Find("Arenda", true)[0];
+            Func<Guid, TreeNode> leaseNode = k => lease.Nodes.Find(k.ToString(), true)[0];
+            lease.Expand();
+            lease.Nodes[0].Expand();
+            leaseNode(contract).Expand();
+            leaseNode(contract).Nodes[0].Expand();
+            leaseNode(contract).Nodes[0].Nodes[0].Expand();
+            Assert.Equal("3", leaseNode(f.Plot).Text);
+            DoubleClick(leaseNode(contract));
+            Assert.Equal("t_RentedQuarter", Grid.Tag);
+            Assert.Equal(new[] { f.Quarter.ToString() }, Column(0));
+            Assert.Empty(DoubleClick(leaseNode(f.Quarter)).Texts);
+            Assert.NotNull(Last<fForestQuarterCard>());
+            Assert.Empty(DoubleClick(leaseNode(f.Plot)).Texts);
+            Assert.Equal(f.Plot.ToString(), Data.CurId);
+            Assert.NotNull(Last<TaxIsolform>());
+
+            DoubleClick(leaseNode(contract));
+            Grid.Rows[0].Selected = true;
+            Button("bDelete").PerformClick();
+            Assert.Equal("t_RentedQuarter", Grid.Tag);
+            Assert.Empty(Column(0));
+            Assert.Equal("0", TestDb.Scalar("select actual::text from t_rentedquarter where primarykey=@p0", rented));
+            Assert.Equal("1", TestDb.Scalar("select actual::text from t_rentedquarter where primarykey=@p0", otherRented));
+
+            TreeNode documents = Tree.Nodes.Find("Documents", false)[0];
+            documents.Expand();
+            Tree.Nodes.Find("t_ForestDevelopmentProject", true)[0].Expand();
+            documents.Nodes.Find(contract.ToString(), true)[0].Expand();
+            DoubleClick(documents.Nodes.Find(contract.ToString(), true)[0]);
+            Assert.Equal("t_ForestDevelopmentProject", Grid.Tag);
+            Assert.Equal(new[] { project.ToString() }, Column(0));
+            DoubleClick(Node(project));
+            Assert.Equal("t_Declaration", Grid.Tag);
+            Assert.Equal(new[] { declaration.ToString() }, Column(0));
         }
 
         [Fact]
