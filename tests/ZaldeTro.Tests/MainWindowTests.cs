@@ -26,6 +26,7 @@ namespace ZaldeTro.Tests
 
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         static readonly NpgsqlConnectionStringBuilder Db = new NpgsqlConnectionStringBuilder(TestDb.ConStr);
+        static readonly string Temp = Path.Combine(Path.GetTempPath(), "zaldetro_main_" + Db.Database);
         TestMain main;
 
         public void Dispose()
@@ -51,10 +52,9 @@ namespace ZaldeTro.Tests
         /// <summary>Shows the main window and logs in as the login form would, against the test database.</summary>
         UiDriver LogIn(string login = null, string password = null)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "zaldetro_main_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Settings.Default.Map = Path.Combine(dir, "testmap.qgs");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testmap.qgs"), Settings.Default.Map);
+            Directory.CreateDirectory(Temp);
+            Settings.Default.Map = Path.Combine(Temp, "testmap.qgs");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testmap.qgs"), Settings.Default.Map, true);
             Settings.Default.Server = "127.0.0.1";
             Settings.Default.Database = Db.Database;
             Settings.Default.IsNoMapStart = true;
@@ -281,7 +281,8 @@ namespace ZaldeTro.Tests
             Settings.Default.NamesQuar.Clear();
             Expand(f);
             Tick(f);
-            string file = Path.Combine(Path.GetDirectoryName(Settings.Default.Map), "выборка.mpr");
+            string file = Path.Combine(Temp, "выборка.mpr");
+            File.Delete(file);
 
             var ui = UiDriver.Run(() => Item("сохранитьToolStripMenuItem").PerformClick(), file);
             Assert.Equal(new[] { "Сохранение прошло успешно!" }, ui.Texts);
