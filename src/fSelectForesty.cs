@@ -6,6 +6,7 @@ namespace ZaldeTro
 {
     /// <summary>
     /// Choice of forestries for a report by forestry (allowable cut 100, exploitable stock 110).
+    /// fSelectForestDistrict gives the list and the key column for district forestries.
     /// </summary>
     public partial class fSelectForesty : Form
     {
@@ -21,12 +22,29 @@ namespace ZaldeTro
             ReportId = Data.ReportId;
         }
 
+        /// <summary>Keys and names of the rows to choose from</summary>
+        protected virtual string ListSql
+        {
+            get { return "select primarykey,name from t_foresty where hierarchy is null and actual='1' order by name"; }
+        }
+
+        /// <summary>The report's column that the ticked keys filter</summary>
+        protected virtual string KeyColumn
+        {
+            get { return "pat_foresty.primarykey"; }
+        }
+
+        protected virtual string EmptyMessage
+        {
+            get { return "Не выбрано ни одного лесничества"; }
+        }
+
         private void fSelectForesty_Load(object sender, EventArgs e)
         {
             using (NpgsqlConnection conn = new NpgsqlConnection(ConnStr))
             {
                 conn.Open();
-                NpgsqlCommand cmd = new NpgsqlCommand("select primarykey,name from t_foresty where hierarchy is null and actual='1' order by name", conn);
+                NpgsqlCommand cmd = new NpgsqlCommand(ListSql, conn);
                 NpgsqlDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -37,17 +55,16 @@ namespace ZaldeTro
         }
 
         /// <summary>
-        /// Opens the report on the ticked forestries: Data.Param is
-        /// pat_foresty.primarykey in ('k1','k2'), pat_foresty being the forestry (top level).
+        /// Opens the report on the ticked rows: Data.Param is KeyColumn in ('k1','k2').
         /// </summary>
         private void bReport_Click(object sender, EventArgs e)
         {
             if (clbForesty.CheckedItems.Count == 0)
             {
-                MessageBox.Show("Не выбрано ни одного лесничества");
+                MessageBox.Show(EmptyMessage);
                 return;
             }
-            Data.Param = "pat_foresty.primarykey in (";
+            Data.Param = KeyColumn + " in (";
             for (int i = 0; i < clbForesty.CheckedItems.Count; i++)
             {
                 Data.Param += (i == 0 ? "'" : ",'") + ((Item)clbForesty.CheckedItems[i]).ID + "'";

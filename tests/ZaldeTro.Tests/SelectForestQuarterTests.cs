@@ -96,12 +96,16 @@ namespace ZaldeTro.Tests
 
         static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
+            Type t = o.GetType();
+            while (t.GetField(name, Any) == null) t = t.BaseType;
+            return (T)t.GetField(name, Any).GetValue(o);
         }
 
         static void Click(object o, string handler)
         {
-            o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { o, EventArgs.Empty });
+            Type t = o.GetType();
+            while (t.GetMethod(handler, Any) == null) t = t.BaseType;
+            t.GetMethod(handler, Any).Invoke(o, new object[] { o, EventArgs.Empty });
             Application.DoEvents();
         }
 
@@ -226,7 +230,7 @@ namespace ZaldeTro.Tests
             var f = new fSelectForestDistrict { Text = "Эксплуатационный запас в разрезе участковых лесничеств" };
             f.Show();
             Application.DoEvents();
-            var list = Field<CheckedListBox>(f, "clbDistrict");
+            var list = Field<CheckedListBox>(f, "clbForesty");
             var items = list.Items.Cast<Item>().ToList();
             Assert.DoesNotContain(items, x => x.ID == F.ToString());
             list.SetItemChecked(items.FindIndex(x => x.ID == D2.ToString()), true);
