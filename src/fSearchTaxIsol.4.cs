@@ -14,6 +14,8 @@ namespace ZaldeTro
         private void button1_Click(object sender, EventArgs e)
         {
             validation = true;
+            listmaket.Clear();
+            leftjoinmaket = "";
             tabControl2.SelectTab(tabPage3);
 
             dgvSearchResult.Rows.Clear(); //чистим предыдущий результат
@@ -105,7 +107,7 @@ namespace ZaldeTro
                 {
                    if(cbBonability.SelectedIndex==0)
                     {
-                        natural_qery += "and t_taxationisolated.Bondability is null ";
+                        natural_qery += " and t_taxationisolated.Bondability is null ";
                     }
                    else
                     {
@@ -566,7 +568,7 @@ namespace ZaldeTro
                     {
                         if(validMeasure(mtbNumberMeas.Text.Trim()))
                         {
-                            natural_qery += " and t_EconomicMeasuresIsolated.order = " + mtbNumberMeas.Text;
+                            natural_qery += " and t_EconomicMeasuresIsolated.\"order\" = " + mtbNumberMeas.Text;
                         }
                         else
                         {
@@ -857,7 +859,7 @@ namespace ZaldeTro
                         }
                         if (chbPercent_sur.Checked)
                         {
-                            natural_qery = validateMtb(mtbPercentSur1, mtbPercentSur1, natural_qery, " and thirdflow.survival_percent");
+                            natural_qery = validateMtb(mtbPercentSur1, mtbPercentSur2, natural_qery, " and thirdflow.survival_percent");
                         }
                         if (chbNumberBreed3.Checked)
                         {
@@ -1118,7 +1120,7 @@ namespace ZaldeTro
                                 }
                             }
                         }
-                        if (chbAge.Checked)
+                        if (chbAge6.Checked)
                         {
                             natural_qery = validateMtb(mtbAgePodrost1, mtbAgePodrost2, natural_qery, " and podrost.\"Age\"");
                         }
@@ -1244,7 +1246,7 @@ namespace ZaldeTro
 
                 if(LeftJoin=="")
                 {
-                    natural_qery = natural_qery.TrimEnd('a', 'n', 'd', ' ', '(', ')');
+                    natural_qery = natural_qery.EndsWith(" and ()") ? natural_qery.Remove(natural_qery.Length - 7) : natural_qery.Remove(natural_qery.Length - 1);
                 }
                 if(validation)
                 {
@@ -1255,6 +1257,8 @@ namespace ZaldeTro
                             conn.Open();
 
                             leftjoinkind = meas;
+                            if (meas == "" && (chbNumberMeas.Checked || chbPercent.Checked))
+                                leftjoinkind = " left join t_EconomicMeasuresIsolated on t_EconomicMeasuresIsolated.Isolated=t_TaxationIsolated.primaryKey ";
 
                             listmaket.ForEach(delegate (string maket)
                            {

@@ -527,10 +527,12 @@ namespace ZaldeTro
                             // The grid is cleared only after the query has run, so a failed open
                             // or query leaves the old selection in place.
                             dgvSelect.Rows.Clear();
+                            guidsisolated.Clear();
                             while (dr.Read())
                             {
                                 // Values are trimmed of spaces so that padded character columns
                                 // compare equal to the keys in the grid.
+                                if (guidsisolated.Add(dr[0].ToString().Trim(' ')))
                                 dgvSelect.Rows.Add(new string[] {
                         dr[0].ToString().Trim(new char[]{' '}),
                         dr[1].ToString().Trim(new char[]{' '}),
@@ -575,6 +577,7 @@ namespace ZaldeTro
                                 }
                             }
                         }
+                        cbForesty.Enabled = dgvSelect.Rows.Count == 0;
                         tabControl2.SelectedTab = tabPage4;
                         // Settings are saved here, so the recent list is kept across sessions even
                         // when the path was already in it.
@@ -655,8 +658,10 @@ namespace ZaldeTro
                         SqlCmd = new NpgsqlCommand("select t_taxationisolated.primarykey,t_forestquarter.primarykey,t_foresty.primarykey,t_foresty.name , t_forestquarter.number, t_taxationisolated.number from t_TaxationIsolated left join t_forestquarter on t_forestquarter.primarykey=t_taxationisolated.forestquarter  left join t_EconomicMeasuresIsolated on t_EconomicMeasuresIsolated.Isolated=t_TaxationIsolated.primaryKey  left join t_KindOfWork on t_KindOfWork.primaryKey=t_EconomicMeasuresIsolated.Kind  left join t_foresty on t_foresty.primaryKey=t_forestquarter.forestdistrict where t_taxationisolated.actual='1' and (" + param + ")  order by t_forestquarter.number, t_TaxationIsolated.Number", cn);
                         NpgsqlDataReader dr = SqlCmd.ExecuteReader();
                         dgvSelect.Rows.Clear();
+                        guidsisolated.Clear();
                         while (dr.Read())
                         {
+                            if (guidsisolated.Add(dr[0].ToString().Trim(' ')))
                             dgvSelect.Rows.Add(new string[] {
                         dr[0].ToString().Trim(new char[]{' '}),
                         dr[1].ToString().Trim(new char[]{' '}),
@@ -669,6 +674,7 @@ namespace ZaldeTro
                         }
                         dr.Close();
                     }
+                    cbForesty.Enabled = dgvSelect.Rows.Count == 0;
                     tabControl2.SelectedTab = tabPage4;
                 }
                 
@@ -807,6 +813,7 @@ namespace ZaldeTro
                 Data.Param += ")";
 
                 fTaxIsolGroupChange f = new fTaxIsolGroupChange();
+                f.Changed += button1_Click;
                 f.Show();
                 Cursor.Current = Cursors.Default;
             }

@@ -420,9 +420,7 @@ namespace ZaldeTro
             }
             catch (Exception ex)
             {
-                // Only SqlException is shown, but this code talks through Npgsql, so database
-                // errors here are swallowed without a message.
-                if (ex is SqlException)
+                if (ex is NpgsqlException)
                     MessageBox.Show(ex.Message);
             }
         }
@@ -477,9 +475,7 @@ namespace ZaldeTro
                 }
                 catch (Exception ex)
                 {
-                    // As above, only SqlException produces a message, so Npgsql failures here pass
-                    // silently.
-                    if (ex is SqlException)
+                    if (ex is NpgsqlException)
                         MessageBox.Show(ex.Message);
                 }
             }
@@ -888,9 +884,7 @@ namespace ZaldeTro
                 }
                 catch (Exception ex)
                 {
-                    // Adding fixed items cannot raise SqlException, so this catch shows nothing in
-                    // practice.
-                    if (ex is SqlException)
+                    if (ex is NpgsqlException)
                         MessageBox.Show(ex.Message);
                 }
             }
