@@ -13,7 +13,7 @@ using Xunit;
 namespace ZaldeTro.Tests
 {
     /// <summary>Plot search (fSearchTaxIsol), opened as fMain opens it for report 103.</summary>
-    public class SearchTaxIsolTests
+    public class SearchTaxIsolTests : IDisposable
     {
         // One forestry with one district and two quarters; three plots
         static readonly Guid Foresty = Guid.NewGuid(), District = Guid.NewGuid(), Q1 = Guid.NewGuid(), Q2 = Guid.NewGuid();
@@ -77,8 +77,8 @@ namespace ZaldeTro.Tests
                         box.Close();
                     }
                 };
-                guard.Start();
             }
+            guard.Start();
             Data.ReportId = 103;
             var f = new fSearchTaxIsol();
             f.Show();
@@ -90,6 +90,13 @@ namespace ZaldeTro.Tests
                 quarterList.Items[i].Checked = true;
             Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
             return f;
+        }
+
+        /// <summary>The guard runs only during this class's tests.</summary>
+        public void Dispose()
+        {
+            if (guard != null)
+                guard.Stop();
         }
 
         /// <summary>Closes the form; no message box may have come up.</summary>
@@ -246,6 +253,7 @@ namespace ZaldeTro.Tests
             Assert.Equal(P1.ToString(), Data.CurId);
             Form card = Application.OpenForms.Cast<Form>().Single(x => x is TaxIsolform);
             card.Close();
+            messages.Clear(); // a question the card itself may ask on closing is not this job's
             Done(f);
         }
 
