@@ -92,9 +92,11 @@ namespace ZaldeTro.Tests
             return f;
         }
 
-        /// <summary>The guard runs only during this class's tests.</summary>
+        /// <summary>The guard runs only during this class's tests; a failed test leaves no search open.</summary>
         public void Dispose()
         {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x is fSearchTaxIsol || x is fTaxIsolGroupChange).ToList())
+                f.Close();
             if (guard != null)
                 guard.Stop();
         }
