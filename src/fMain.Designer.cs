@@ -1084,6 +1084,7 @@ namespace ZaldeTro
             this.bDelete.Click += new System.EventHandler(this.button3_Click);
             nodeForestFund.Name = "t_Foresty";
             nodeForestFund.Text = "Лесной фонд";
+            nodeForestFund.StateImageIndex = 0;
             nodeLeaseContracts.Name = "t_LeaseContract";
             nodeLease.Name = "Arenda";
             nodeLesHoz.Name = "LesHoz";
