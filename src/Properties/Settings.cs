@@ -50,6 +50,10 @@ namespace ZaldeTro.Properties
         [UserScopedSetting, DefaultSettingValue("10")]
         public int MaxForms { get { return (int)this["MaxForms"]; } set { this["MaxForms"] = value; } }
 
+        /// <summary>Порт, на котором программа принимает команды карты (карта слушает 57780)</summary>
+        [UserScopedSetting, DefaultSettingValue("57781")]
+        public int ReceiverPort { get { return (int)this["ReceiverPort"]; } set { this["ReceiverPort"] = value; } }
+
         [UserScopedSetting, DefaultSettingValue("<?xml version=\"1.0\" encoding=\"utf-16\"?><ArrayOfString xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" />")]
         public StringCollection NamesQuar { get { return (StringCollection)this["NamesQuar"]; } set { this["NamesQuar"] = value; } }
 
