@@ -196,6 +196,47 @@ namespace ZaldeTro.Tests
         }
 
         [Fact]
+        public void PlotCardShowsLeaseOfItsQuarter()
+        {
+            TestDb.Use();
+            Guid[] k = Quarter(30);
+            Guid renter = Insert("insert into t_organization(primarykey, name) values (@p0, 'Арендатор')");
+            Guid contract = Insert("insert into t_leasecontract(primarykey, number) values (@p0, '12-А')");
+            Insert("insert into t_rentedquarter(primarykey, forestquarter, leasecontract, renter) values (@p0, @p1, @p2, @p3)", k[2], contract, renter);
+            Data.CurId = k[3].ToString();
+            var card = new fPlotCard();
+            Data.Forms.Add(Data.CurId, card);
+            card.Show();
+            Application.DoEvents();
+
+            Assert.Equal("30", Field<TextBox>(card, "tbQuarter").Text);
+            Assert.Equal("12-А", Field<TextBox>(card, "tbContract").Text);
+            Assert.Equal("Арендатор", Field<TextBox>(card, "tbRenter").Text);
+            card.Close();
+            Assert.False(Data.Forms.ContainsKey(k[3].ToString()));
+        }
+
+        [Fact]
+        public void SettingsAreSaved()
+        {
+            var settings = Properties.Settings.Default;
+            string server = settings.Server;
+            int port = settings.ReceiverPort;
+            var form = new fSettings();
+            form.Show();
+            Field<TextBox>(form, "tbServer").Text = "db.local";
+            Field<NumericUpDown>(form, "nudReceiverPort").Value = 57799;
+            Call(form, "bSave_Click", null, EventArgs.Empty);
+
+            Assert.Equal("db.local", settings.Server);
+            Assert.Equal(57799, settings.ReceiverPort);
+            Assert.False(form.Visible);
+            settings.Server = server;
+            settings.ReceiverPort = port;
+            settings.Save();
+        }
+
+        [Fact]
         public void LoginRaisesConnectionWithEnteredLoginAndPassword()
         {
             var login = new fAuthentication();
