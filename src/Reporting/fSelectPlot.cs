@@ -8,8 +8,8 @@ namespace ZaldeTro.Reporting
     /// <summary>Выбор выделов для декларации; отчет "declaration" открывается в fReport</summary>
     public partial class fSelectPlot : Form
     {
-        /// <summary>Номер отчета "Декларация" в fReport</summary>
-        public const byte DeclarationReportId = 105;
+        /// <summary>Номер отчета "Декларация" (таблица declaration) в fReport</summary>
+        public const byte DeclarationReportId = 47;
 
         public fSelectPlot()
         {
