@@ -35,8 +35,9 @@ namespace ZaldeTro.Tests
             Guid foresty = Insert("insert into t_foresty(primarykey, name) values (@p0, @p1)", "Лесничество " + Guid.NewGuid());
             Guid district = Insert("insert into t_foresty(primarykey, name, hierarchy) values (@p0, 'Участковое', @p1)", foresty);
             Guid quarter = Insert("insert into t_forestquarter(primarykey, number, forestdistrict, area, possibilityofrenting) values (@p0, @p1, @p2, 12.5, B'1')", number, district);
-            Guid plot1 = Insert("insert into t_taxationisolated(primarykey, number, forestquarter, area) values (@p0, 1, @p1, 2)", quarter);
-            Guid plot2 = Insert("insert into t_taxationisolated(primarykey, number, forestquarter, area) values (@p0, 2, @p1, 3)", quarter);
+            // Категория земель 1101 (лесная) - без нее карточка выдела не открывается
+            Guid plot1 = Insert("insert into t_taxationisolated(primarykey, number, forestquarter, area, land_category) values (@p0, 1, @p1, 2, '7d3acc89-245c-45b3-8e5e-ddd7b8ffe323')", quarter);
+            Guid plot2 = Insert("insert into t_taxationisolated(primarykey, number, forestquarter, area, land_category) values (@p0, 2, @p1, 3, '7d3acc89-245c-45b3-8e5e-ddd7b8ffe323')", quarter);
             Insert("insert into t_taxationisolated(primarykey, number, forestquarter, actual) values (@p0, 3, @p1, B'0')", quarter);
             return new[] { foresty, district, quarter, plot1, plot2 };
         }
