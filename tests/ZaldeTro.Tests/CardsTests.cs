@@ -64,12 +64,12 @@ namespace ZaldeTro.Tests
             Assert.Equal("Участковое", Field<TextBox>(card, "tbDistrict").Text);
             Assert.True(Field<CheckBox>(card, "chbRenting").Checked);
 
+            var before = Application.OpenForms.OfType<TaxIsolform>().ToList();
             Call(card, "dgvPlots_CellDoubleClick", plots, new DataGridViewCellEventArgs(1, 1));
-            Assert.Equal(k[4].ToString(), Data.CurId);
-            Form plotForm = Application.OpenForms.OfType<TaxIsolform>().Single();
-            plotForm.Close();
-
             card.Close();
+            Assert.Equal(k[4].ToString(), Data.CurId);
+            Application.OpenForms.OfType<TaxIsolform>().Except(before).Single().Close();
+            Application.DoEvents();
             Assert.False(Data.Forms.ContainsKey(k[2].ToString()));
         }
 
@@ -135,12 +135,14 @@ namespace ZaldeTro.Tests
             var plots = Field<CheckedListBox>(select, "clbPlots");
             Assert.Equal(2, plots.Items.Count);
             plots.SetItemChecked(1, true);
+            var before = Application.OpenForms.OfType<fReport>().ToList();
             Call(select, "bReport_Click", null, EventArgs.Empty);
+            select.Close();
 
             Assert.Equal(Reporting.fSelectPlot.DeclarationReportId, Data.ReportId);
             Assert.Equal("('" + k[4] + "')", Data.Param);
-            Application.OpenForms.OfType<fReport>().Single().Close();
-            select.Close();
+            Application.OpenForms.OfType<fReport>().Except(before).Single().Close();
+            Application.DoEvents();
         }
 
         [Fact]

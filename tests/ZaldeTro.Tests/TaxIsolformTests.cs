@@ -258,7 +258,7 @@ namespace ZaldeTro.Tests
                 Call(card, "TaxIsolform_KeyDown", card, new KeyEventArgs(Keys.Control | Keys.V));
                 Application.DoEvents();
                 Assert.True(card.IsDisposed);
-                TaxIsolform reopened = Application.OpenForms.OfType<TaxIsolform>().Single();
+                TaxIsolform reopened = Application.OpenForms.OfType<TaxIsolform>().Single(f => !f.IsDisposed);
                 Assert.EndsWith("Выд. № 11", reopened.Text);
                 Assert.Equal("10С", Grid(reopened, "dgvMaket1").Rows[0].Cells["dgvtbForFormula"].Value);
                 Assert.Equal("10С", Grid(reopened, "dgvWoodFloor").Rows[0].Cells["dgvtbWoodFloorFormul"].Value);
@@ -286,7 +286,7 @@ namespace ZaldeTro.Tests
                 templates.Text = "Сосняк брусничный";
                 Call(card, "bApply_Click", null, EventArgs.Empty);
                 Application.DoEvents();
-                TaxIsolform reopened = Application.OpenForms.OfType<TaxIsolform>().Single();
+                TaxIsolform reopened = Application.OpenForms.OfType<TaxIsolform>().Single(f => !f.IsDisposed);
                 Assert.Equal("10С", Grid(reopened, "dgvWoodFloor").Rows[0].Cells["dgvtbWoodFloorFormul"].Value);
                 Assert.Equal(15, TestDb.Scalar("SELECT percent FROM t_economicmeasuresisolated WHERE isolated = @p0", new Guid(target)));
 
