@@ -28,6 +28,8 @@ namespace ZaldeTro.Tests
         static readonly NpgsqlConnectionStringBuilder Db = new NpgsqlConnectionStringBuilder(TestDb.ConStr);
         static readonly string Temp = Path.Combine(Path.GetTempPath(), "zaldetro_main_" + Db.Database);
         TestMain main;
+        readonly string conStr = Data.ConStr, wood = Settings.Default.WoodConnectionString, woodk = Settings.Default.WoodkConnectionString;
+        readonly int port = Settings.Default.ReceiverPort;
 
         public void Dispose()
         {
@@ -37,6 +39,10 @@ namespace ZaldeTro.Tests
                 Application.DoEvents();
             });
             Data.Forms.Clear();
+            Data.ConStr = conStr;
+            Settings.Default.WoodConnectionString = wood;
+            Settings.Default.WoodkConnectionString = woodk;
+            Settings.Default.ReceiverPort = port;
         }
 
         static T Get<T>(object o, string name)
@@ -58,6 +64,11 @@ namespace ZaldeTro.Tests
             Settings.Default.Server = "127.0.0.1";
             Settings.Default.Database = Db.Database;
             Settings.Default.IsNoMapStart = true;
+            // Each window's receiver keeps its port: a port of its own leaves the usual one to other tests.
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            Settings.Default.ReceiverPort = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
             main = new TestMain();
             main.Show();
             Application.DoEvents();
@@ -264,13 +275,16 @@ namespace ZaldeTro.Tests
             Assert.Equal("0", TestDb.Scalar("select actual::text from t_forestquarter where primarykey=@p0", added));
         }
 
-        /// <summary>Ticks the quarter as the tri-state tree marks it: quarter checked, its district and forestry partly.</summary>
+        /// <summary>Ticks the quarter as the user does: a click on its state image.</summary>
         void Tick(Forest f)
         {
-            Tree.Nodes.Find("t_Foresty", true)[0].StateImageIndex = 2;
-            Node(f.Forestry).StateImageIndex = 2;
-            Node(f.District).StateImageIndex = 2;
-            Node(f.Quarter).StateImageIndex = 1;
+            TreeNode quarter = Node(f.Quarter);
+            quarter.EnsureVisible();
+            Application.DoEvents();
+            var at = new System.Drawing.Point(quarter.Bounds.Left - 8, quarter.Bounds.Top + quarter.Bounds.Height / 2);
+            Assert.Equal(TreeViewHitTestLocations.StateImage, Tree.HitTest(at).Location);
+            typeof(TreeView).GetMethod("OnNodeMouseClick", Private).Invoke(Tree, new object[] { new TreeNodeMouseClickEventArgs(quarter, MouseButtons.Left, 1, at.X, at.Y) });
+            Assert.Equal(1, quarter.StateImageIndex);
         }
 
         [Fact]
@@ -375,6 +389,42 @@ namespace ZaldeTro.Tests
             foreach (var i in items.OfType<ToolStripMenuItem>())
                 if (i.DropDownItems.Count == 0) yield return i;
                 else foreach (var l in Leaves(i.DropDownItems)) yield return l;
+        }
+
+        /// <summary>
+        /// Sends one command line to the program's receiver port through the map stand-in and waits
+        /// (pumping the window, message boxes answered) for a new window of type T.
+        /// </summary>
+        static T SendFromMap<T>(string command) where T : Form
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            T opened = null;
+            UiDriver.Run(() =>
+            {
+                var send = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3",
+                    "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "qgis", "bin", "qgis.bat") + "\" --send " + Settings.Default.ReceiverPort + " " + command) { UseShellExecute = false });
+                for (DateTime end = DateTime.Now.AddSeconds(10); opened == null && DateTime.Now < end; Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                    opened = Application.OpenForms.OfType<T>().Except(before.OfType<T>()).FirstOrDefault();
+                }
+                send.WaitForExit(5000);
+            });
+            return opened;
+        }
+
+        [Fact]
+        public void CardsAndReportsCommandsFromTheMapOpenThePlotCardAndTheGlrReport()
+        {
+            var f = new Forest();
+            LogIn();
+
+            Assert.NotNull(SendFromMap<TaxIsolform>("Cards 3 " + f.Plot));
+            Assert.Equal(f.Plot.ToString(), Data.CurId);
+
+            Assert.True(SendFromMap<fReport>("Reports 1.1 " + f.Forestry).TopMost);
+            Assert.Equal(6, Data.ReportId);
+            Assert.Equal(f.Name, Data.Foresty);
         }
 
         /// <summary>Clicks an item; returns the forms it opened (still open) and the modal ones the driver closed.</summary>
