@@ -306,7 +306,7 @@ GRANT SELECT, INSERT, UPDATE, DELETE ON ALL TABLES IN SCHEMA public TO "Writer",
 ALTER DEFAULT PRIVILEGES IN SCHEMA public GRANT SELECT ON TABLES TO "Reader";
 ALTER DEFAULT PRIVILEGES IN SCHEMA public GRANT SELECT, INSERT, UPDATE, DELETE ON TABLES TO "Writer", "SYS";
 
--- mass plot entry (issue 7)
+-- mass plot entry
 -- Deletes a plot with its layers and their species, its economic measures and its supplementary sections.
 CREATE OR REPLACE FUNCTION delete_isoletad(isolat_key uuid) RETURNS void AS $$
 BEGIN
@@ -324,7 +324,7 @@ BEGIN
 END
 $$ LANGUAGE plpgsql;
 
--- Access import (issue 10)
+-- Access import
 -- Staging tables of FramImportData: each Access table is copied here as it is, then moved into the
 -- program's tables by code; the import empties them before use.
 CREATE TABLE "KlsSpravochnik" ("Code" integer, "Name" varchar);
@@ -359,7 +359,7 @@ INSERT INTO klsvozgrp (kl, tx) VALUES (1, 'Молодняки I гр.'), (2, 'М
     (4, 'Средневозр. вкл. в расчет'), (5, 'Приспевающие'), (6, 'Спелые'), (7, 'Перестойные');
 INSERT INTO "LogVozRub" ("VozRubkiKod", "VozRubki") VALUES (1, 41), (2, 51), (3, 61), (4, 71), (5, 81), (6, 101), (7, 121);
 
--- plot card (issue 3)
+-- plot card
 -- A template keeps a plot's taxation data (plot columns, layers with their species, measures,
 -- supplementary sections) as one jsonb document, the same document a copy carries.
 ALTER TABLE template_taxationisolated ADD COLUMN data jsonb;
