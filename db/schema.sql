@@ -440,7 +440,7 @@ CREATE FUNCTION ftaxform_template_delete(template uuid) RETURNS void LANGUAGE sq
     DELETE FROM template_taxationisolated WHERE primarykey = template;
 $$;
 
--- main window (issue 13)
+-- main window
 -- Copies a quarter with its plots, layers, species, measures and supplementary sections into a district.
 CREATE OR REPLACE FUNCTION fquartcopy_copy(p_district uuid, p_quarter uuid) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE
