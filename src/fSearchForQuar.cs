@@ -27,7 +27,8 @@ namespace ZaldeTro
             cbDistrict.DataSource = Items("select name, primarykey from t_foresty where hierarchy::text=@id and actual='1' order by name", cbForesty.SelectedValue as string);
         }
 
-        ArrayList Items(string select, string id)
+        /// <summary>Пары (имя, ключ) строк запроса с параметром @id; ими заполняются списки выбора</summary>
+        internal static ArrayList Items(string select, string id)
         {
             ArrayList items = new ArrayList();
             using (NpgsqlConnection connection = new NpgsqlConnection(Data.ConStr))

@@ -1,7 +1,5 @@
 using System;
-using System.Collections;
 using System.Windows.Forms;
-using Npgsql;
 
 namespace ZaldeTro.Reporting
 {
@@ -24,41 +22,24 @@ namespace ZaldeTro.Reporting
                 cb.ValueMember = "ID";
             }
             clbPlots.DisplayMember = "name";
-            cbForesty.DataSource = Items("select name, primarykey from t_foresty where hierarchy is null and actual='1' order by name", null);
+            cbForesty.DataSource = fSearchForQuar.Items("select name, primarykey from t_foresty where hierarchy is null and actual='1' order by name", null);
         }
 
         private void cbForesty_SelectedIndexChanged(object sender, EventArgs e)
         {
-            cbDistrict.DataSource = Items("select name, primarykey from t_foresty where hierarchy::text=@id and actual='1' order by name", cbForesty.SelectedValue as string);
+            cbDistrict.DataSource = fSearchForQuar.Items("select name, primarykey from t_foresty where hierarchy::text=@id and actual='1' order by name", cbForesty.SelectedValue as string);
         }
 
         private void cbDistrict_SelectedIndexChanged(object sender, EventArgs e)
         {
-            cbQuarter.DataSource = Items("select 'Квартал ' || number, primarykey from t_forestquarter where forestdistrict::text=@id and actual='1' order by number", cbDistrict.SelectedValue as string);
+            cbQuarter.DataSource = fSearchForQuar.Items("select 'Квартал ' || number, primarykey from t_forestquarter where forestdistrict::text=@id and actual='1' order by number", cbDistrict.SelectedValue as string);
         }
 
         private void cbQuarter_SelectedIndexChanged(object sender, EventArgs e)
         {
             clbPlots.Items.Clear();
-            foreach (Item item in Items("select 'Выдел ' || number, primarykey from t_taxationisolated where forestquarter::text=@id and actual='1' order by number", cbQuarter.SelectedValue as string))
+            foreach (Item item in fSearchForQuar.Items("select 'Выдел ' || number, primarykey from t_taxationisolated where forestquarter::text=@id and actual='1' order by number", cbQuarter.SelectedValue as string))
                 clbPlots.Items.Add(item);
-        }
-
-        ArrayList Items(string select, string id)
-        {
-            ArrayList items = new ArrayList();
-            using (NpgsqlConnection connection = new NpgsqlConnection(Data.ConStr))
-            {
-                connection.Open();
-                NpgsqlCommand command = new NpgsqlCommand(select, connection);
-                command.Parameters.AddWithValue("@id", id ?? "");
-                using (NpgsqlDataReader reader = command.ExecuteReader())
-                {
-                    while (reader.Read())
-                        items.Add(new Item(reader[0].ToString(), reader[1].ToString()));
-                }
-            }
-            return items;
         }
 
         /// <summary>Ключи отмеченных выделов передаются в отчет списком ('k1','k2')</summary>
