@@ -9,9 +9,10 @@ namespace ZaldeTro
     {
         private void dgvWoodFloor_RowLeave(object sender, DataGridViewCellEventArgs e)
         {
-            // Only rows the user actually changed are written. Leaving an untouched row does
-            // nothing.
-            if (dgvWoodFloor.IsCurrentRowDirty)
+            // Only rows the user actually changed are written, and a new layer row the user
+            // filled in (Mono ends the edit before RowLeave, so such a row no longer reads as
+            // dirty). Leaving an untouched row does nothing.
+            if (dgvWoodFloor.IsCurrentRowDirty || (!dgvWoodFloor.Rows[e.RowIndex].IsNewRow && dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorPrimarykey.Name].Value == null))
             {
                 // Commits the pending edit so that the cell values read below include what was
                 // just typed.

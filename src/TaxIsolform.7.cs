@@ -131,27 +131,6 @@ namespace ZaldeTro
             isDataChange = true;
         }
 
-        /// <summary>
-        /// Показ в ячейке-списке текста из DisplayMember вместо ключа. Ячейка списка под Mono
-        /// сама его не подставляет, а форма читает из FormattedValue коды, группы пород и названия.
-        /// </summary>
-        private void dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-            DataGridViewComboBoxColumn col = ((DataGridView)sender).Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
-            DataTable table = col == null ? null : col.DataSource as DataTable;
-            if (table == null || e.Value == null)
-                return;
-            foreach (DataRow row in table.Rows)
-            {
-                if (row[col.ValueMember].ToString() == e.Value.ToString())
-                {
-                    e.Value = row[col.DisplayMember].ToString();
-                    e.FormattingApplied = true;
-                    return;
-                }
-            }
-        }
-
         /// <summary>Значение для параметра Uuid: пустое - NULL</summary>
         private static object DbUuid(object value)
         {

@@ -173,10 +173,10 @@ namespace ZaldeTro
             this.dgvMaket1.RowHeadersWidth = 24;
             this.dgvMaket1.Size = new System.Drawing.Size(860, 48);
             this.dgvMaket1.TabIndex = 0;
+            GridWiring.ComboColumns(this.dgvMaket1);
             this.dgvMaket1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaket1_CellValueChanged);
             this.dgvMaket1.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgvMaket1_CurrentCellDirtyStateChanged);
             this.dgvMaket1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
-            this.dgvMaket1.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
             // 
             // dgvtbTaxNumber
             // 
@@ -255,7 +255,7 @@ namespace ZaldeTro
             this.dgvMaket3.Size = new System.Drawing.Size(860, 48);
             this.dgvMaket3.TabIndex = 1;
             this.dgvMaket3.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
-            this.dgvMaket3.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
+            GridWiring.ComboColumns(this.dgvMaket3);
             // 
             // dgvcbPredomBreed
             // 
@@ -346,7 +346,7 @@ namespace ZaldeTro
             this.dgvWoodFloor.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvWoodFloor_RowEnter);
             this.dgvWoodFloor.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvWoodFloor_RowLeave);
             this.dgvWoodFloor.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
-            this.dgvWoodFloor.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
+            GridWiring.ComboColumns(this.dgvWoodFloor);
             // 
             // dgvtbsortCodeWoodFloor
             // 
@@ -445,7 +445,7 @@ namespace ZaldeTro
             this.dgvBreed.TabIndex = 9;
             this.dgvBreed.Leave += new System.EventHandler(this.dgvBreed_Leave);
             this.dgvBreed.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dgvBreed_UserDeletingRow);
-            this.dgvBreed.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
+            GridWiring.ComboColumns(this.dgvBreed);
             // 
             // dgvtbBreedPrimarykey
             // 
@@ -521,7 +521,7 @@ namespace ZaldeTro
             this.dgvMaket31.Size = new System.Drawing.Size(520, 48);
             this.dgvMaket31.TabIndex = 10;
             this.dgvMaket31.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
-            this.dgvMaket31.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
+            GridWiring.ComboColumns(this.dgvMaket31);
             // 
             // dgvtbUndergPrimarykey
             // 
@@ -622,7 +622,7 @@ namespace ZaldeTro
             this.dgvMaket32.TabIndex = 11;
             this.dgvMaket32.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaket32_CellContentClick);
             this.dgvMaket32.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
-            this.dgvMaket32.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
+            GridWiring.ComboColumns(this.dgvMaket32);
             // 
             // dgvtbUnderWoodPrimarykey
             // 
@@ -688,7 +688,7 @@ namespace ZaldeTro
             this.dgvMeasure1.TabIndex = 12;
             this.dgvMeasure1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMeasure1_CellContentClick);
             this.dgvMeasure1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
-            this.dgvMeasure1.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
+            GridWiring.ComboColumns(this.dgvMeasure1);
             // 
             // dgvtbMeasPrimarykey1
             // 
@@ -724,7 +724,7 @@ namespace ZaldeTro
             this.dgvMeasure2.TabIndex = 13;
             this.dgvMeasure2.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMeasure2_CellContentClick);
             this.dgvMeasure2.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
-            this.dgvMeasure2.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
+            GridWiring.ComboColumns(this.dgvMeasure2);
             // 
             // dgvtbMeasPrimarykey2
             // 
@@ -760,7 +760,7 @@ namespace ZaldeTro
             this.dgvMeasure3.TabIndex = 14;
             this.dgvMeasure3.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMeasure3_CellContentClick);
             this.dgvMeasure3.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Data_Changed);
-            this.dgvMeasure3.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_CellFormatting);
+            GridWiring.ComboColumns(this.dgvMeasure3);
             // 
             // dgvtbMeasPrimarykey3
             // 

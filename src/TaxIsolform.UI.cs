@@ -246,10 +246,12 @@ stump_diameter=@stump_diameter, type_of_cutting=@type_of_cutting, age_of_cutt=@a
                     comm.ExecuteNonQuery();
 
                     // The last grid row is left out. In a DataGridView that allows adding rows,
-                    // that row is the blank new-row placeholder. Only existing layer rows are
-                    // updated here; a row whose key has no match in t_wood_floor changes nothing.
+                    // that row is the blank new-row placeholder. A new layer row that was not
+                    // inserted when its row was left is inserted first, then every row is updated.
                     for (int i = 0; i < dgvWoodFloor.Rows.Count - 1; i++)//Сохраняем древостой 
                     {
+                        if (dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value == null)
+                            dgvWoodFloor_RowLeave(dgvWoodFloor, new DataGridViewCellEventArgs(0, i));
                         comm = new NpgsqlCommand("", conn);
                         comm.Parameters.Add("@primarykey", NpgsqlDbType.Uuid).Value = DbUuid(dgvWoodFloor.Rows[i].Cells[dgvtbWoodFloorPrimarykey.Name].Value);
 

@@ -1056,6 +1056,7 @@ namespace ZaldeTro
             this.dgvForestData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvForestData.TabIndex = 0;
             this.dgvForestData.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvForestData_RowHeaderMouseDoubleClick);
+            GridWiring.RowDoubleClick(this.dgvForestData, this.dgvForestData_RowHeaderMouseDoubleClick);
             this.dgvForestData.SelectionChanged += new System.EventHandler(this.dgvForestData_SelectionChanged);
             this.dgvForestData.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvForestData_KeyDown);
             //

@@ -154,6 +154,7 @@ namespace ZaldeTro
             this.dgvSearchResult.Size = new System.Drawing.Size(469, 411);
             this.dgvSearchResult.TabIndex = 4;
             this.dgvSearchResult.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView1_RowHeaderMouseDoubleClick);
+            GridWiring.RowDoubleClick(this.dgvSearchResult, this.dataGridView1_RowHeaderMouseDoubleClick);
             this.dgvSearchResult.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dgvSearchResult_RowsAdded);
             this.dgvSearchResult.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dgvSearchResult_RowsRemoved);
             // 
@@ -316,6 +317,7 @@ namespace ZaldeTro
             this.dgvSelect.Size = new System.Drawing.Size(469, 411);
             this.dgvSelect.TabIndex = 6;
             this.dgvSelect.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView2_RowHeaderMouseDoubleClick);
+            GridWiring.RowDoubleClick(this.dgvSelect, this.dataGridView2_RowHeaderMouseDoubleClick);
             this.dgvSelect.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridView2_RowsAdded);
             this.dgvSelect.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridView2_RowsRemoved);
             this.dgvSelect.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridView2_UserDeletedRow);

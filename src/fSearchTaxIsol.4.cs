@@ -58,50 +58,9 @@ namespace ZaldeTro
                 string natural_qery = "";
                 string LeftJoin = "";
 
-                if (chbArea.Checked) 
+                if (chbArea.Checked) //Площадь выдела
                 {
-                    if (mtbArea1.TextLength > 0) //Площадь выдела
-                    {
-                        mtbArea1.Text = mtbArea1.Text.Trim(' ');
-                        mtbArea1.Text = mtbArea1.Text.Replace('.', ',');
-                        mtbArea1.ValidatingType = typeof(decimal);
-                        if (mtbArea1.ValidateText() == null)
-                        {
-                            errorProvider1.SetError(mtbArea1, "Введите число");
-                            validation = false;
-                        }
-                        else
-                        {
-                            decimal ii1 = (decimal)mtbArea1.ValidateText();
-                            ii1 = Math.Round(ii1, 1);
-                            mtbArea1.Text = ii1.ToString();
-                            mtbArea1.Text = mtbArea1.Text.Replace(',', '.');
-                        }
-
-
-                        natural_qery += " and t_taxationisolated.area >= " + mtbArea1.Text;
-                    }
-                    if (mtbArea2.TextLength > 0)
-                    {
-                        mtbArea2.Text = mtbArea2.Text.Trim(' ');
-                        mtbArea2.Text = mtbArea2.Text.Replace('.', ',');
-                        mtbArea2.ValidatingType = typeof(decimal);
-                        if (mtbArea2.ValidateText()==null)
-                        {
-                            errorProvider1.SetError(mtbArea2, "Введите число");
-                            validation = false;
-                        }
-                        else
-                        {
-                            decimal ii2 = (decimal)mtbArea2.ValidateText();
-                            ii2 = Math.Round(ii2, 1);
-                            mtbArea2.Text = ii2.ToString();
-                            mtbArea2.Text = mtbArea2.Text.Replace(',', '.');
-                        }
-
-
-                        natural_qery += " and t_taxationisolated.area<=" + mtbArea2.Text.Replace(',','.');
-                    }
+                    natural_qery = validateDecimal(mtbArea1, mtbArea2, natural_qery, " and t_taxationisolated.area");
                 }
                 if (chbBonability.Checked)
                 {
@@ -582,7 +541,7 @@ namespace ZaldeTro
                     if (mtbPercent.TextLength > 0)
                     {
                         mtbPercent.ValidatingType = typeof(uint);
-                        if (mtbPercent.ValidateText() == null)
+                        if (!uint.TryParse(mtbPercent.Text, out _))
                         {
                             errorProvider1.SetError(mtbPercent, "Введите целое число");
                             validation = false;
@@ -595,7 +554,7 @@ namespace ZaldeTro
                     if (mtbCountMeas.TextLength > 0)
                     {
                         mtbCountMeas.ValidatingType = typeof(uint);
-                        if (mtbCountMeas.ValidateText() == null)
+                        if (!uint.TryParse(mtbCountMeas.Text, out _))
                         {
                             errorProvider1.SetError(mtbCountMeas, "Введите целое число");
                             validation = false;

@@ -28,6 +28,8 @@ namespace ZaldeTro.CardForms {
         public TaxAddForm() {
             InitializeComponent();
             ConnectionString = Data.ConStr;
+            foreach (DataGridView grid in new[] { dgvMaket1, dgvMaket3, dgvDopifn, dgvBreed, dgvMaket31, dgvMaket32, dgvMeasure1, dgvMeasure2, dgvMeasure3 })
+                GridWiring.ComboColumns(grid);
             // Справочники выпадающих столбцов заполняются до создания таблиц на экране
             using (Npgsql.NpgsqlConnection conn = new Npgsql.NpgsqlConnection(ConnectionString)) {
                 conn.Open();

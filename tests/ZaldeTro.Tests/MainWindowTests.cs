@@ -173,6 +173,9 @@ namespace ZaldeTro.Tests
             DoubleClick(Node(f.District));
             Assert.Equal("t_ForestQuarter", Grid.Tag);
             Assert.Equal(new[] { f.Quarter.ToString() }, Column(0));
+            Data.CurId = null;
+            Assert.Empty(UiDriver.Run(() => UiDriver.DoubleClickRow(Grid, 0)).Texts);
+            Assert.Equal(f.Quarter.ToString(), Data.CurId);
 
             Assert.Empty(DoubleClick(Node(f.Quarter)).Texts);
             Assert.Equal(f.Quarter.ToString(), Data.CurId);

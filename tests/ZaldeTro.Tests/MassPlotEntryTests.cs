@@ -36,6 +36,8 @@ namespace ZaldeTro.Tests
         class Quarter
         {
             public Guid Key, Plot, PineKey, BirchKey, ForestType, Conditions, Measure, NonForest;
+            /// <summary>Names of this quarter's forest type and conditions, as the lists show them</summary>
+            public string TypeName = "Сосняк " + Guid.NewGuid().ToString().Substring(0, 6), ConditionsName = "А2 " + Guid.NewGuid().ToString().Substring(0, 6);
             public Quarter()
             {
                 Guid forestry = Ins("insert into t_foresty(name) values ('Лесничество')");
@@ -44,8 +46,8 @@ namespace ZaldeTro.Tests
                 Plot = Ins("insert into t_taxationisolated(number, forestquarter, land_category, actual, categoryofprotection) values (1, @p0, @p1, 1::bit, @p2)", Key, new Guid(Forest), new Guid(Exploitative));
                 PineKey = Ins("insert into t_forestspecies(code, name, shorttitle) values (1, 'Сосна', 'С')");
                 BirchKey = Ins("insert into t_forestspecies(code, name, shorttitle) values (2, 'Берёза', 'Б')");
-                ForestType = Ins("insert into t_typeofforest(code, name) values (1, 'Сосняк')");
-                Conditions = Ins("insert into t_typeofforestconditions(code, name) values (1, 'А2')");
+                ForestType = Ins("insert into t_typeofforest(code, name) values (1, @p0)", TypeName);
+                Conditions = Ins("insert into t_typeofforestconditions(code, name) values (1, @p0)", ConditionsName);
                 Ins("insert into t_type_of_forest_and_conditions(type_of_forest, type_of_forest_condition, bondability) values (@p0, @p1, '2, 3')", ForestType, Conditions);
                 Measure = Ins("insert into t_kindofwork(code, kod, name) values (1, 1, 'Рубка ухода')");
                 NonForest = Ins("insert into t_land_category(code, name) values (2100, 'Пашня')");
@@ -82,10 +84,9 @@ namespace ZaldeTro.Tests
         static void FillForest(TaxAddForm form, Quarter q, string area)
         {
             Grid(form, "dgvMaket1").Rows[0].Cells["dgvtbArea"].Value = area;
-            var m3 = Grid(form, "dgvMaket3").Rows[0];
-            m3.Cells["dgvcbTypeOfForest"].Value = q.ForestType.ToString();
-            m3.Cells["dgvcbTypeOfForestCond"].Value = q.Conditions.ToString();
-            m3.Cells["dgvcbBonability"].Value = "2";
+            UiDriver.Pick(Grid(form, "dgvMaket3"), 0, "dgvcbTypeOfForest", q.TypeName);
+            UiDriver.Pick(Grid(form, "dgvMaket3"), 0, "dgvcbTypeOfForestCond", q.ConditionsName);
+            Grid(form, "dgvMaket3").Rows[0].Cells["dgvcbBonability"].Value = "2";
         }
 
         static long Count(string sql, Guid plot)
@@ -114,6 +115,7 @@ namespace ZaldeTro.Tests
         public void AddedPlotIsSavedWithLayersSpeciesMeasuresAndSections()
         {
             var q = new Quarter();
+            Ins("insert into t_density(code, name) values (2, 'Средний')");
             var form = Open();
             try
             {
@@ -122,18 +124,25 @@ namespace ZaldeTro.Tests
                 Call(form, "добавитьВыделToolStripMenuItem_Click", form, EventArgs.Empty);
                 OpenPlot(form, q, 2);
                 FillForest(form, q, "3,4");
+                // one layer with pine and birch, entered in the new rows of the composition
                 var breed = Grid(form, "dgvBreed");
-                breed.Rows.Add(null, null, FirstFloor, "7", q.PineKey.ToString(), "60", "22", "24", "1", "", "0.7", "", "180");
-                breed.Rows.Add(null, null, FirstFloor, "3", q.BirchKey.ToString(), "50", "20", "18", "2", "", "", "", "");
+                foreach (string[] row in new[] { new[] { "С", "7", "60", "22", "24", "1", "0.7", "180" }, new[] { "Б", "3", "50", "20", "18", "2", "", "" } })
+                {
+                    int i = breed.NewRowIndex;
+                    UiDriver.Pick(breed, i, "dgvcbWoodFloor", "Первый ярус");
+                    UiDriver.Pick(breed, i, "dgvcbBreed", row[0]);
+                    string[] columns = { "dgvtbCoeff", "dgvtbAge", "dgvtbHeight", "dgvtbDiametr", "dgvtbclass", "dgvtbWoodFloorCompl", "dgvtbWoodFloorStoch1h" };
+                    for (int c = 0; c < columns.Length; c++)
+                        breed.Rows[i].Cells[columns[c]].Value = row[c + 1];
+                }
                 var underg = Grid(form, "dgvMaket31").Rows[0];
                 underg.Cells["dgvtbTrunkCount"].Value = "2";
                 underg.Cells["dgvtbUndergAge"].Value = "10";
                 underg.Cells["dgvtbUndergCoeff1"].Value = "10";
-                underg.Cells["dgvcbUndergBreed1"].Value = q.PineKey.ToString();
-                var underw = Grid(form, "dgvMaket32").Rows[0];
-                underw.Cells["dgvcbDensity"].Value = Ins("insert into t_density(code, name) values (2, 'Средний')").ToString();
-                underw.Cells["dgvcbUndeWoodBreed1"].Value = q.BirchKey.ToString();
-                Grid(form, "dgvMeasure1").Rows[0].Cells["dgvcbMeasure1"].Value = q.Measure.ToString();
+                UiDriver.Pick(Grid(form, "dgvMaket31"), 0, "dgvcbUndergBreed1", "С");
+                UiDriver.Pick(Grid(form, "dgvMaket32"), 0, "dgvcbDensity", "Средний");
+                UiDriver.Pick(Grid(form, "dgvMaket32"), 0, "dgvcbUndeWoodBreed1", "Б");
+                UiDriver.Pick(Grid(form, "dgvMeasure1"), 0, "dgvcbMeasure1", "Рубка ухода");
                 Grid(form, "dgvMeasure1").Rows[0].Cells["dgvtbPercent1"].Value = "40";
                 TestDb.Scalar("insert into t_features_of_isolated(code, name) values (905, 'Признак')");
                 Grid(form, "dgvDopMaket").Rows.Add("23", "905");
@@ -308,7 +317,7 @@ namespace ZaldeTro.Tests
             var boxes = SaveRule((f, p) =>
             {
                 Grid(f, "dgvMaket1").Rows[0].Cells["dgvtbArea"].Value = "2";
-                Grid(f, "dgvMaket1").Rows[0].Cells["dgvcbLandCategory"].Value = p.NonForest.ToString();
+                UiDriver.Pick(Grid(f, "dgvMaket1"), 0, "dgvcbLandCategory", "Пашня");
                 Grid(f, "dgvMaket3").Rows[0].Cells["dgvcbBonability"].Value = "1";
             }, out q, out err);
             Assert.True(boxes.SequenceEqual(new[] { "Сохранение" }), err);

@@ -166,6 +166,18 @@ namespace ZaldeTro.Tests
         }
 
         [Fact]
+        public void AreaRangeFindsThePlotsWithinIt()
+        {
+            var f = Open(0, 1);
+            Tick(f, "chbGeneral");
+            Tick(f, "chbArea");
+            Type(f, "mtbArea1", "4,5");
+            Type(f, "mtbArea2", "12");
+            Assert.Equal(new[] { P1.ToString(), P2.ToString() }, Search(f));
+            Done(f);
+        }
+
+        [Fact]
         public void LayerCriteriaSearchThroughTheLayerJoin()
         {
             var f = Open(0, 1);
@@ -247,11 +259,11 @@ namespace ZaldeTro.Tests
         }
 
         [Fact]
-        public void RowHeaderDoubleClickOpensThePlotCard()
+        public void DoubleClickOnAResultOpensThePlotCard()
         {
             var f = Open(0);
             Search(f);
-            Call(f, "dataGridView1_RowHeaderMouseDoubleClick", f, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            UiDriver.DoubleClickRow(Get<DataGridView>(f, "dgvSearchResult"), 0);
             Assert.Equal(P1.ToString(), Data.CurId);
             Form card = Application.OpenForms.Cast<Form>().Single(x => x is TaxIsolform);
             card.Close();

@@ -356,7 +356,7 @@ namespace ZaldeTro.Tests
                 Assert.False(Grid(card, "dgvWoodFloor").Enabled);
                 Assert.Equal(1, Grid(card, "dgvWoodFloor").Rows.Count);
                 Assert.True((bool)Call(card, "validate"));
-                Set(card, "dgvMaket1", "dgvcbLandCategory", Forest);
+                UiDriver.Pick(Grid(card, "dgvMaket1"), 0, "dgvcbLandCategory", "Покрытые лесной растительностью");
                 Assert.True(Grid(card, "dgvWoodFloor").Enabled);
                 Assert.False((bool)Call(card, "validate"));
                 Assert.Contains("Тип леса не указан", Field<string>(card, "ErrMess"));
@@ -373,7 +373,7 @@ namespace ZaldeTro.Tests
             {
                 DataGridView floors = Grid(card, "dgvWoodFloor"), breeds = Grid(card, "dgvBreed");
                 floors.CurrentCell = floors.Rows[0].Cells["dgvtbWoodFloorFormul"];
-                breeds.Rows[0].Cells["dgvcbBreed"].Value = Fir.ToString();
+                UiDriver.Pick(breeds, 0, "dgvcbBreed", "Пихта");
                 breeds.Rows[0].Cells["dgvtbCoeff"].Value = "4";
                 breeds.Rows.Add(new object[] { null, null, "4", Spruce.ToString(), "60", "20", "24", null });
                 breeds.Rows.Add(new object[] { null, null, "2", Larch.ToString(), "60", "20", "24", null });
@@ -383,6 +383,56 @@ namespace ZaldeTro.Tests
                 Assert.Equal(1, TestDb.Scalar(grade, new Guid(plot), Spruce));
                 Assert.Equal(2, TestDb.Scalar(grade, new Guid(plot), Fir));
                 Assert.Equal(3, TestDb.Scalar(grade, new Guid(plot), Larch));
+            }
+            finally { CloseAll(); }
+        }
+
+        [Fact]
+        public void PickedListEntriesAreSavedAsKeysAndShownAsNames()
+        {
+            string plot = NewPlot(18);
+            TaxIsolform card = Open(plot);
+            try
+            {
+                DataGridView floors = Grid(card, "dgvWoodFloor"), breeds = Grid(card, "dgvBreed");
+                UiDriver.Pick(Grid(card, "dgvMaket3"), 0, "dgvcbPredomBreed", "Береза");
+                UiDriver.Pick(floors, 0, "dgvcbWoodFloor", "Второй ярус");
+                UiDriver.Pick(breeds, 0, "dgvcbBreed", "Лиственница");
+                Func<string> message = Answer("OK");
+                Call(card, "dgvBreed_Leave", breeds, EventArgs.Empty);
+                Assert.Null(message());
+                message = Answer("OK");
+                Call(card, "bSave_Click", null, null);
+                Assert.Equal("Данные успешно сохранены", message());
+
+                Assert.Equal("Береза", Grid(card, "dgvMaket3").Rows[0].Cells["dgvcbPredomBreed"].FormattedValue);
+                Assert.Equal(Birch, TestDb.Scalar("SELECT predominantbreed FROM t_taxationisolated WHERE primarykey = @p0", new Guid(plot)));
+                Assert.Equal("Второй ярус", TestDb.Scalar("SELECT t.name FROM t_wood_floor w JOIN t_type_of_wood_floor t ON t.primarykey = w.type_floor WHERE w.taxation_isolated = @p0", new Guid(plot)));
+                Assert.Equal(Larch, TestDb.Scalar("SELECT b.forestspecies FROM t_breed_wood_floor b JOIN t_wood_floor w ON w.primarykey = b.wood_floor WHERE w.taxation_isolated = @p0", new Guid(plot)));
+            }
+            finally { CloseAll(); }
+        }
+
+        [Fact]
+        public void NewLayerIsInsertedOnSave()
+        {
+            string plot = NewPlot(19);
+            TaxIsolform card = Open(plot);
+            try
+            {
+                DataGridView floors = Grid(card, "dgvWoodFloor");
+                UiDriver.Pick(floors, floors.NewRowIndex, "dgvcbWoodFloor", "Второй ярус");
+                DataGridViewRow layer = floors.Rows[1];
+                layer.Cells["dgvtbWoodFloorAge"].Value = "30";
+                layer.Cells["dgvtbWoodFloorHeight"].Value = "8";
+                layer.Cells["dgvtbWoodFloorDiam"].Value = "8";
+                layer.Cells["dgvtbWoodFloorCompl"].Value = "0.3";
+                layer.Cells["dgvtbWoodFloorStoch1h"].Value = "40";
+                Func<string> message = Answer("OK");
+                Call(card, "bSave_Click", null, null);
+                Assert.Equal("Данные успешно сохранены", message());
+                Assert.Equal("30|8|8|0.3|40", TestDb.Scalar(@"SELECT concat_ws('|', ""Age"", hight, diametr, completeness, stockof1hectare) FROM t_wood_floor w
+                    JOIN t_type_of_wood_floor t ON t.primarykey = w.type_floor WHERE w.taxation_isolated = @p0 AND t.code = 2", new Guid(plot)));
             }
             finally { CloseAll(); }
         }

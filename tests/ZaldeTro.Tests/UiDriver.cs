@@ -30,6 +30,24 @@ namespace ZaldeTro.Tests
             throw new MissingFieldException(o.GetType().Name, name);
         }
 
+        /// <summary>Picks the entry shown as text in a list cell as the user does: the cell's editor opens, the entry is chosen, the edit ends.</summary>
+        public static void Pick(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            var list = (ComboBox)grid.EditingControl;
+            list.SelectedIndex = list.FindStringExact(text);
+            grid.EndEdit();
+        }
+
+        /// <summary>Double-clicks the first shown cell of the row with the mouse, as the grid receives it.</summary>
+        public static void DoubleClickRow(DataGridView grid, int row)
+        {
+            var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, false);
+            typeof(Control).GetMethod("OnMouseDoubleClick", Private)
+                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0) });
+        }
+
         public static UiDriver Run(Action act, string file = null, DialogResult answer = DialogResult.OK)
         {
             var d = new UiDriver();
