@@ -239,7 +239,7 @@ namespace ZaldeTro
                         // listed.
                         if (Data.PatId == null)
                         {
-                            GetData("select primaryKey,name as \"Наименование\", YearOfGraduationRelevance as \"Год лесоустройства\", YearForestRegulation as \"Год окончания лесоустройства\" from t_foresty where Hierarchy is NULL and actual='1'");
+                            GetData("select primaryKey,name as \"Наименование\", YearForestRegulation as \"Год лесоустройства\", YearOfGraduationRelevance as \"Год окончания лесоустройства\" from t_foresty where Hierarchy is NULL and actual='1'");
 
                             tvForestyObjects_BeforeExpand(tvForestyObjects, new TreeViewCancelEventArgs(tvForestyObjects.Nodes.Find("t_Foresty", true)[0].Parent, true, TreeViewAction.Expand));
                             tvForestyObjects_BeforeExpand(tvForestyObjects, new TreeViewCancelEventArgs(tvForestyObjects.Nodes.Find("t_Foresty", true)[0], true, TreeViewAction.Expand));
@@ -248,7 +248,7 @@ namespace ZaldeTro
                         {
                             // PatId is put inside a quoted literal, so it goes through
                             // EscapeSqlLiteral first.
-                            GetData("select primaryKey, name as \"Наименование\", YearOfGraduationRelevance as \"Год лесоустройства\", YearForestRegulation as \"Год окончания лесоустройства\" from t_foresty where Hierarchy='" + EscapeSqlLiteral(Data.PatId) + "' and actual='1'");
+                            GetData("select primaryKey, name as \"Наименование\", YearForestRegulation as \"Год лесоустройства\", YearOfGraduationRelevance as \"Год окончания лесоустройства\" from t_foresty where Hierarchy='" + EscapeSqlLiteral(Data.PatId) + "' and actual='1'");
 
                             // Here PatId is also a tree node key, so a node named by that id must
                             // exist in the tree.

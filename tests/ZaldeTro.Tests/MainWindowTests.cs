@@ -275,6 +275,31 @@ namespace ZaldeTro.Tests
             Assert.Equal("0", TestDb.Scalar("select actual::text from t_forestquarter where primarykey=@p0", added));
         }
 
+        [Fact]
+        public void ForestryAndDistrictListsKeepTheYearsUnderTheirHeadersAfterASave()
+        {
+            LogIn();
+            string name = "Лесничество " + Guid.NewGuid().ToString().Substring(0, 6);
+            // Adds a row with the years 2018/2028 and returns its key and, from the refreshed list, its years.
+            Func<string, string[]> addWithYears = n =>
+            {
+                Button("bAdd").PerformClick();
+                var add = Last<fAddUpdForesty>();
+                Field<TextBox>(add, "tbName").Text = n;
+                Field<TextBox>(add, "tbYearForestRegulation").Text = "2018";
+                Field<TextBox>(add, "tbYearOfGraduationRelevance").Text = "2028";
+                Field<Button>(add, "bSave").PerformClick();
+                Application.DoEvents();
+                var row = Grid.Rows.Cast<DataGridViewRow>().Single(r => n.Equals(r.Cells[1].Value));
+                return new[] { row.Cells[0].Value, row.Cells["Год лесоустройства"].Value, row.Cells["Год окончания лесоустройства"].Value }.Select(Convert.ToString).ToArray();
+            };
+            DoubleClick(Tree.Nodes.Find("t_Foresty", true)[0]);
+            var forestry = addWithYears(name);
+            Assert.Equal(new[] { "2018", "2028" }, forestry.Skip(1));
+            DoubleClick(Tree.Nodes.Find(forestry[0], true)[0]);
+            Assert.Equal(new[] { "2018", "2028" }, addWithYears("Участковое " + name).Skip(1));
+        }
+
         /// <summary>Ticks the quarter as the user does: a click on its state image.</summary>
         void Tick(Forest f)
         {
