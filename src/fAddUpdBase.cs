@@ -92,6 +92,9 @@ namespace ZaldeTro
                     ComboBox combo = (ComboBox)f.Control;
                     combo.DataSource = dt;
                     combo.SelectedIndex = -1;
+                    // Новая запись: родитель в поле на форме - тот, с которым форма открыта
+                    if (!isEdit && f.Column == ParentColumn && patId != null)
+                        combo.SelectedValue = new Guid(patId);
                 }
                 if (isEdit)
                     LoadRecord(con);

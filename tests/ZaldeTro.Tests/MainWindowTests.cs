@@ -300,6 +300,25 @@ namespace ZaldeTro.Tests
             Assert.Equal(new[] { "2018", "2028" }, addWithYears("Участковое " + name).Skip(1));
         }
 
+        [Fact]
+        public void RentedQuarterAddedFromAContractsListIsStoredWithItAndListedUnderIt()
+        {
+            var f = new Forest();
+            Guid contract = Ins("insert into t_leasecontract(number) values ('А-3')");
+            LogIn();
+            TreeNode lease = Tree.Nodes.Find("Arenda", true)[0];
+            lease.Expand();
+            lease.Nodes[0].Expand();
+            DoubleClick(lease.Nodes.Find(contract.ToString(), true)[0]);
+            Button("bAdd").PerformClick();
+            var add = Last<faddUpdRentedQuarter>();
+            Assert.Equal(contract, Field<ComboBox>(add, "cbLeaseContract").SelectedValue);
+            Field<ComboBox>(add, "cbForestQuarter").SelectedValue = f.Quarter;
+            Assert.Empty(UiDriver.Run(() => Field<Button>(add, "bSave").PerformClick()).Texts);
+            Assert.Equal(new[] { f.Quarter.ToString() }, Column(0));
+            Assert.Equal(contract, TestDb.Scalar("select leasecontract from t_rentedquarter where forestquarter=@p0 and actual='1'", f.Quarter));
+        }
+
         /// <summary>Ticks the quarter as the user does: a click on its state image.</summary>
         void Tick(Forest f)
         {
