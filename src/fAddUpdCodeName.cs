@@ -5,8 +5,7 @@ namespace ZaldeTro
 {
     /// <summary>
     /// Справочник «код и наименование»: таблицу задает Tag, заголовок - Text (их ставит главное
-    /// окно после создания формы). У t_special_protect_area и t_land_category есть еще kod,
-    /// у t_forest_inventory_org код текстовый.
+    /// окно после создания формы). У t_special_protect_area и t_land_category есть еще kod.
     /// </summary>
     public partial class fAddUpdCodeName : fAddUpdCodeNameBase
     {
@@ -18,7 +17,7 @@ namespace ZaldeTro
         protected override void OnLoad(EventArgs e)
         {
             Table = Tag.ToString();
-            AddCodeName(Table == "t_forest_inventory_org" ? NpgsqlDbType.Varchar : NpgsqlDbType.Integer);
+            AddCodeName();
             if (Table == "t_special_protect_area" || Table == "t_land_category")
             {
                 lCode.Text = "КЛ";

@@ -319,6 +319,25 @@ namespace ZaldeTro.Tests
             Assert.Equal(contract, TestDb.Scalar("select leasecontract from t_rentedquarter where forestquarter=@p0 and actual='1'", f.Quarter));
         }
 
+        [Fact]
+        public void ForestInventoryOrgRefusesANonNumericCodeAndItsListStillOpens()
+        {
+            LogIn();
+            TreeNode node = Tree.Nodes.Find("References", false)[0].Nodes.Cast<TreeNode>().Single(n => "t_forest_inventory_org".Equals(n.Tag));
+            DoubleClick(node);
+            Button("bAdd").PerformClick();
+            var add = Last<fAddUpdCodeName>();
+            string name = "Леспроект " + Guid.NewGuid().ToString().Substring(0, 6);
+            Field<TextBox>(add, "tbCode").Text = "C3";
+            Field<TextBox>(add, "tbName").Text = name;
+            Assert.Single(UiDriver.Run(() => Field<Button>(add, "bSave").PerformClick()).Texts);
+            Assert.Equal(0L, TestDb.Scalar("select count(*) from t_forest_inventory_org where name=@p0", name));
+            Field<TextBox>(add, "tbCode").Text = "3";
+            Assert.Empty(UiDriver.Run(() => Field<Button>(add, "bSave").PerformClick()).Texts);
+            Assert.Empty(DoubleClick(node).Texts);
+            Assert.Contains(name, Column(2));
+        }
+
         /// <summary>Ticks the quarter as the user does: a click on its state image.</summary>
         void Tick(Forest f)
         {
