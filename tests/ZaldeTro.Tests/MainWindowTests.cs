@@ -278,6 +278,69 @@ namespace ZaldeTro.Tests
             Assert.Equal("0", TestDb.Scalar("select actual::text from t_forestquarter where primarykey=@p0", added));
         }
 
+        [Fact]
+        public void ForestryAndDistrictListsKeepTheYearsUnderTheirHeadersAfterASave()
+        {
+            LogIn();
+            string name = "Лесничество " + Guid.NewGuid().ToString().Substring(0, 6);
+            // Adds a row with the years 2018/2028 and returns its key and, from the refreshed list, its years.
+            Func<string, string[]> addWithYears = n =>
+            {
+                Button("bAdd").PerformClick();
+                var add = Last<fAddUpdForesty>();
+                Field<TextBox>(add, "tbName").Text = n;
+                Field<TextBox>(add, "tbYearForestRegulation").Text = "2018";
+                Field<TextBox>(add, "tbYearOfGraduationRelevance").Text = "2028";
+                Field<Button>(add, "bSave").PerformClick();
+                Application.DoEvents();
+                var row = Grid.Rows.Cast<DataGridViewRow>().Single(r => n.Equals(r.Cells[1].Value));
+                return new[] { row.Cells[0].Value, row.Cells["Год лесоустройства"].Value, row.Cells["Год окончания лесоустройства"].Value }.Select(Convert.ToString).ToArray();
+            };
+            DoubleClick(Tree.Nodes.Find("t_Foresty", true)[0]);
+            var forestry = addWithYears(name);
+            Assert.Equal(new[] { "2018", "2028" }, forestry.Skip(1));
+            DoubleClick(Tree.Nodes.Find(forestry[0], true)[0]);
+            Assert.Equal(new[] { "2018", "2028" }, addWithYears("Участковое " + name).Skip(1));
+        }
+
+        [Fact]
+        public void RentedQuarterAddedFromAContractsListIsStoredWithItAndListedUnderIt()
+        {
+            var f = new Forest();
+            Guid contract = Ins("insert into t_leasecontract(number) values ('А-3')");
+            LogIn();
+            TreeNode lease = Tree.Nodes.Find("Arenda", true)[0];
+            lease.Expand();
+            lease.Nodes[0].Expand();
+            DoubleClick(lease.Nodes.Find(contract.ToString(), true)[0]);
+            Button("bAdd").PerformClick();
+            var add = Last<faddUpdRentedQuarter>();
+            Assert.Equal(contract, Field<ComboBox>(add, "cbLeaseContract").SelectedValue);
+            Field<ComboBox>(add, "cbForestQuarter").SelectedValue = f.Quarter;
+            Assert.Empty(UiDriver.Run(() => Field<Button>(add, "bSave").PerformClick()).Texts);
+            Assert.Equal(new[] { f.Quarter.ToString() }, Column(0));
+            Assert.Equal(contract, TestDb.Scalar("select leasecontract from t_rentedquarter where forestquarter=@p0 and actual='1'", f.Quarter));
+        }
+
+        [Fact]
+        public void ForestInventoryOrgRefusesANonNumericCodeAndItsListStillOpens()
+        {
+            LogIn();
+            TreeNode node = Tree.Nodes.Find("References", false)[0].Nodes.Cast<TreeNode>().Single(n => "t_forest_inventory_org".Equals(n.Tag));
+            DoubleClick(node);
+            Button("bAdd").PerformClick();
+            var add = Last<fAddUpdCodeName>();
+            string name = "Леспроект " + Guid.NewGuid().ToString().Substring(0, 6);
+            Field<TextBox>(add, "tbCode").Text = "C3";
+            Field<TextBox>(add, "tbName").Text = name;
+            Assert.Single(UiDriver.Run(() => Field<Button>(add, "bSave").PerformClick()).Texts);
+            Assert.Equal(0L, TestDb.Scalar("select count(*) from t_forest_inventory_org where name=@p0", name));
+            Field<TextBox>(add, "tbCode").Text = "3";
+            Assert.Empty(UiDriver.Run(() => Field<Button>(add, "bSave").PerformClick()).Texts);
+            Assert.Empty(DoubleClick(node).Texts);
+            Assert.Contains(name, Column(2));
+        }
+
         /// <summary>Ticks the quarter as the user does: a click on its state image.</summary>
         void Tick(Forest f)
         {
