@@ -267,7 +267,7 @@ INSERT INTO t_forestgroup (primarykey, code, name) VALUES
     ('34e79b53-f54f-4a03-a704-6208cd8380da', 1, 'Защитные леса'),
     ('587cdc18-8274-49f1-af02-183e6b0091a3', 2, 'Эксплуатационные леса');
 INSERT INTO t_categoryofprotection (primarykey, code, name, forestgroup) VALUES
-    ('d2b5dda1-d3d2-4374-9277-72425b60d28e', 305000, 'Эксплуатационные леса', '587cdc18-8274-49f1-af02-183e6b0091a3');
+    ('d2b5dda1-d3d2-4374-9277-72425b60d28e', 210000, 'Эксплуатационные леса', '587cdc18-8274-49f1-af02-183e6b0091a3');
 INSERT INTO t_categoryofprotection (code, name, forestgroup) VALUES
     (110100, 'Леса, расположенные на особо охраняемых природных территориях', '34e79b53-f54f-4a03-a704-6208cd8380da'),
     (110200, 'Леса в водоохранных зонах', '34e79b53-f54f-4a03-a704-6208cd8380da'),

@@ -123,6 +123,31 @@ namespace ZaldeTro.Tests
         }
 
         [Fact]
+        public void ExploitableStockListsRipePlotsOfExploitableForests()
+        {
+            TestDb.Use();
+            Guid district, quarter;
+            Guid f = Forestry(out district, out quarter);
+            // the category the plot card gives to exploitable forests
+            Guid exploitable = new Guid("d2b5dda1-d3d2-4374-9277-72425b60d28e");
+            Guid water = (Guid)TestDb.Scalar("select primarykey from t_categoryofprotection where code = 110201");
+            Plot(quarter, 1, 4m, 400, "Спелые", protection: exploitable);
+            Plot(quarter, 2, 6m, 600, "Перестойные", protection: exploitable);
+            Plot(quarter, 3, 5m, 500, "Спелые", protection: water);
+            Plot(quarter, 4, 2m, 20, "Молодняки I гр.", protection: exploitable);
+            string quarters = "t_forestquarter.primarykey in ('" + quarter + "')";
+
+            LocalReport report;
+            foreach (var r in new[] { Tuple.Create(110, "pat_foresty.primarykey in ('" + f + "')"), Tuple.Create(111, "t_foresty.primarykey in ('" + district + "')"),
+                                      Tuple.Create(112, quarters), Tuple.Create(39, quarters) })
+            {
+                DataRow row = Open((byte)r.Item1, r.Item2, out report).Rows.Cast<DataRow>().Single();
+                Assert.Equal(2, Num(row, "Выделов"));
+                Assert.Equal(1000, Num(row, "Запас"));
+            }
+        }
+
+        [Fact]
         public void ChosenPlotsReportListsExactlyThem()
         {
             TestDb.Use();

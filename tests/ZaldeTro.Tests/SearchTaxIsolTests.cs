@@ -32,9 +32,9 @@ namespace ZaldeTro.Tests
             TestDb.Scalar("update t_foresty set hierarchy = @p0 where primarykey = @p1", Foresty, District);
             TestDb.Scalar("insert into t_forestquarter (primarykey, number, forestdistrict) values (@p0, 1, @p2), (@p1, 2, @p2)", Q1, Q2, District);
             TestDb.Scalar("insert into t_taxationisolated (primarykey, number, forestquarter, area, stockofcommon, classofage, bondability, categoryofprotection) values " +
-                "(@p0, 1, @p3, 5.0, 100, 3, '1', (select primarykey from t_categoryofprotection where code = 305000)), " +
+                "(@p0, 1, @p3, 5.0, 100, 3, '1', (select primarykey from t_categoryofprotection where code = 210000)), " +
                 "(@p1, 2, @p3, 12.0, 250, 6, null, (select primarykey from t_categoryofprotection where code = 110100)), " +
-                "(@p2, 1, @p4, 3.0, 150, 3, '2', (select primarykey from t_categoryofprotection where code = 305000))", P1, P2, P3, Q1, Q2);
+                "(@p2, 1, @p4, 3.0, 150, 3, '2', (select primarykey from t_categoryofprotection where code = 210000))", P1, P2, P3, Q1, Q2);
             TestDb.Scalar("insert into t_forestspecies (primarykey, name, shorttitle) values (@p0, 'Сосна', 'С')", Pine);
             // first layer of P1: 10С, 60 years; undergrowth of P2: 15 years
             Guid floor1 = Guid.NewGuid(), floor2 = Guid.NewGuid();
