@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Npgsql;
@@ -50,6 +51,8 @@ namespace ZaldeTro
                 Data.Param += ",'" + dataGridView1.Rows[i].Cells[0].Value.ToString() + "'";
             }
             Data.Param += ")";
+            // The GLR forms (ids up to 13) name the forestries of the chosen quarters.
+            Data.Foresty = string.Join(", ", dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).Distinct());
             Data.ReportId = ReportId;
             if (ReportId == 0)
             {

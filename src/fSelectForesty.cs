@@ -55,7 +55,9 @@ namespace ZaldeTro
         }
 
         /// <summary>
-        /// Opens the report on the ticked rows: Data.Param is KeyColumn in ('k1','k2').
+        /// Opens the report on the ticked rows: Data.Param is KeyColumn in ('k1','k2'), Data.Foresty
+        /// their names (the GLR forms show it). GLR 1.8 chosen here has no protection category, so it
+        /// covers all forests, as the command "Reports 1.8 1" does.
         /// </summary>
         private void bReport_Click(object sender, EventArgs e)
         {
@@ -65,11 +67,18 @@ namespace ZaldeTro
                 return;
             }
             Data.Param = KeyColumn + " in (";
+            Data.Foresty = "";
             for (int i = 0; i < clbForesty.CheckedItems.Count; i++)
             {
                 Data.Param += (i == 0 ? "'" : ",'") + ((Item)clbForesty.CheckedItems[i]).ID + "'";
+                Data.Foresty += (i == 0 ? "" : ", ") + ((Item)clbForesty.CheckedItems[i]).name;
             }
             Data.Param += ")";
+            if (ReportId == 1)
+            {
+                Data.ForestGroup = "ВСЕГО ЛЕСОВ";
+                Data.Protection = "-";
+            }
             Data.ReportId = ReportId;
             Form f = new fReport();
             f.Show();

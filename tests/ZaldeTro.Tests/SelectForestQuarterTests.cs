@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
 using Xunit;
 using ZaldeTro.Properties;
 
@@ -208,8 +209,9 @@ namespace ZaldeTro.Tests
         [Fact]
         public void ForestryReportOpensTheReportWindowOnTheTickedForestries()
         {
-            Data.ReportId = 100;
-            var f = new fSelectForesty { Text = "Расчетная лесосеки в разрезе лесничеств" };
+            Data.ReportId = 1;
+            Data.Foresty = Data.ForestGroup = Data.Protection = "";
+            var f = new fSelectForesty { Text = "ГЛР 1.8" };
             f.Show();
             Application.DoEvents();
             var list = Field<CheckedListBox>(f, "clbForesty");
@@ -219,8 +221,10 @@ namespace ZaldeTro.Tests
             list.SetItemChecked(i, true);
             Click(f, "bReport_Click");
             Assert.Equal("pat_foresty.primarykey in ('" + F + "')", Data.Param);
-            Assert.Equal(100, Data.ReportId);
-            Assert.Single(Application.OpenForms.OfType<fReport>());
+            Assert.Equal(1, Data.ReportId);
+            // the GLR form names the ticked forestry; 1.8 with no category chosen covers all forests
+            var report = Field<ReportViewer>(Application.OpenForms.OfType<fReport>().Single(), "reportViewer1").LocalReport;
+            Assert.Equal(new[] { "Лесничество " + Tag, "ВСЕГО ЛЕСОВ", "-" }, new[] { "Foresty", "ForestGroup", "Protection" }.Select(n => report.Parameters.Single(p => p.Name == n).Values[0]));
         }
 
         [Fact]
