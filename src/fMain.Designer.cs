@@ -344,6 +344,8 @@ namespace ZaldeTro
             //
             this.типЛесаToolStripMenuItem.Name = "типЛесаToolStripMenuItem";
             this.типЛесаToolStripMenuItem.Text = "Тип леса";
+            this.типЛесаToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "27" };
+            this.типЛесаToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // бонитетToolStripMenuItem
             //
@@ -437,21 +439,29 @@ namespace ZaldeTro
             //
             this.распределениеЗапасаИПлощадейПоСоставляющимПородамИГруппамВозрастаToolStripMenuItem.Name = "распределениеЗапасаИПлощадейПоСоставляющимПородамИГруппамВозрастаToolStripMenuItem";
             this.распределениеЗапасаИПлощадейПоСоставляющимПородамИГруппамВозрастаToolStripMenuItem.Text = "Распределение запаса и площадей по составляющим породам и группам возраста";
+            this.распределениеЗапасаИПлощадейПоСоставляющимПородамИГруппамВозрастаToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "38" };
+            this.распределениеЗапасаИПлощадейПоСоставляющимПородамИГруппамВозрастаToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // товарнаяСтруктураЭплуатационногоФондаПоСплошнымРубкамToolStripMenuItem
             //
             this.товарнаяСтруктураЭплуатационногоФондаПоСплошнымРубкамToolStripMenuItem.Name = "товарнаяСтруктураЭплуатационногоФондаПоСплошнымРубкамToolStripMenuItem";
             this.товарнаяСтруктураЭплуатационногоФондаПоСплошнымРубкамToolStripMenuItem.Text = "Товарная структура эксплуатационного фонда по сплошным рубкам";
+            this.товарнаяСтруктураЭплуатационногоФондаПоСплошнымРубкамToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "9" };
+            this.товарнаяСтруктураЭплуатационногоФондаПоСплошнымРубкамToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // товаризацияСпелыхИПерестойныхПоВыборочнымРубкамToolStripMenuItem
             //
             this.товаризацияСпелыхИПерестойныхПоВыборочнымРубкамToolStripMenuItem.Name = "товаризацияСпелыхИПерестойныхПоВыборочнымРубкамToolStripMenuItem";
             this.товаризацияСпелыхИПерестойныхПоВыборочнымРубкамToolStripMenuItem.Text = "Товаризация спелых и перестойных по выборочным рубкам";
+            this.товаризацияСпелыхИПерестойныхПоВыборочнымРубкамToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "10" };
+            this.товаризацияСпелыхИПерестойныхПоВыборочнымРубкамToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // товаризацияСредневозрастныхПоРубкамУходаToolStripMenuItem
             //
             this.товаризацияСредневозрастныхПоРубкамУходаToolStripMenuItem.Name = "товаризацияСредневозрастныхПоРубкамУходаToolStripMenuItem";
             this.товаризацияСредневозрастныхПоРубкамУходаToolStripMenuItem.Text = "Товаризация средневозрастных по рубкам ухода";
+            this.товаризацияСредневозрастныхПоРубкамУходаToolStripMenuItem.Tag = new string[] { "fSelectForestQuarter", "11" };
+            this.товаризацияСредневозрастныхПоРубкамУходаToolStripMenuItem.Click += new System.EventHandler(this.OpenReport);
             //
             // проектнаяДокументацияToolStripMenuItem
             //

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -8,6 +9,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
 using Npgsql;
 using Xunit;
 using ZaldeTro.Properties;
@@ -464,6 +466,39 @@ namespace ZaldeTro.Tests
                 if (item == null) continue;
                 Assert.True(Click(item).Count == 1, item.Name);
                 Assert.True(report.Id == Data.ReportId, item.Name);
+            }
+        }
+
+        [Fact]
+        public void ReportItemsWithTheReportOfAnotherItemOpenItOnTheChosenQuarter()
+        {
+            var f = new Forest();
+            TestDb.Scalar("update t_taxationisolated set stockofcommon=500, groupofage='Спелые' where primarykey=@p0", f.Plot);
+            foreach (string kind in new[] { "Сплошная рубка", "Выборочная рубка", "Проходная рубка" })
+                TestDb.Scalar("insert into t_economicmeasuresisolated(isolated, kind, \"order\", percent) values (@p0, @p1, 1, 100)", f.Plot, Ins("insert into t_kindofwork(name) values (@p0)", kind));
+            string file = Path.Combine(Temp, "квартал.mpr");
+            LogIn();
+            File.WriteAllLines(file, new[] { "&quarters", f.Quarter.ToString() });
+            var reports = new Dictionary<string, string> {
+                { "типЛесаToolStripMenuItem", "App_21" },
+                { "распределениеЗапасаИПлощадейПоСоставляющимПородамИГруппамВозрастаToolStripMenuItem", "Rasp_po_gruppam_vozr" },
+                { "товарнаяСтруктураЭплуатационногоФондаПоСплошнымРубкамToolStripMenuItem", "tovari_sposh_rubki" },
+                { "товаризацияСпелыхИПерестойныхПоВыборочнымРубкамToolStripMenuItem", "tovari_vibor_rubki" },
+                { "товаризацияСредневозрастныхПоРубкамУходаToolStripMenuItem", "tovari_rubki_uhod" } };
+            foreach (var r in reports)
+            {
+                Item(r.Key).PerformClick();
+                var choice = Last<fSelectForestQuarter>();
+                SelectForestQuarterTests.LoadRecent(choice, file);
+                typeof(fSelectForestQuarter).GetMethod("bReport_Click", Private).Invoke(choice, new object[] { choice, EventArgs.Empty });
+                LocalReport report = Field<ReportViewer>(Last<fReport>(), "reportViewer1").LocalReport;
+                var table = (DataTable)report.DataSources.Single().Value;
+                Assert.Equal(r.Value, table.TableName);
+                Assert.Equal(500, Convert.ToInt32(table.Rows.Cast<DataRow>().Single()["Запас"]));
+                // ГЛР 3.x tables are GLR forms: they name the forestry of the chosen quarter
+                if (r.Value.StartsWith("tovari")) Assert.Equal(f.Name, report.Parameters.Single(p => p.Name == "Foresty").Values[0]);
+                Last<fReport>().Close();
+                choice.Close();
             }
         }
 

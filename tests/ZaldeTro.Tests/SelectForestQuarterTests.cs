@@ -138,7 +138,7 @@ namespace ZaldeTro.Tests
         }
 
         /// <summary>Loads a file through the "Выборка" menu's recent list.</summary>
-        static void LoadRecent(fSelectForestQuarter f, string path)
+        internal static void LoadRecent(fSelectForestQuarter f, string path)
         {
             if (!Settings.Default.NamesQuar.Contains(path)) Settings.Default.NamesQuar.Add(path);
             var menu = Field<ToolStripMenuItem>(f, "сохранитьToolStripMenuItem");
