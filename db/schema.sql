@@ -126,7 +126,7 @@ CREATE TABLE t_taxationisolated (
     forestquarter uuid,
     bondability varchar(2),
     forestformula varchar,
-    stockofcommon smallint,
+    stockofcommon integer,
     stockof1hectare integer,
     classofage integer,
     groupofage varchar,

@@ -42,11 +42,11 @@ namespace ZaldeTro.Modules
         internal const string DistrictsSql = "select d.primarykey, concat_ws(' / ', f.name, d.name) as name from t_foresty d join t_foresty f on f.primarykey=d.hierarchy where d.actual='1' order by f.name, d.name";
 
         /// <summary>Общий запас выдела: запас на 1 га, умноженный на площадь и округленный до целого; нет площади или запаса на 1 га - нет и общего запаса</summary>
-        internal static short? Stock(decimal? area, int? stockOf1Hectare)
+        internal static int? Stock(decimal? area, int? stockOf1Hectare)
         {
             if (area == null || stockOf1Hectare == null)
                 return null;
-            return Convert.ToInt16(Math.Round(area.Value * stockOf1Hectare.Value, 0, MidpointRounding.AwayFromZero));
+            return Convert.ToInt32(Math.Round(area.Value * stockOf1Hectare.Value, 0, MidpointRounding.AwayFromZero));
         }
 
         private void fCalcTaxInfor_Load(object sender, EventArgs e)
@@ -82,14 +82,14 @@ namespace ZaldeTro.Modules
                 da.Fill(plots);
 
                 NpgsqlCommand cmd = new NpgsqlCommand("update t_taxationisolated set stockofcommon=@stock, forestformula=@formula, completeness=@completeness, age=@age where primarykey=@primarykey", con);
-                cmd.Parameters.Add("@stock", NpgsqlDbType.Smallint);
+                cmd.Parameters.Add("@stock", NpgsqlDbType.Integer);
                 cmd.Parameters.Add("@formula", NpgsqlDbType.Varchar);
                 cmd.Parameters.Add("@completeness", NpgsqlDbType.Numeric);
                 cmd.Parameters.Add("@age", NpgsqlDbType.Integer);
                 cmd.Parameters.Add("@primarykey", NpgsqlDbType.Uuid);
                 foreach (DataRow r in plots.Rows)
                 {
-                    short? stock = Stock(r["area"] as decimal?, r["stockof1hectare"] as int?);
+                    int? stock = Stock(r["area"] as decimal?, r["stockof1hectare"] as int?);
                     object newStock = stock.HasValue ? stock.Value : r["stockofcommon"];
                     bool main = (bool)r["hasmain"];
                     object formula = main ? r["formula"] : r["forestformula"];

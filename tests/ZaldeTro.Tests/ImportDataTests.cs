@@ -122,8 +122,8 @@ namespace ZaldeTro.Tests
                 string d = "Импортное_Первое_Vyd.mdb";
                 f.Table(d, "Parametry", "Name:s Region", "Name=Первое участковое;Region=57");
                 f.Table(d, "TblKvr", AccessFolder.Kvr, "NomZ=1;KvrNomK=7;KvrPls=100.5");
-                f.Table(d, "TblVyd", AccessFolder.Vyd, "NomZ=10;KvrNom=7;VydNom=3;VydPls=2.5;VydPlsFiks=1;ZapasVyd=400;Bonitet=2;VozGrpVyd=6;KatZasch=110100;VozRubki=5;GodAkt=2011-01-01 00:00:00;Info=Примечание, с запятой");
-                f.Table(d, "TblVydIarus", AccessFolder.Iarus, "NomZ=20;NomSoed=10;Iarus=1;Sostav=10С;VozrastIar=80;VysotaIar=24.5;Polnota=0.7;ZapasGa=150");
+                f.Table(d, "TblVyd", AccessFolder.Vyd, "NomZ=10;KvrNom=7;VydNom=3;VydPls=100;VydPlsFiks=1;ZapasVyd=400;Bonitet=2;VozGrpVyd=6;KatZasch=110100;VozRubki=5;GodAkt=2011-01-01 00:00:00;Info=Примечание, с запятой");
+                f.Table(d, "TblVydIarus", AccessFolder.Iarus, "NomZ=20;NomSoed=10;Iarus=1;Sostav=10С;VozrastIar=80;VysotaIar=24.5;Polnota=0.7;ZapasGa=400");
                 f.Table(d, "TblVydPoroda", AccessFolder.Poroda, "NomZ=30;NomSoed=20;PorodaNom=1;KoefSos=10;Poroda=9202;VozrastPor=80;VysotaPor=24.5");
                 f.Table(d, "TblVydMer", AccessFolder.Mer, "NomZ=40;NomSoed=10;MerNom=1;MerKl=9201;MerProcent=100");
                 f.Table(d, "TblVydDopMaket", AccessFolder.Maket, "NomZ=50;NomSoed=10;Maket=23", "NomZ=51;NomSoed=10;Maket=3");
@@ -169,7 +169,7 @@ namespace ZaldeTro.Tests
             Guid districtKey = (Guid)Scalar("select primarykey from t_foresty where name='Первое участковое' and hierarchy=@p0", foresty);
             Guid quarter = (Guid)Scalar("select primarykey from t_forestquarter where number=7 and area=100.5 and forestdistrict=@p0", districtKey);
             Guid plot = (Guid)Scalar("select primarykey from t_taxationisolated where forestquarter=@p0 and number=3", quarter);
-            Assert.Equal("1|Спелые|Примечание, с запятой|150|375|80|10С|0.7|1999|81|1|34e79b53-f54f-4a03-a704-6208cd8380da",
+            Assert.Equal("1|Спелые|Примечание, с запятой|400|40000|80|10С|0.7|1999|81|1|34e79b53-f54f-4a03-a704-6208cd8380da",
                 Scalar("select concat_ws('|', bondability, groupofage, note, stockof1hectare, stockofcommon, age, forestformula, completeness, year_of_cutting, age_of_cutt, fixed_area, forestgroup) from t_taxationisolated where primarykey=@p0", plot));
             Assert.Equal(1L, Scalar("select count(*) from t_wood_floor w join t_breed_wood_floor b on b.wood_floor=w.primarykey join t_forestspecies s on s.primarykey=b.forestspecies "
                 + "where w.taxation_isolated=@p0 and w.type_floor='cab413b1-36d4-447d-b360-1147c39d618c' and s.code=9202 and b.rate=10", plot));

@@ -89,9 +89,9 @@ namespace ZaldeTro.Tests
         public void CalcTaxInforRecomputesPlotsOfChosenDistrict()
         {
             Guid forestry, district = District(out forestry);
-            Guid p1 = Plot(Quarter(district, 1, 10m), 1, 2.5m), p2 = Plot(Quarter(district, 2, 10m), 1, 3m), same = Plot(Quarter(district, 3, 10m), 1, 1m);
+            Guid p1 = Plot(Quarter(district, 1, 10m), 1, 2.5m), p2 = Plot(Quarter(district, 2, 10m), 1, 100m), same = Plot(Quarter(district, 3, 10m), 1, 1m);
             TestDb.Scalar("update t_taxationisolated set stockof1hectare=150, stockofcommon=1 where primarykey=@p0", p1);
-            TestDb.Scalar("update t_taxationisolated set stockof1hectare=100, forestformula='10С', age=50 where primarykey=@p0", p2);
+            TestDb.Scalar("update t_taxationisolated set stockof1hectare=400, forestformula='10С', age=50 where primarykey=@p0", p2);
             TestDb.Scalar("update t_taxationisolated set stockof1hectare=100, stockofcommon=100 where primarykey=@p0", same);
             TestDb.Scalar("insert into t_wood_floor(taxation_isolated, type_floor, formula, completeness, \"Age\") values (@p0, 'cab413b1-36d4-447d-b360-1147c39d618c', '6С4Б', 0.7, 80)", p1);
 
@@ -102,19 +102,19 @@ namespace ZaldeTro.Tests
             Assert.Equal(2, Field<ListBox>(f, "lbChanged").Items.Count);
             f.Close();
 
-            Assert.Equal((short)375, TestDb.Scalar("select stockofcommon from t_taxationisolated where primarykey=@p0", p1));
+            Assert.Equal(375, TestDb.Scalar("select stockofcommon from t_taxationisolated where primarykey=@p0", p1));
             Assert.Equal("6С4Б", TestDb.Scalar("select forestformula from t_taxationisolated where primarykey=@p0", p1));
             Assert.Equal(0.7m, TestDb.Scalar("select completeness from t_taxationisolated where primarykey=@p0", p1));
             Assert.Equal(80, TestDb.Scalar("select age from t_taxationisolated where primarykey=@p0", p1));
-            Assert.Equal((short)300, TestDb.Scalar("select stockofcommon from t_taxationisolated where primarykey=@p0", p2));
+            Assert.Equal(40000, TestDb.Scalar("select stockofcommon from t_taxationisolated where primarykey=@p0", p2));
             Assert.Equal("10С", TestDb.Scalar("select forestformula from t_taxationisolated where primarykey=@p0", p2));
         }
 
         [Fact]
         public void StockIsStockPerHectareTimesAreaRoundedHalfUp()
         {
-            Assert.Equal((short)375, fCalcTaxInfor.Stock(2.5m, 150));
-            Assert.Equal((short)3, fCalcTaxInfor.Stock(0.5m, 5));
+            Assert.Equal(375, fCalcTaxInfor.Stock(2.5m, 150));
+            Assert.Equal(3, fCalcTaxInfor.Stock(0.5m, 5));
             Assert.Null(fCalcTaxInfor.Stock(null, 150));
         }
 

@@ -70,7 +70,7 @@ namespace ZaldeTro.Tests
             Guid spruce = Ins("insert into t_forestspecies(code, name, shorttitle) values(3, 'Ель', 'Е')");
             Guid cat = new Guid("d2b5dda1-d3d2-4374-9277-72425b60d28e");
             P1 = Ins("insert into t_taxationisolated(number, forestquarter, area, land_category, categoryofprotection, bondability, " +
-                     "completeness, stockof1hectare, stockofcommon, classofage, groupofage) values(1, @p0, 2.5, @p1, @p2, '2', 0.7, 200, 500, 5, 'Спелые')",
+                     "completeness, stockof1hectare, stockofcommon, classofage, groupofage) values(1, @p0, 2.5, @p1, @p2, '2', 0.7, 200, 40000, 5, 'Спелые')",
                      Q1, Key("t_land_category", 1101), cat);
             Guid w1 = Ins("insert into t_wood_floor(taxation_isolated, type_floor, formula, hight) values(@p0, @p1, '7С3Б', 22)", P1, Key("t_type_of_wood_floor", 1));
             Ins("insert into t_breed_wood_floor(wood_floor, forestspecies, rate, grade, age, height, diameter, classofcommerchantability) values(@p0, @p1, 7, 1, 90, 22, 24, 1)", w1, pine);
@@ -286,12 +286,12 @@ namespace ZaldeTro.Tests
             string[] lines = Description(Q1).Split('\n');
             int first = Array.FindIndex(lines, l => l.StartsWith("1   2.5"));
             Func<int, string> fields = i => string.Join(" ", lines[first + i].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
-            // storey 1: pine 7 and birch 3 of the stock 500; storey 2: spruce 10
-            Assert.Equal("1 2.5 7С3Б 1 22 С 90 22 24 5 4 2 0.7 200 500 350 1", fields(0));
-            Assert.Equal("0 Б 70 20 20 0 150 2", fields(1));
-            Assert.Equal("0 10Е 2 12 Е 50 12 12 0 200 500 500", fields(2));
+            // storey 1: pine 7 and birch 3 of the stock 40000 (over a smallint); storey 2: spruce 10
+            Assert.Equal("1 2.5 7С3Б 1 22 С 90 22 24 5 4 2 0.7 200 40000 28000 1", fields(0));
+            Assert.Equal("0 Б 70 20 20 0 12000 2", fields(1));
+            Assert.Equal("0 10Е 2 12 Е 50 12 12 0 200 40000 40000", fields(2));
             Assert.All(lines.Skip(first).Take(3), l => Assert.Equal(140, l.Length));
-            Assert.Equal(new[] { "С 350", "Б 150", "Е 500" }, lines.Skip(Array.FindIndex(lines, l => l.Contains("по составляющим породам")) + 1)
+            Assert.Equal(new[] { "С 28000", "Б 12000", "Е 40000" }, lines.Skip(Array.FindIndex(lines, l => l.Contains("по составляющим породам")) + 1)
                 .Where(l => l.Trim() != "").Select(l => string.Join(" ", l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))));
         }
 
