@@ -1223,7 +1223,7 @@ namespace ZaldeTro
                            {
                                leftjoinmaket += maket;
                            });
-                            SqlCmd = new NpgsqlCommand("select t_taxationisolated.primarykey, t_forestquarter.number, t_taxationisolated.number," +
+                            SqlCmd = new NpgsqlCommand("select distinct t_taxationisolated.primarykey, t_forestquarter.number, t_taxationisolated.number," +
                                 "t_forestquarter.primarykey,t_foresty.primarykey from t_TaxationIsolated" +
                                 " left join t_forestquarter on t_forestquarter.primarykey=t_taxationisolated.forestquarter " +
                                 leftjoinkind + " left join  t_Foresty on t_foresty.primarykey=t_forestquarter.forestdistrict " +

@@ -16,8 +16,9 @@ namespace ZaldeTro
 
         /// <summary>
         /// Заполняет список из запроса (name, primarykey) так же, как список лесничеств при загрузке.
+        /// none - первой строкой пустой элемент: поиск читает выбор первой строки как "не выбрано".
         /// </summary>
-        private void queryCombobox(string query, ComboBox cb)
+        private void queryCombobox(string query, ComboBox cb, bool none = false)
         {
             try
             {
@@ -27,6 +28,8 @@ namespace ZaldeTro
                     NpgsqlCommand cmd = new NpgsqlCommand(query, Conn);
                     NpgsqlDataReader dr = cmd.ExecuteReader();
                     ArrayList items = new ArrayList();
+                    if (none)
+                        items.Add(new Item("", ""));
                     while (dr.Read())
                     {
                         items.Add(new Item(dr[0].ToString().Trim(' '), dr[1].ToString().Trim(' ')));

@@ -858,7 +858,7 @@ namespace ZaldeTro
             {
                 cbCatOfLand.Visible = true;
                 // Only land categories referenced by some record are listed.
-                queryCombobox("select distinct t_land_category.name, t_land_category.primarykey from t_land_category left join t_TaxationIsolated ON t_TaxationIsolated.land_category = t_land_category.primarykey where  t_land_category.actual='1' and t_TaxationIsolated.land_category  is not null order by name", cbCatOfLand);
+                queryCombobox("select distinct t_land_category.name, t_land_category.primarykey from t_land_category left join t_TaxationIsolated ON t_TaxationIsolated.land_category = t_land_category.primarykey where  t_land_category.actual='1' and t_TaxationIsolated.land_category  is not null order by name", cbCatOfLand, true);
             }
             else
             {
@@ -901,7 +901,7 @@ namespace ZaldeTro
             {
                 cbMeasure.Visible = true;
                 // Only kinds of work used by some planned work record are offered.
-                queryCombobox("select distinct t_KindOfWork.name,t_KindOfWork.primarykey from t_KindOfWork left join t_economicmeasuresisolated ON t_economicmeasuresisolated.kind = t_KindOfWork.primarykey where t_KindOfWork.actual='1' and t_economicmeasuresisolated.kind is not null  order by name", cbMeasure);
+                queryCombobox("select distinct t_KindOfWork.name,t_KindOfWork.primarykey from t_KindOfWork left join t_economicmeasuresisolated ON t_economicmeasuresisolated.kind = t_KindOfWork.primarykey where t_KindOfWork.actual='1' and t_economicmeasuresisolated.kind is not null  order by name", cbMeasure, true);
                 // meas holds the join text needed to filter by planned work; it is set only while
                 // the box is checked and cleared on uncheck, so the search query gets the join
                 // exactly when the filter is on.
@@ -969,7 +969,7 @@ namespace ZaldeTro
                 cbOZY.Visible = true;
 
                 // Only special protection areas referenced by some record are listed.
-                queryCombobox("select distinct t_special_protect_area.name,t_special_protect_area.primarykey from t_Special_protect_area left join t_TaxationIsolated ON t_TaxationIsolated.special_protect_area = t_special_protect_area.primarykey where t_special_protect_area.actual='1' and t_TaxationIsolated.special_protect_area  is not null order by name", cbOZY);
+                queryCombobox("select distinct t_special_protect_area.name,t_special_protect_area.primarykey from t_Special_protect_area left join t_TaxationIsolated ON t_TaxationIsolated.special_protect_area = t_special_protect_area.primarykey where t_special_protect_area.actual='1' and t_TaxationIsolated.special_protect_area  is not null order by name", cbOZY, true);
             }
             else
             {

@@ -17,7 +17,7 @@ namespace ZaldeTro.Tests
     {
         // One forestry with one district and two quarters; three plots
         static readonly Guid Foresty = Guid.NewGuid(), District = Guid.NewGuid(), Q1 = Guid.NewGuid(), Q2 = Guid.NewGuid();
-        static readonly Guid P1 = Guid.NewGuid(), P2 = Guid.NewGuid(), P3 = Guid.NewGuid(), Pine = Guid.NewGuid(), Thinning = Guid.NewGuid();
+        static readonly Guid P1 = Guid.NewGuid(), P2 = Guid.NewGuid(), P3 = Guid.NewGuid(), Pine = Guid.NewGuid(), Tending = Guid.NewGuid();
         static bool seeded;
         // A MessageBox would block the test: the guard closes it and keeps its text
         static readonly List<string> messages = new List<string>();
@@ -42,9 +42,11 @@ namespace ZaldeTro.Tests
                 "(@p0, @p1, (select primarykey from t_type_of_wood_floor where code = 1), '10С', 60, 18.5), " +
                 "(@p2, @p3, (select primarykey from t_type_of_wood_floor where code = 17), '10С', 15, 1.5)", floor1, P1, floor2, P2);
             TestDb.Scalar("insert into t_breed_wood_floor (wood_floor, forestspecies, rate, grade, age) values (@p0, @p2, 10, 1, 60), (@p1, @p2, 10, 1, 15)", floor1, floor2, Pine);
+            // a second species of P1's first layer, of the same age
+            TestDb.Scalar("insert into t_breed_wood_floor (wood_floor, forestspecies, rate, grade, age) values (@p0, (select primarykey from t_forestspecies where code = 0), 0, 2, 60)", floor1);
             // P3 has a planned measure, first in order; P1 has plantations
-            TestDb.Scalar("insert into t_kindofwork (primarykey, name) values (@p0, 'Рубка ухода')", Thinning);
-            TestDb.Scalar("insert into t_economicmeasuresisolated (isolated, kind, \"order\", percent) values (@p0, @p1, 1, 50)", P3, Thinning);
+            TestDb.Scalar("insert into t_kindofwork (primarykey, name) values (@p0, 'Агротехнический уход')", Tending);
+            TestDb.Scalar("insert into t_economicmeasuresisolated (isolated, kind, \"order\", percent) values (@p0, @p1, 1, 50)", P3, Tending);
             TestDb.Scalar("insert into t_11_forest_plantations (isolat, year, amount) values (@p0, 2010, 3.5)", P1);
         }
 
@@ -191,6 +193,36 @@ namespace ZaldeTro.Tests
             Tick(f, "chbBreed");
             Get<ComboBox>(f, "cbBreed").SelectedValue = Pine.ToString();
             Assert.Equal(new[] { P1.ToString() }, Search(f));
+            Done(f);
+        }
+
+        [Fact]
+        public void LayerCriterionListsEachPlotOnce()
+        {
+            var f = Open(0, 1);
+            Tick(f, "chbFlow");
+            Tick(f, "chbFirstFlow");
+            Tick(f, "chbFlowYes");
+            Tick(f, "chbAge");
+            Type(f, "mtbAge1", "50");
+            Type(f, "mtbAge2", "70");
+            Assert.Equal(new[] { P1.ToString() }, Search(f));
+            Assert.Equal("Найден 1 выдел", Get<Label>(f, "label16").Text);
+            Done(f);
+        }
+
+        [Fact]
+        public void FirstMeasureOfTheListIsSearchedAndTheBlankFirstEntryFindsPlotsWithoutMeasures()
+        {
+            var f = Open(0, 1);
+            Tick(f, "chbBussEvents");
+            Tick(f, "chbMeasure");
+            ComboBox measures = Get<ComboBox>(f, "cbMeasure");
+            Assert.Equal(new[] { "", "Агротехнический уход" }, measures.Items.Cast<Item>().Take(2).Select(i => i.name));
+            measures.SelectedIndex = 1;
+            Assert.Equal(new[] { P3.ToString() }, Search(f));
+            measures.SelectedIndex = 0;
+            Assert.Equal(new[] { P1.ToString(), P2.ToString() }, Search(f));
             Done(f);
         }
 
