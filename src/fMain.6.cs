@@ -395,10 +395,9 @@ namespace ZaldeTro
 
                         foreach (TreeNode tn in SelNode.Nodes)
                         {
-                            // Walk rule: a unit node with index 2 and a district node with index 2
-                            // or 1 is descended into, and only quarters with index 1 are written
-                            // out.
-                            if (tn.StateImageIndex == 2)//лесхоз
+                            // Walk rule: a forestry node and a district node with index 2 or 1 are
+                            // descended into, and only quarters with index 1 are written out.
+                            if (tn.StateImageIndex == 2 || tn.StateImageIndex == 1)//лесхоз
                             {
                                 foreach (TreeNode leshoz in tn.Nodes)
                                 {
@@ -822,7 +821,7 @@ namespace ZaldeTro
                 //обходим все лесхозы
                 foreach (TreeNode leshoz in lds.Nodes)
                 {
-                    if (leshoz.StateImageIndex == 2)
+                    if (leshoz.StateImageIndex == 2 || leshoz.StateImageIndex == 1)
                     {
                         //обходим все участковые лесничества
                         foreach (TreeNode distr in leshoz.Nodes)
@@ -886,7 +885,7 @@ namespace ZaldeTro
                 //обходим все лесхозы
                 foreach (TreeNode leshoz in lds.Nodes)
                 {
-                    if (leshoz.StateImageIndex == 2)
+                    if (leshoz.StateImageIndex == 2 || leshoz.StateImageIndex == 1)
                     {
                         //обходим все участковые лесничества
                         foreach (TreeNode distr in leshoz.Nodes)
@@ -950,7 +949,7 @@ namespace ZaldeTro
                 //обходим все лесхозы
                 foreach (TreeNode leshoz in lds.Nodes)
                 {
-                    if (leshoz.StateImageIndex == 2)
+                    if (leshoz.StateImageIndex == 2 || leshoz.StateImageIndex == 1)
                     {
                         //обходим все участковые лесничества
                         foreach (TreeNode distr in leshoz.Nodes)

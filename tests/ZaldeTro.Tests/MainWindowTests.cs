@@ -275,16 +275,15 @@ namespace ZaldeTro.Tests
             Assert.Equal("0", TestDb.Scalar("select actual::text from t_forestquarter where primarykey=@p0", added));
         }
 
-        /// <summary>Ticks the quarter as the user does: a click on its state image.</summary>
-        void Tick(Forest f)
+        /// <summary>Ticks a node as the user does: a click on its state image.</summary>
+        void Tick(TreeNode node)
         {
-            TreeNode quarter = Node(f.Quarter);
-            quarter.EnsureVisible();
+            node.EnsureVisible();
             Application.DoEvents();
-            var at = new System.Drawing.Point(quarter.Bounds.Left - 8, quarter.Bounds.Top + quarter.Bounds.Height / 2);
+            var at = new System.Drawing.Point(node.Bounds.Left - 8, node.Bounds.Top + node.Bounds.Height / 2);
             Assert.Equal(TreeViewHitTestLocations.StateImage, Tree.HitTest(at).Location);
-            typeof(TreeView).GetMethod("OnNodeMouseClick", Private).Invoke(Tree, new object[] { new TreeNodeMouseClickEventArgs(quarter, MouseButtons.Left, 1, at.X, at.Y) });
-            Assert.Equal(1, quarter.StateImageIndex);
+            typeof(TreeView).GetMethod("OnNodeMouseClick", Private).Invoke(Tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, at.X, at.Y) });
+            Assert.Equal(1, node.StateImageIndex);
         }
 
         [Fact]
@@ -294,7 +293,7 @@ namespace ZaldeTro.Tests
             LogIn();
             Settings.Default.NamesQuar.Clear();
             Expand(f);
-            Tick(f);
+            Tick(Node(f.Quarter));
             string file = Path.Combine(Temp, "выборка.mpr");
             File.Delete(file);
 
@@ -321,7 +320,7 @@ namespace ZaldeTro.Tests
             var f = new Forest();
             LogIn();
             Expand(f);
-            Tick(f);
+            Tick(Node(f.Quarter));
             Tree.SelectedNode = Node(f.District);
             Call(main, "tvForestyObjects_KeyDown", Tree, new KeyEventArgs(Keys.C | Keys.Control));
             Assert.Equal(new[] { f.Quarter }, Data.SelQuarters);
@@ -332,6 +331,26 @@ namespace ZaldeTro.Tests
             Expand(f);
             Node(f.Other).Expand();
             Assert.Equal(new[] { "Квартал 7 [1]" }, Node(f.Other).Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+
+        [Fact]
+        public void WholeForestryTickedIsSavedTakenForANewDatabaseAndCopied()
+        {
+            var f = new Forest();
+            LogIn();
+            Expand(f);
+            Tick(Node(f.Forestry));
+            string file = Path.Combine(Temp, "лесничество.mpr");
+            File.Delete(file);
+            Assert.Equal(new[] { "Сохранение прошло успешно!" }, UiDriver.Run(() => Item("сохранитьToolStripMenuItem").PerformClick(), file).Texts);
+            Assert.Equal(new[] { "&quarters", f.Quarter.ToString() }, File.ReadAllLines(file));
+
+            Assert.Equal(new[] { typeof(DataBase.NewDb) }, UiDriver.Run(() => Item("новаяБазаToolStripMenuItem").PerformClick()).Closed);
+            Assert.Equal(new[] { f.Quarter }, Data.SelQuarters);
+            Call(main, "tvForestyObjects_KeyDown", Tree, new KeyEventArgs(Keys.C | Keys.Control));
+            Assert.Equal(new[] { f.Quarter }, Data.SelQuarters);
+            Call(main, "cmsNodDisFores_ItemClicked", Get<ContextMenuStrip>(main, "cmsNodDisFores"), new ToolStripItemClickedEventArgs(Item("tsmiCopy")));
+            Assert.Equal(new[] { f.Quarter }, Data.SelQuarters);
         }
 
         [Fact]
