@@ -810,12 +810,14 @@ namespace ZaldeTro
         }
 
 
-        private void новаяБазаToolStripMenuItem_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Collects the checked quarters into Data.SelQuarters before the new-database and the
+        /// export dialogs open.
+        /// </summary>
+        private void CollectSelQuarters()
         {
             TreeNode lds = tvForestyObjects.Nodes.Find("t_Foresty", true)[0];
 
-            // Collects the checked quarters into Data.SelQuarters before the new-database dialog
-            // opens.
             Data.SelQuarters.Clear();
            
                 //обходим все лесхозы
@@ -840,7 +842,11 @@ namespace ZaldeTro
 
                     }
                 }
-            
+        }
+
+        private void новаяБазаToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CollectSelQuarters();
 
             DataBase.NewDb newdb = new DataBase.NewDb();
             newdb.Owner = this;

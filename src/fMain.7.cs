@@ -75,6 +75,7 @@ namespace ZaldeTro
 
         private void экспортироватьБазуToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            CollectSelQuarters();
             ZaldeTro.DataBase.fExportDataMain frm = new ZaldeTro.DataBase.fExportDataMain();
             frm.ShowDialog();
         }

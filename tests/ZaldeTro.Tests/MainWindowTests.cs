@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -351,6 +352,28 @@ namespace ZaldeTro.Tests
             Assert.Equal(new[] { f.Quarter }, Data.SelQuarters);
             Call(main, "cmsNodDisFores_ItemClicked", Get<ContextMenuStrip>(main, "cmsNodDisFores"), new ToolStripItemClickedEventArgs(Item("tsmiCopy")));
             Assert.Equal(new[] { f.Quarter }, Data.SelQuarters);
+        }
+
+        [Fact]
+        public void ExportOfTickedQuartersHoldsJustThem()
+        {
+            var f = new Forest();
+            LogIn();
+            Expand(f);
+            Tick(Node(f.Quarter));
+            string file = Path.Combine(Temp, "отмеченные.xml"), label = null;
+            UiDriver.Run(() => Item("экспортироватьБазуToolStripMenuItem").PerformClick(), modal: export =>
+            {
+                label = Field<CheckBox>(export, "cbSelected").Text;
+                Field<CheckBox>(export, "cbSelected").Checked = true;
+                Field<TextBox>(export, "tbFile").Text = file;
+                Field<Button>(export, "bExport").PerformClick();
+            });
+            Assert.Equal("Только отмеченные кварталы (1)", label);
+            var ds = new DataSet();
+            ds.ReadXml(file, XmlReadMode.ReadSchema);
+            Assert.Equal(new object[] { f.Quarter.ToString() }, ds.Tables["t_forestquarter"].Rows.Cast<DataRow>().Select(r => r["primarykey"]));
+            Assert.Equal(new object[] { f.Plot.ToString() }, ds.Tables["t_taxationisolated"].Rows.Cast<DataRow>().Select(r => r["primarykey"]));
         }
 
         [Fact]

@@ -9,7 +9,8 @@ namespace ZaldeTro.Tests
     /// <summary>
     /// Runs an action while a timer answers what it opens modally under Mono: message boxes get
     /// the given answer, a file dialog gets the given path typed in and Open/Save pressed (Cancel
-    /// when there is no path), any other form shown with ShowDialog is closed.
+    /// when there is no path), any other form shown with ShowDialog is given to modal (if any) and
+    /// closed.
     /// </summary>
     class UiDriver
     {
@@ -30,7 +31,7 @@ namespace ZaldeTro.Tests
             throw new MissingFieldException(o.GetType().Name, name);
         }
 
-        public static UiDriver Run(Action act, string file = null, DialogResult answer = DialogResult.OK)
+        public static UiDriver Run(Action act, string file = null, DialogResult answer = DialogResult.OK, Action<Form> modal = null)
         {
             var d = new UiDriver();
             var seen = new HashSet<Form>();
@@ -58,7 +59,7 @@ namespace ZaldeTro.Tests
                     else if (f.Modal)
                     {
                         d.Closed.Add(f.GetType());
-                        answerIt = f.Close;
+                        answerIt = () => { modal?.Invoke(f); f.Close(); };
                     }
                     else continue;
                     seen.Add(f);
