@@ -14,6 +14,17 @@ namespace ZaldeTro.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono записывает только значения, заданные через сеттер: взятое по умолчанию значение (и
+        /// пополняемые на месте списки NamesQuar, NamesTax) ушло бы в файл пустым
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+                this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("localhost")]
         public string Server { get { return (string)this["Server"]; } set { this["Server"] = value; } }
 

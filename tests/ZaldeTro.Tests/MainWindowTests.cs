@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -292,7 +293,9 @@ namespace ZaldeTro.Tests
         {
             var f = new Forest();
             LogIn();
-            Settings.Default.NamesQuar.Clear();
+            // The recent list as on the first start: taken from its default, never set.
+            Settings.Default.PropertyValues.Remove("NamesQuar");
+            Settings.Default.PropertyValues.Add(new SettingsPropertyValue(Settings.Default.Properties["NamesQuar"]));
             Expand(f);
             Tick(Node(f.Quarter));
             string file = Path.Combine(Temp, "выборка.mpr");
@@ -301,6 +304,8 @@ namespace ZaldeTro.Tests
             var ui = UiDriver.Run(() => Item("сохранитьToolStripMenuItem").PerformClick(), file);
             Assert.Equal(new[] { "Сохранение прошло успешно!" }, ui.Texts);
             Assert.Equal(new[] { "&quarters", f.Quarter.ToString() }, File.ReadAllLines(file));
+            Assert.Equal(new[] { file }, Settings.Default.NamesQuar.Cast<string>());
+            Settings.Default.Reload();
             Assert.Equal(new[] { file }, Settings.Default.NamesQuar.Cast<string>());
 
             Node(f.Quarter).StateImageIndex = 0;
