@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -429,6 +430,24 @@ namespace ZaldeTro.Tests
             finally { listener.Stop(); }
             Assert.Equal(new[] { "&foresties", "&distinct_foresties", "&quarters", "&isolateds" }, received.Select(r => r[0]));
             Assert.Equal(new[] { f.Forestry, f.District, f.Quarter, f.Plot }.Select(g => g.ToString()), received.Select(r => r[1]));
+        }
+
+        [Fact]
+        public void OpenMapStartsTheMapOnceThenSaysItIsOpen()
+        {
+            LogIn();
+            Settings.Default.QGISPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "qgis");
+            var before = Process.GetProcessesByName("qgis").Select(p => p.Id).ToList();
+            Assert.Empty(UiDriver.Run(() => Item("открытьКартуToolStripMenuItem").PerformClick()).Texts);
+            var maps = new List<Process>();
+            for (DateTime end = DateTime.Now.AddSeconds(10); maps.Count == 0 && DateTime.Now < end; Thread.Sleep(100))
+                maps = Process.GetProcessesByName("qgis").Where(p => !before.Contains(p.Id)).ToList();
+            try
+            {
+                Assert.Single(maps);
+                Assert.Equal(new[] { "Qgis уже открыт" }, UiDriver.Run(() => Item("открытьКартуToolStripMenuItem").PerformClick()).Texts);
+            }
+            finally { maps.ForEach(p => p.Kill()); }
         }
 
         static IEnumerable<ToolStripMenuItem> Leaves(ToolStripItemCollection items)

@@ -2,11 +2,17 @@
 # Stand-in for the map program QGIS (a host program that cannot run here), started by ZaldeTro as
 # <QGISPath>\bin\qgis.bat <project.qgs>. It listens on 127.0.0.1:57780 for the map link's messages
 # (the path of a command file), prints each message with the command file's lines, and replies.
+# The map runs, as QGIS does, as a process named qgis (see serve_as_qgis).
 #   qgis.bat <project.qgs>                  run as the map
 #   qgis.bat --send <port> <command ...>    send one command line (e.g. "Cards 3 <key>",
 #                                           "Reports 1.1 <key>") to the program's receiver port
+import os
+import shutil
+import signal
 import socket
+import subprocess
 import sys
+import tempfile
 
 MAP_PORT = 57780
 
@@ -41,8 +47,27 @@ def serve(project):
             conn.sendall("OK".encode("utf-8"))
 
 
+def serve_as_qgis(project):
+    # The program starts no second map while a process named qgis runs. Mono names a process after
+    # its executable (/proc/<pid>/exe; the full path for a process it started itself), so the map
+    # runs as a child of this process on a copy of the interpreter named qgis, and ends with it.
+    folder = os.path.join(tempfile.gettempdir(), "qgis-%d" % os.getuid())
+    os.makedirs(folder, exist_ok=True)
+    fd, copy = tempfile.mkstemp(dir=folder)
+    os.close(fd)
+    shutil.copy2(os.path.realpath(sys.executable), copy)
+    exe = os.path.join(folder, "qgis")
+    os.replace(copy, exe)
+    env = dict(os.environ, PYTHONHOME=sys.prefix + os.pathsep + sys.exec_prefix)
+    with subprocess.Popen([exe, os.path.abspath(__file__), project], env=env) as child:
+        signal.signal(signal.SIGTERM, lambda *_: child.terminate())
+        child.wait()
+
+
 if __name__ == "__main__":
     if len(sys.argv) > 3 and sys.argv[1] == "--send":
         send(int(sys.argv[2]), " ".join(sys.argv[3:]))
-    else:
+    elif os.path.basename(os.readlink("/proc/self/exe")) == "qgis":
         serve(sys.argv[1] if len(sys.argv) > 1 else "")
+    else:
+        serve_as_qgis(sys.argv[1] if len(sys.argv) > 1 else "")
