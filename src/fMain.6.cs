@@ -395,10 +395,9 @@ namespace ZaldeTro
 
                         foreach (TreeNode tn in SelNode.Nodes)
                         {
-                            // Walk rule: a unit node with index 2 and a district node with index 2
-                            // or 1 is descended into, and only quarters with index 1 are written
-                            // out.
-                            if (tn.StateImageIndex == 2)//лесхоз
+                            // Walk rule: a forestry node and a district node with index 2 or 1 are
+                            // descended into, and only quarters with index 1 are written out.
+                            if (tn.StateImageIndex == 2 || tn.StateImageIndex == 1)//лесхоз
                             {
                                 foreach (TreeNode leshoz in tn.Nodes)
                                 {
@@ -811,18 +810,20 @@ namespace ZaldeTro
         }
 
 
-        private void новаяБазаToolStripMenuItem_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Collects the checked quarters into Data.SelQuarters before the new-database and the
+        /// export dialogs open.
+        /// </summary>
+        private void CollectSelQuarters()
         {
             TreeNode lds = tvForestyObjects.Nodes.Find("t_Foresty", true)[0];
 
-            // Collects the checked quarters into Data.SelQuarters before the new-database dialog
-            // opens.
             Data.SelQuarters.Clear();
            
                 //обходим все лесхозы
                 foreach (TreeNode leshoz in lds.Nodes)
                 {
-                    if (leshoz.StateImageIndex == 2)
+                    if (leshoz.StateImageIndex == 2 || leshoz.StateImageIndex == 1)
                     {
                         //обходим все участковые лесничества
                         foreach (TreeNode distr in leshoz.Nodes)
@@ -841,7 +842,11 @@ namespace ZaldeTro
 
                     }
                 }
-            
+        }
+
+        private void новаяБазаToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CollectSelQuarters();
 
             DataBase.NewDb newdb = new DataBase.NewDb();
             newdb.Owner = this;
@@ -886,7 +891,7 @@ namespace ZaldeTro
                 //обходим все лесхозы
                 foreach (TreeNode leshoz in lds.Nodes)
                 {
-                    if (leshoz.StateImageIndex == 2)
+                    if (leshoz.StateImageIndex == 2 || leshoz.StateImageIndex == 1)
                     {
                         //обходим все участковые лесничества
                         foreach (TreeNode distr in leshoz.Nodes)
@@ -950,7 +955,7 @@ namespace ZaldeTro
                 //обходим все лесхозы
                 foreach (TreeNode leshoz in lds.Nodes)
                 {
-                    if (leshoz.StateImageIndex == 2)
+                    if (leshoz.StateImageIndex == 2 || leshoz.StateImageIndex == 1)
                     {
                         //обходим все участковые лесничества
                         foreach (TreeNode distr in leshoz.Nodes)

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -343,16 +345,15 @@ namespace ZaldeTro.Tests
             Assert.Contains(name, Column(2));
         }
 
-        /// <summary>Ticks the quarter as the user does: a click on its state image.</summary>
-        void Tick(Forest f)
+        /// <summary>Ticks a node as the user does: a click on its state image.</summary>
+        void Tick(TreeNode node)
         {
-            TreeNode quarter = Node(f.Quarter);
-            quarter.EnsureVisible();
+            node.EnsureVisible();
             Application.DoEvents();
-            var at = new System.Drawing.Point(quarter.Bounds.Left - 8, quarter.Bounds.Top + quarter.Bounds.Height / 2);
+            var at = new System.Drawing.Point(node.Bounds.Left - 8, node.Bounds.Top + node.Bounds.Height / 2);
             Assert.Equal(TreeViewHitTestLocations.StateImage, Tree.HitTest(at).Location);
-            typeof(TreeView).GetMethod("OnNodeMouseClick", Private).Invoke(Tree, new object[] { new TreeNodeMouseClickEventArgs(quarter, MouseButtons.Left, 1, at.X, at.Y) });
-            Assert.Equal(1, quarter.StateImageIndex);
+            typeof(TreeView).GetMethod("OnNodeMouseClick", Private).Invoke(Tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, at.X, at.Y) });
+            Assert.Equal(1, node.StateImageIndex);
         }
 
         [Fact]
@@ -360,15 +361,19 @@ namespace ZaldeTro.Tests
         {
             var f = new Forest();
             LogIn();
-            Settings.Default.NamesQuar.Clear();
+            // The recent list as on the first start: taken from its default, never set.
+            Settings.Default.PropertyValues.Remove("NamesQuar");
+            Settings.Default.PropertyValues.Add(new SettingsPropertyValue(Settings.Default.Properties["NamesQuar"]));
             Expand(f);
-            Tick(f);
+            Tick(Node(f.Quarter));
             string file = Path.Combine(Temp, "выборка.mpr");
             File.Delete(file);
 
             var ui = UiDriver.Run(() => Item("сохранитьToolStripMenuItem").PerformClick(), file);
             Assert.Equal(new[] { "Сохранение прошло успешно!" }, ui.Texts);
             Assert.Equal(new[] { "&quarters", f.Quarter.ToString() }, File.ReadAllLines(file));
+            Assert.Equal(new[] { file }, Settings.Default.NamesQuar.Cast<string>());
+            Settings.Default.Reload();
             Assert.Equal(new[] { file }, Settings.Default.NamesQuar.Cast<string>());
 
             Node(f.Quarter).StateImageIndex = 0;
@@ -389,7 +394,7 @@ namespace ZaldeTro.Tests
             var f = new Forest();
             LogIn();
             Expand(f);
-            Tick(f);
+            Tick(Node(f.Quarter));
             Tree.SelectedNode = Node(f.District);
             Call(main, "tvForestyObjects_KeyDown", Tree, new KeyEventArgs(Keys.C | Keys.Control));
             Assert.Equal(new[] { f.Quarter }, Data.SelQuarters);
@@ -400,6 +405,48 @@ namespace ZaldeTro.Tests
             Expand(f);
             Node(f.Other).Expand();
             Assert.Equal(new[] { "Квартал 7 [1]" }, Node(f.Other).Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+
+        [Fact]
+        public void WholeForestryTickedIsSavedTakenForANewDatabaseAndCopied()
+        {
+            var f = new Forest();
+            LogIn();
+            Expand(f);
+            Tick(Node(f.Forestry));
+            string file = Path.Combine(Temp, "лесничество.mpr");
+            File.Delete(file);
+            Assert.Equal(new[] { "Сохранение прошло успешно!" }, UiDriver.Run(() => Item("сохранитьToolStripMenuItem").PerformClick(), file).Texts);
+            Assert.Equal(new[] { "&quarters", f.Quarter.ToString() }, File.ReadAllLines(file));
+
+            Assert.Equal(new[] { typeof(DataBase.NewDb) }, UiDriver.Run(() => Item("новаяБазаToolStripMenuItem").PerformClick()).Closed);
+            Assert.Equal(new[] { f.Quarter }, Data.SelQuarters);
+            Call(main, "tvForestyObjects_KeyDown", Tree, new KeyEventArgs(Keys.C | Keys.Control));
+            Assert.Equal(new[] { f.Quarter }, Data.SelQuarters);
+            Call(main, "cmsNodDisFores_ItemClicked", Get<ContextMenuStrip>(main, "cmsNodDisFores"), new ToolStripItemClickedEventArgs(Item("tsmiCopy")));
+            Assert.Equal(new[] { f.Quarter }, Data.SelQuarters);
+        }
+
+        [Fact]
+        public void ExportOfTickedQuartersHoldsJustThem()
+        {
+            var f = new Forest();
+            LogIn();
+            Expand(f);
+            Tick(Node(f.Quarter));
+            string file = Path.Combine(Temp, "отмеченные.xml"), label = null;
+            UiDriver.Run(() => Item("экспортироватьБазуToolStripMenuItem").PerformClick(), modal: export =>
+            {
+                label = Field<CheckBox>(export, "cbSelected").Text;
+                Field<CheckBox>(export, "cbSelected").Checked = true;
+                Field<TextBox>(export, "tbFile").Text = file;
+                Field<Button>(export, "bExport").PerformClick();
+            });
+            Assert.Equal("Только отмеченные кварталы (1)", label);
+            var ds = new DataSet();
+            ds.ReadXml(file, XmlReadMode.ReadSchema);
+            Assert.Equal(new object[] { f.Quarter.ToString() }, ds.Tables["t_forestquarter"].Rows.Cast<DataRow>().Select(r => r["primarykey"]));
+            Assert.Equal(new object[] { f.Plot.ToString() }, ds.Tables["t_taxationisolated"].Rows.Cast<DataRow>().Select(r => r["primarykey"]));
         }
 
         [Fact]
@@ -450,6 +497,24 @@ namespace ZaldeTro.Tests
             finally { listener.Stop(); }
             Assert.Equal(new[] { "&foresties", "&distinct_foresties", "&quarters", "&isolateds" }, received.Select(r => r[0]));
             Assert.Equal(new[] { f.Forestry, f.District, f.Quarter, f.Plot }.Select(g => g.ToString()), received.Select(r => r[1]));
+        }
+
+        [Fact]
+        public void OpenMapStartsTheMapOnceThenSaysItIsOpen()
+        {
+            LogIn();
+            Settings.Default.QGISPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "qgis");
+            var before = Process.GetProcessesByName("qgis").Select(p => p.Id).ToList();
+            Assert.Empty(UiDriver.Run(() => Item("открытьКартуToolStripMenuItem").PerformClick()).Texts);
+            var maps = new List<Process>();
+            for (DateTime end = DateTime.Now.AddSeconds(10); maps.Count == 0 && DateTime.Now < end; Thread.Sleep(100))
+                maps = Process.GetProcessesByName("qgis").Where(p => !before.Contains(p.Id)).ToList();
+            try
+            {
+                Assert.Single(maps);
+                Assert.Equal(new[] { "Qgis уже открыт" }, UiDriver.Run(() => Item("открытьКартуToolStripMenuItem").PerformClick()).Texts);
+            }
+            finally { maps.ForEach(p => p.Kill()); }
         }
 
         static IEnumerable<ToolStripMenuItem> Leaves(ToolStripItemCollection items)

@@ -317,7 +317,7 @@ namespace ZaldeTro.Tests
             List<string> selected = Rows(Get<DataGridView>(f, "dgvSelect"));
             Assert.Equal(new[] { P1.ToString(), P2.ToString() }, selected.OrderBy(x => x == P2.ToString()));
             Assert.Equal("('" + string.Join("','", selected) + "')", Data.Param);
-            Form report = Application.OpenForms.Cast<Form>().Single(x => x is fReport);
+            Form report = Application.OpenForms.Cast<Form>().Last(x => x is fReport);
             report.Close();
             Done(f);
         }

@@ -14,10 +14,12 @@ namespace ZaldeTro.Tests
             get { return Environment.GetEnvironmentVariable("ZALDETRO_TEST_DB"); }
         }
 
-        /// <summary>Points the program at the test database, as fMain does after login.</summary>
+        /// <summary>Points the program at the test database, as fMain does after login (the reports read the two settings).</summary>
         public static void Use()
         {
             Data.ConStr = ConStr;
+            Properties.Settings.Default.WoodConnectionString = ConStr;
+            Properties.Settings.Default.WoodkConnectionString = ConStr;
         }
 
         public static object Scalar(string sql, params object[] args)
