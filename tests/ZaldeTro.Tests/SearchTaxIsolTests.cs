@@ -189,25 +189,13 @@ namespace ZaldeTro.Tests
             Tick(f, "chbAge");
             Type(f, "mtbAge1", "50");
             Type(f, "mtbAge2", "70");
+            // both species of P1's first layer are of that age: the plot is listed once
+            Assert.Equal(new[] { P1.ToString() }, Search(f));
+            Assert.Equal("Найден 1 выдел", Get<Label>(f, "label16").Text);
             Tick(f, "chbBreed1");
             Tick(f, "chbBreed");
             Get<ComboBox>(f, "cbBreed").SelectedValue = Pine.ToString();
             Assert.Equal(new[] { P1.ToString() }, Search(f));
-            Done(f);
-        }
-
-        [Fact]
-        public void LayerCriterionListsEachPlotOnce()
-        {
-            var f = Open(0, 1);
-            Tick(f, "chbFlow");
-            Tick(f, "chbFirstFlow");
-            Tick(f, "chbFlowYes");
-            Tick(f, "chbAge");
-            Type(f, "mtbAge1", "50");
-            Type(f, "mtbAge2", "70");
-            Assert.Equal(new[] { P1.ToString() }, Search(f));
-            Assert.Equal("Найден 1 выдел", Get<Label>(f, "label16").Text);
             Done(f);
         }
 
