@@ -99,7 +99,7 @@ namespace ZaldeTro
             DataGridViewCell cell = ((DataGridView)sender).CurrentCell;
             DataGridViewComboBoxColumn col = Column(sender, cell.ColumnIndex);
             ComboBox combo = e.Control as ComboBox;
-            if (col == null || combo == null)
+            if (col == null || combo == null || !Rows(col).Any())
                 return;
             combo.DisplayMember = col.DisplayMember;
             combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(item =>

@@ -394,8 +394,17 @@ namespace ZaldeTro.Tests
             TaxIsolform card = Open(plot);
             try
             {
-                DataGridView floors = Grid(card, "dgvWoodFloor"), breeds = Grid(card, "dgvBreed");
-                UiDriver.Pick(Grid(card, "dgvMaket3"), 0, "dgvcbPredomBreed", "Береза");
+                DataGridView floors = Grid(card, "dgvWoodFloor"), breeds = Grid(card, "dgvBreed"), stand = Grid(card, "dgvMaket3");
+                // a list cell opened and left without a pick keeps its value
+                foreach (string column in new[] { "dgvcbTypeOfForest", "dgvcbBonability" })
+                {
+                    object value = stand.Rows[0].Cells[column].Value;
+                    stand.CurrentCell = stand.Rows[0].Cells[column];
+                    stand.BeginEdit(true);
+                    stand.EndEdit();
+                    Assert.Equal(value, stand.Rows[0].Cells[column].Value);
+                }
+                UiDriver.Pick(stand, 0, "dgvcbPredomBreed", "Береза");
                 UiDriver.Pick(floors, 0, "dgvcbWoodFloor", "Второй ярус");
                 UiDriver.Pick(breeds, 0, "dgvcbBreed", "Лиственница");
                 Func<string> message = Answer("OK");
@@ -405,7 +414,7 @@ namespace ZaldeTro.Tests
                 Call(card, "bSave_Click", null, null);
                 Assert.Equal("Данные успешно сохранены", message());
 
-                Assert.Equal("Береза", Grid(card, "dgvMaket3").Rows[0].Cells["dgvcbPredomBreed"].FormattedValue);
+                Assert.Equal("Береза", stand.Rows[0].Cells["dgvcbPredomBreed"].FormattedValue);
                 Assert.Equal(Birch, TestDb.Scalar("SELECT predominantbreed FROM t_taxationisolated WHERE primarykey = @p0", new Guid(plot)));
                 Assert.Equal("Второй ярус", TestDb.Scalar("SELECT t.name FROM t_wood_floor w JOIN t_type_of_wood_floor t ON t.primarykey = w.type_floor WHERE w.taxation_isolated = @p0", new Guid(plot)));
                 Assert.Equal(Larch, TestDb.Scalar("SELECT b.forestspecies FROM t_breed_wood_floor b JOIN t_wood_floor w ON w.primarykey = b.wood_floor WHERE w.taxation_isolated = @p0", new Guid(plot)));
