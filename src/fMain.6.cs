@@ -811,8 +811,8 @@ namespace ZaldeTro
 
 
         /// <summary>
-        /// Collects the checked quarters into Data.SelQuarters before the new-database and the
-        /// export dialogs open.
+        /// Collects the checked quarters into Data.SelQuarters: for a new database, the export
+        /// and the copy of quarters (Ctrl+C, context-menu Copy).
         /// </summary>
         private void CollectSelQuarters()
         {
@@ -880,37 +880,10 @@ namespace ZaldeTro
                 }
                 
             }
-            // Ctrl+C collects the checked quarters using the same tree walk as the context-menu
-            // Copy.
+            // Ctrl+C collects the checked quarters, as the context-menu Copy does.
             if (e.KeyCode == Keys.C&&e.Control)
             {
-                        Data.SelQuarters.Clear();
-
-                TreeNode lds = tvForestyObjects.Nodes.Find("t_Foresty", true)[0];
-
-                //обходим все лесхозы
-                foreach (TreeNode leshoz in lds.Nodes)
-                {
-                    if (leshoz.StateImageIndex == 2 || leshoz.StateImageIndex == 1)
-                    {
-                        //обходим все участковые лесничества
-                        foreach (TreeNode distr in leshoz.Nodes)
-                        {
-                            if (distr.StateImageIndex == 2 || distr.StateImageIndex == 1)
-                            {//обходим все кварталы
-                                foreach (TreeNode quar in distr.Nodes)
-                                {
-                                    if (quar.StateImageIndex == 1)
-                                    {
-                                        Data.SelQuarters.Add(new Guid(quar.Name));
-                                    }
-                                }
-                            }
-                        }
-
-                    }
-                }     
-              
+                CollectSelQuarters();
             }
             // Ctrl+V copies each collected quarter into the selected node's district; the selected
             // node's Name must parse as a Guid. Each quarter opens its own connection.
@@ -948,32 +921,7 @@ namespace ZaldeTro
         {
             if (e.ClickedItem.Name == tsmiCopy.Name)
             {
-                Data.SelQuarters.Clear();
-
-                TreeNode lds = tvForestyObjects.Nodes.Find("t_Foresty", true)[0];
-
-                //обходим все лесхозы
-                foreach (TreeNode leshoz in lds.Nodes)
-                {
-                    if (leshoz.StateImageIndex == 2 || leshoz.StateImageIndex == 1)
-                    {
-                        //обходим все участковые лесничества
-                        foreach (TreeNode distr in leshoz.Nodes)
-                        {
-                            if (distr.StateImageIndex == 2||distr.StateImageIndex==1)
-                            {//обходим все кварталы
-                                foreach (TreeNode quar in distr.Nodes)
-                                {
-                                    if (quar.StateImageIndex == 1)
-                                    {
-                                        Data.SelQuarters.Add(new Guid(quar.Name));
-                                    }
-                                }
-                            }
-                        }
-
-                    }
-                }
+                CollectSelQuarters();
             }
 
             if (e.ClickedItem.Name == tsmiPaste.Name)
