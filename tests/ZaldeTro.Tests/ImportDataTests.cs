@@ -153,9 +153,16 @@ namespace ZaldeTro.Tests
                         box.Close();
                 };
                 timer.Start();
+                MethodInfo import = typeof(fImportDataMain).GetMethod("bImport_Click", BindingFlags.NonPublic | BindingFlags.Instance);
                 try
                 {
-                    typeof(fImportDataMain).GetMethod("bImport_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    import.Invoke(form, new object[] { null, EventArgs.Empty });
+                    // A district that fails part-way (its file has no quarter table) leaves none of its rows.
+                    f.Table("Одиночное_Vyd.mdb", "Parametry", "Name:s Region", "Name=Одиночное участковое;Region=57");
+                    tree.Nodes[0].Checked = false;
+                    tree.Nodes[1].Checked = true;
+                    Assert.Throws<TargetInvocationException>(() => import.Invoke(form, new object[] { null, EventArgs.Empty }));
+                    Assert.Equal(0L, Scalar("select count(*) from t_foresty where name='Одиночное участковое'"));
                 }
                 finally
                 {
@@ -176,6 +183,7 @@ namespace ZaldeTro.Tests
             Assert.Equal(1L, Scalar("select count(*) from t_economicmeasuresisolated m join t_kindofwork k on k.primarykey=m.kind where m.isolated=@p0 and k.code=9201", plot));
             Assert.Equal(1L, Scalar("select count(*) from t_23_features_of_isolated t join t_features_of_isolated f on f.primarykey=t.features_of_isolated where t.isolat=@p0 and f.name='Муравейники'", plot));
             Assert.Equal(0L, Scalar("select count(*) from t_taxationisolated where \"NomVyd\" is not null"));
+            Assert.Equal(new DateTime(2011, 1, 1), Scalar("select year_of_actualization from t_taxationisolated where primarykey=@p0", plot));
             Assert.Equal("5|", Scalar("select concat_ws('|', stockofcommon, forestgroup) || '|' from t_taxationisolated where primarykey=@p0", old));
         }
 

@@ -179,11 +179,12 @@ namespace ZaldeTro.DataBase.FrameImport
                             using (NpgsqlConnection cn = new Npgsql.NpgsqlConnection(Properties.Settings.Default.WoodkConnectionString))
                             {
 
-                                // This one connection serves the whole district pass. No
-                                // transaction is opened, so each ExecuteNonQuery commits on its
-                                // own. An exception part-way leaves the rows of earlier steps in
-                                // place, including the district row.
+                                // This one connection serves the whole district pass. A
+                                // transaction is opened, so the steps commit together at the
+                                // end. An exception part-way rolls back the rows of earlier
+                                // steps, including the district row.
                                 cn.Open();
+                                NpgsqlTransaction tr = cn.BeginTransaction();
                                 Npgsql.NpgsqlCommand querynpg = new Npgsql.NpgsqlCommand();
 
                                 // The district name is the first column of the first Parametry
@@ -668,7 +669,7 @@ namespace ZaldeTro.DataBase.FrameImport
                                 + "undergrowth, destiny, height, age, fixed_area, land_category, functional_area, economic_category, special_protect_area, economic_section, year_of_actualization, municipal_area, slope_exposition, slope_angle, slope_erosion, slope_erosion_grade, shape, year_of_cutting, stump_amount_total, stump_amount_pine, stump_diameter, type_of_cutting, "
                                 + "\"NomVyd\", firezard, age_of_cutt,stockofclutter, stockofclutterli, stockofdeadtree)"
                                 + "SELECT uuid_generate_v4(), \"VydNom\",klsbonitet.tx, null as \"forestform\", \"ZapasVyd\",case when \"VydPls\">0 then round(\"ZapasVyd\"/\"VydPls\",1) else 0 end, \"VozKls\", klsvozgrp.tx, \"Info\",t_forestquarter.primarykey as \"Quarter\", DominPoroda.primarykey as \"preobl\", PorodaCeliv.primarykey as \"targetBreed\",t_categoryofprotection.primarykey as \"Katzash\", null as \"forestgroup\",'1' as \"actual\",\"VydPls\",null as \"completeness\", t_typeofforest.primarykey as \"TipLes\", t_typeofforestconditions.primarykey as \"TLU\", "
-                                + "null as \"podrformula\", null as \"density\", null as \"height\", null as \"age\", \"VydPlsFiks\"::int::bit, t_land_category.primarykey as \"KatZem\",t_functional_area.primarykey as \"FunZona\", t_economic_category.primarykey as \"HozKat\",t_special_protect_area.primarykey as \"OZU\", t_economic_section.primarykey as \"HozSek\",'01/01/2000'::date,t_municipal_area.primarykey as \"RajonMunic\", "
+                                + "null as \"podrformula\", null as \"density\", null as \"height\", null as \"age\", \"VydPlsFiks\"::int::bit, t_land_category.primarykey as \"KatZem\",t_functional_area.primarykey as \"FunZona\", t_economic_category.primarykey as \"HozKat\",t_special_protect_area.primarykey as \"OZU\", t_economic_section.primarykey as \"HozSek\",coalesce(\"GodAkt\"::date,'01/01/2000'::date),t_municipal_area.primarykey as \"RajonMunic\", "
                                 + "t_slope_exposition.primarykey as\"SklonEkspoz\",  \"SklonKrut\",  t_slope_erosion.primarykey as\"SklonEroz\",t_slope_erosion_grade.primarykey as \"SklonErozStep\",null as \"shape\", null as \"year of cut\",null as \"stump_all\",null as \"stump_pines\",null as \"stump_diameter\",null as \"type_of_cutting\", "
                                 + "\"NomZ\",t_firepreventionclass.primarykey as\"PozharKlsVyd\",\"LogVozRub\".\"VozRubki\",\"ZapasZah\", \"ZapasZahL\", \"ZapasSuh\" "
                                 + "FROM public.\"TblVyd\" left join public.klsbonitet on klsbonitet.kl=\"Bonitet\" left join public.klsvozgrp on klsvozgrp.kl=\"VozGrpVyd\" "
@@ -1013,6 +1014,7 @@ namespace ZaldeTro.DataBase.FrameImport
 "UPDATE public.t_taxationisolated SET \"NomVyd\"=null;";
                                 querynpg.ExecuteNonQuery();
                                 pb_importprogress.Value++;
+                                tr.Commit();
                                 // The bar and label are hidden after each district. The next
                                 // district pass makes them visible again.
                                 pb_importprogress.Visible = false;
