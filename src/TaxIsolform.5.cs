@@ -120,11 +120,11 @@ namespace ZaldeTro
             bool ret = true;
             string cur = "";
             // The land category cell normally shows a name. DisplayMember is switched to "CODE"
-            // just long enough to read the numeric code, then restored. int.Parse throws if the
-            // code is empty or not numeric.
+            // just long enough to read the numeric code, then restored. No land category gives
+            // code 0.
             cur = dgvcbLandCategory.DisplayMember;
             dgvcbLandCategory.DisplayMember = "CODE";
-            LandCode = int.Parse(dgvMaket1.Rows[0].Cells[dgvcbLandCategory.Name].FormattedValue.ToString());
+            int.TryParse(dgvMaket1.Rows[0].Cells[dgvcbLandCategory.Name].FormattedValue.ToString(), out LandCode);
             dgvcbLandCategory.DisplayMember = cur;
             ErrMess = "Ошибка: ";
             bool flag = true;
@@ -436,8 +436,7 @@ namespace ZaldeTro
                     string cur = "";
                     cur = dgvcbLandCategory.DisplayMember;
                     dgvcbLandCategory.DisplayMember = "CODE";
-                    LandCode =
-                        int.Parse(dgvMaket1.Rows[0].Cells[dgvcbLandCategory.Name].FormattedValue.ToString());
+                    int.TryParse(dgvMaket1.Rows[0].Cells[dgvcbLandCategory.Name].FormattedValue.ToString(), out LandCode);
                     dgvcbLandCategory.DisplayMember = cur;
 
                     // Inside the forest range the wood floor and breed grids are editable. Outside

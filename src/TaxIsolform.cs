@@ -225,9 +225,9 @@ namespace ZaldeTro
                     dr = command.ExecuteReader();
                     if (dr.Read())
                     {
-                        // GetDecimal is used here instead of ToString as in the other sections. It
-                        // throws if width or length is NULL, which would end the whole load.
-                        dgvDopMaket.Rows.Add(new object[] { "13", dr.GetDecimal(0), Math.Round(dr.GetDecimal(1), 1), dr[2].ToString(), dr[3].ToString(), dr[4].ToString(), dr[5].ToString(), dr[6].ToString(), dr[7].ToString()});
+                        // GetDecimal is used here instead of ToString as in the other sections. A
+                        // NULL width or length is shown as an empty cell.
+                        dgvDopMaket.Rows.Add(new object[] { "13", dr.IsDBNull(0) ? (object)"" : dr.GetDecimal(0), dr.IsDBNull(1) ? (object)"" : Math.Round(dr.GetDecimal(1), 1), dr[2].ToString(), dr[3].ToString(), dr[4].ToString(), dr[5].ToString(), dr[6].ToString(), dr[7].ToString()});
                     }
                     dr.Close();
 
@@ -320,8 +320,9 @@ namespace ZaldeTro
                         // LandCode is read from the formatted text of the land-category combo
                         // cell, so DisplayMember is switched to "CODE" just for this read and put
                         // back on the next line. Without the switch the formatted value would be
-                        // the shown name, and int.Parse would throw.
-                        LandCode = int.Parse(dgvMaket1.Rows[0].Cells[dgvcbLandCategory.Name].FormattedValue.ToString());
+                        // the shown name, and it could not be parsed as a code. No land category
+                        // gives code 0.
+                        int.TryParse(dgvMaket1.Rows[0].Cells[dgvcbLandCategory.Name].FormattedValue.ToString(), out LandCode);
                         dgvcbLandCategory.DisplayMember = s;
                         // Only codes strictly between 1100 and 2000 keep the layer and species
                         // grids enabled. For any other code the stock, formula, breed and

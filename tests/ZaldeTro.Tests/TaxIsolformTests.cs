@@ -365,6 +365,24 @@ namespace ZaldeTro.Tests
         }
 
         [Fact]
+        public void PlotWithoutLandCategoryOrLinearObjectSizesOpensAndSaves()
+        {
+            string plot = NewPlot(20);
+            TestDb.Scalar("UPDATE t_taxationisolated SET land_category = NULL WHERE primarykey = @p0; INSERT INTO t_13_linar_objects (isolat) VALUES (@p0)", new Guid(plot));
+            TaxIsolform card = null;
+            Assert.Empty(UiDriver.Run(() => card = Open(plot)).Closed);  // no error window
+            try
+            {
+                Assert.Equal("13", Grid(card, "dgvDopMaket").Rows[0].Cells[0].Value);
+                Assert.False(Grid(card, "dgvWoodFloor").Enabled);
+                Func<string> message = Answer("OK");
+                Call(card, "bSave_Click", null, null);
+                Assert.Equal("Данные успешно сохранены", message());
+            }
+            finally { CloseAll(); }
+        }
+
+        [Fact]
         public void SpeciesOfOneGroupAreAllRankedSpruceBeforeFir()
         {
             string plot = NewPlot(17);
