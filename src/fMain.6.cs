@@ -512,6 +512,7 @@ namespace ZaldeTro
                         else
                         {
                             MessageBox.Show("Выборка повреждена");
+                            return;
                         }
                         while (!sr.EndOfStream)
                         {
@@ -574,11 +575,12 @@ namespace ZaldeTro
 
                             dr2.Close();
 
-                            // Every key read from the file must already exist as a node at this
-                            // point, otherwise indexing [0] on an empty Find result throws.
+                            // Keys that have no node in the current tree are skipped.
                             foreach (string g in guids)//создадим "дерево"
                             {
-                                TreeNode SelectedTreeNode = tvForestyObjects.Nodes.Find(g, true)[0];
+                                TreeNode[] foundNodes = tvForestyObjects.Nodes.Find(g, true);
+                                if (foundNodes.Length == 0) continue;
+                                TreeNode SelectedTreeNode = foundNodes[0];
                                 // StateImageIndex 1 marks a quarter as checked; the save and copy
                                 // walks below collect only quarters with this index.
                                 SelectedTreeNode.StateImageIndex = 1;
@@ -666,6 +668,11 @@ namespace ZaldeTro
             guids.Clear();
             ToolStripItem tsi = (ToolStripItem)sender; 
 
+            if (!File.Exists(tsi.Tag.ToString()))
+            {
+                MessageBox.Show("Файл выборки не найден");
+                return;
+            }
             using (StreamReader sr = new StreamReader(tsi.Tag.ToString(), System.Text.Encoding.Default))
             {
                 string query = "";
@@ -699,6 +706,7 @@ namespace ZaldeTro
                     else
                     {
                         MessageBox.Show("Выборка повреждена");
+                        return;
                     }
                     while (!sr.EndOfStream)
                     {
@@ -891,6 +899,11 @@ namespace ZaldeTro
             {               
                 //в каждую глушимся вставляем выборку
                 string newdistid = tvForestyObjects.SelectedNode.Name;
+                Guid distGuid;
+                if (!Guid.TryParse(newdistid, out distGuid))
+                {
+                    return;
+                }
 
                 Cursor.Current = Cursors.WaitCursor;
                 foreach (Guid g in Data.SelQuarters)

@@ -386,6 +386,14 @@ namespace ZaldeTro.Tests
             Assert.Equal(new object[] { file }, recent.Select(i => i.Tag));
             Assert.Empty(UiDriver.Run(() => recent[0].PerformClick()).Texts);
             Assert.Equal(1, Node(f.Quarter).StateImageIndex);
+
+            // A damaged first key, keys of another database and a moved file are reported or passed over.
+            File.WriteAllLines(file, new[] { "&quarters", "", f.Quarter.ToString() });
+            Assert.Equal(new[] { "Выборка повреждена" }, UiDriver.Run(() => recent[0].PerformClick()).Texts);
+            File.WriteAllLines(file, new[] { "&quarters", Guid.NewGuid().ToString() });
+            Assert.Empty(UiDriver.Run(() => Item("загрузитьToolStripMenuItem").PerformClick(), file).Texts);
+            File.Delete(file);
+            Assert.Equal(new[] { "Файл выборки не найден" }, UiDriver.Run(() => recent[0].PerformClick()).Texts);
         }
 
         [Fact]
@@ -405,6 +413,9 @@ namespace ZaldeTro.Tests
             Expand(f);
             Node(f.Other).Expand();
             Assert.Equal(new[] { "Квартал 7 [1]" }, Node(f.Other).Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+            Tree.SelectedNode = Tree.Nodes[0];  // the root: no district to paste into
+            Call(main, "tvForestyObjects_KeyDown", Tree, new KeyEventArgs(Keys.V | Keys.Control));
         }
 
         [Fact]
