@@ -82,8 +82,9 @@ namespace ZaldeTro
 
         private void увязатьToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The selected node's Name is passed as the id. With no node selected this throws a
-            // NullReferenceException.
+            // The selected node's Name is passed as the id. With no node selected nothing is
+            // opened.
+            if (tvForestyObjects.SelectedNode == null) return;
             ZaldeTro.Modules.fAlignment frm = new ZaldeTro.Modules.fAlignment(tvForestyObjects.SelectedNode.Name);
             frm.ShowDialog();
         }
