@@ -104,10 +104,12 @@ namespace ZaldeTro
 
         private void Application_ApplicationExit(object sender, EventArgs e)
         {
-            // Kills every process with this name, which can include the current one.
+            // Kills only the current process among those with this name; other instances keep running.
+            int currentId = Process.GetCurrentProcess().Id;
             foreach (var process in Process.GetProcessesByName("ZaldeTro"))
             {
-                process.Kill();
+                if (process.Id == currentId)
+                    process.Kill();
             }
         }
 
@@ -133,7 +135,14 @@ namespace ZaldeTro
                 // Invoke blocks this background thread until the UI thread has run SetText. An
                 // exception thrown there, such as a command with too few space-separated words,
                 // comes back out of Invoke on this thread.
-                this.Invoke(d, new object[] { text });
+                try
+                {
+                    this.Invoke(d, new object[] { text });
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
             else
             {
@@ -190,7 +199,7 @@ namespace ZaldeTro
                                             // braces trimmed and its single quotes doubled, then
                                             // it is wrapped as a quoted SQL literal. The pieces
                                             // build an SQL list: ('a' ,'b' ,'c' ).
-                                            Data.Param += QuoteLiteral(stl.ReadLine().Trim(' ', '"', '{', '}')) + "' ";
+                                            Data.Param += QuoteLiteral(line.Trim(' ', '"', '{', '}')) + "' ";
                                         }
                                         while ((line = stl.ReadLine()) != null)
                                         {

@@ -569,6 +569,11 @@ namespace ZaldeTro.Tests
             Assert.True(SendFromMap<fReport>("Reports 1.1 " + f.Forestry).TopMost);
             Assert.Equal(6, Data.ReportId);
             Assert.Equal(f.Name, Data.Foresty);
+
+            string keys = Path.Combine(Temp, "keys.txt");
+            File.WriteAllLines(keys, new[] { "{" + f.Plot + "}", "\"" + f.Quarter + "\"" });
+            Assert.NotNull(SendFromMap<fReport>("Reports 103 " + keys));
+            Assert.Equal("('" + f.Plot + "' ,'" + f.Quarter + "' )", Data.Param);
         }
 
         /// <summary>Clicks an item; returns the forms it opened (still open) and the modal ones the driver closed.</summary>
