@@ -173,9 +173,10 @@ namespace ZaldeTro
                                 if (line.Length == 36 && Guid.TryParse(line, out parsedGuid))
                                 {
                                     guids.Add(line);
-                                    cmd += " or t_forestquarter.primarykey='" + line + "'";
+                                    cmd += (cmd == "" ? "" : " or ") + "t_forestquarter.primarykey='" + line + "'";
                                 }
                             }
+                            if (cmd != "")
                             using (NpgsqlConnection conn = new NpgsqlConnection(ConnStr))
                             {
                                 conn.Open();
@@ -286,6 +287,11 @@ namespace ZaldeTro
 
             // This reads the same format as the open-dialog handler: lines up to "&quarters" are
             // skipped, and each later line is one quarter key.
+            if (!File.Exists(lp.Tag.ToString()))
+            {
+                MessageBox.Show("Файл выборки не найден");
+                return;
+            }
             using (StreamReader sr = new StreamReader(lp.Tag.ToString(), Encoding.Default))
             {
                 string cmd = "";
@@ -325,9 +331,10 @@ namespace ZaldeTro
                         if (line.Length == 36 && Guid.TryParse(line, out parsedGuid))
                         {
                             guids.Add(line);
-                            cmd += " or t_forestquarter.primarykey='" + line + "'";
+                            cmd += (cmd == "" ? "" : " or ") + "t_forestquarter.primarykey='" + line + "'";
                         }
                     }
+                    if (cmd != "")
                     using (NpgsqlConnection conn = new NpgsqlConnection(ConnStr))
                     {
                         conn.Open();

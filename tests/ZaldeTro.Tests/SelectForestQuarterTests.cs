@@ -180,6 +180,13 @@ namespace ZaldeTro.Tests
             item.PerformClick();
             Application.DoEvents();
             Assert.Equal(new[] { Q1.ToString(), Q2.ToString() }, Keys(g));
+
+            // A damaged first key is reported and the keys after it are loaded; a moved file is reported.
+            File.WriteAllLines(saved, new[] { "&quarters", "", Q3.ToString() });
+            Assert.Equal(new[] { "Выборка повреждена" }, UiDriver.Run(() => item.PerformClick()).Texts);
+            Assert.Equal(new[] { Q3.ToString() }, Keys(g));
+            File.Delete(saved);
+            Assert.Equal(new[] { "Файл выборки не найден" }, UiDriver.Run(() => item.PerformClick()).Texts);
         }
 
         [Fact]
