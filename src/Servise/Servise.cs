@@ -1,2 +1,2 @@
-// The namespace that fMain.7.cs imports; no type of it is used.
+// The namespace that fMain.ReportMenus.cs imports; no type of it is used.
 namespace ZaldeTro.Servise { }
