@@ -11,7 +11,7 @@ using ZaldeTro.Properties;
 namespace ZaldeTro.Tests
 {
     /// <summary>
-    /// Quarter, forestry and district selections for reports (issue 6): fSelectForestQuarter,
+    /// Quarter, forestry and district selections for reports: fSelectForestQuarter,
     /// fSelectForesty, fSelectForestDistrict, on rows the tests enter.
     /// </summary>
     public class SelectForestQuarterTests : IDisposable
@@ -208,7 +208,7 @@ namespace ZaldeTro.Tests
             LoadRecent(f, SelectionFile("три", Q1, Q2, Q3));
             Field<DataGridView>(f, "dataGridView1").Rows.RemoveAt(1);
             Click(f, "bReport_Click");
-            // fSelectForestQuarter.2.cs appends the condition after "and"
+            // fSelectForestQuarter.WordDescription.cs appends the condition after "and"
             Assert.Equal("'" + Q1 + "' '" + Q3 + "'", TestDb.Scalar(
                 "select string_agg(''''||primarykey||'''', ' ' order by number) from t_forestquarter where actual='1' and " + Data.Param));
         }
