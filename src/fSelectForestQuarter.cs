@@ -124,7 +124,7 @@ namespace ZaldeTro
                 {
                     using (StreamReader sr = new StreamReader(open.FileName, Encoding.Default))
                     {
-                        bool daa = false; //есть ли данные о выборке 
+                        bool IsSelFull = false; //есть ли данные о выборке 
                         string cmd = "";
                         Guid parsedGuid;
 
@@ -138,9 +138,9 @@ namespace ZaldeTro
                         // ends on the marker counts as having no selection.
                         if (!sr.EndOfStream) //эта граница находится в линии выше границы выборки квартала если она есть 
                         {
-                            daa = true;
+                            IsSelFull = true;
                         }
-                        if (daa)
+                        if (IsSelFull)
                         {
                             // считывание всего списка GUID 
                             line = sr.ReadLine();
@@ -207,17 +207,17 @@ namespace ZaldeTro
                                 }
                                 dr.Close();
                             }
-                            bool ybc = true;
+                            bool IsAdd = true;
                             // The match is an exact string comparison of full paths. The same file
                             // reached by a differently written path is stored twice.
                             for (int i = 0; i < Settings.Default.NamesQuar.Count; i++)
                             {
                                 if (Settings.Default.NamesQuar[i] == open.FileName)
                                 {
-                                    ybc = false;
+                                    IsAdd = false;
                                 }
                             }
-                            if (ybc)
+                            if (IsAdd)
                             {
                                 // The list holds at most five paths. Below five, the new path is
                                 // appended at the end.
@@ -295,7 +295,7 @@ namespace ZaldeTro
             using (StreamReader sr = new StreamReader(lp.Tag.ToString(), Encoding.Default))
             {
                 string cmd = "";
-                bool daa = false;
+                bool IsSelFull = false;
                 Guid parsedGuid;
 
                 var line = sr.ReadLine();
@@ -305,11 +305,11 @@ namespace ZaldeTro
                 }
                 if (!sr.EndOfStream)
                 {
-                    daa = true;
+                    IsSelFull = true;
                 }
 
 
-                if (daa)
+                if (IsSelFull)
                 {
                     line = sr.ReadLine();
 
