@@ -893,8 +893,9 @@ namespace ZaldeTro
             {
                 CollectSelQuarters();
             }
-            // Ctrl+V copies each collected quarter into the selected node's district; the selected
-            // node's Name must parse as a Guid. Each quarter opens its own connection.
+            // Ctrl+V copies each collected quarter into the selected node's district, parsed once
+            // from its Name; a node whose Name is no Guid gets nothing. Each quarter opens its own
+            // connection.
             if (e.KeyCode == Keys.V && e.Control)
             {               
                 //в каждую глушимся вставляем выборку
@@ -915,7 +916,7 @@ namespace ZaldeTro
 
                             // Values are passed as uuid parameters, and the server function
                             // fquartCopy_copy performs the copy.
-                            cmd.Parameters.Add("@foresty", NpgsqlDbType.Uuid).Value = new Guid(newdistid);
+                            cmd.Parameters.Add("@foresty", NpgsqlDbType.Uuid).Value = distGuid;
                             cmd.Parameters.Add("@quart", NpgsqlDbType.Uuid).Value = g;
 
                             //копируем выдел
