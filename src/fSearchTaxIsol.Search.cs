@@ -540,7 +540,6 @@ namespace ZaldeTro
                 {
                     if (mtbPercent.TextLength > 0)
                     {
-                        mtbPercent.ValidatingType = typeof(uint);
                         if (!uint.TryParse(mtbPercent.Text, out _))
                         {
                             errorProvider1.SetError(mtbPercent, "Введите целое число");
@@ -553,7 +552,6 @@ namespace ZaldeTro
                 {
                     if (mtbCountMeas.TextLength > 0)
                     {
-                        mtbCountMeas.ValidatingType = typeof(uint);
                         if (!uint.TryParse(mtbCountMeas.Text, out _))
                         {
                             errorProvider1.SetError(mtbCountMeas, "Введите целое число");
