@@ -10,10 +10,10 @@ namespace ZaldeTro
             InitializeComponent();
         }
 
-        /// <summary>Поля code (числовой, если не указан другой тип) и name</summary>
-        protected void AddCodeName(NpgsqlDbType codeType = NpgsqlDbType.Integer)
+        /// <summary>Поля code (числовой) и name</summary>
+        protected void AddCodeName()
         {
-            AddField("code", tbCode, codeType);
+            AddField("code", tbCode, NpgsqlDbType.Integer);
             AddField("name", tbName, NpgsqlDbType.Varchar);
         }
     }
