@@ -308,7 +308,7 @@ namespace ZaldeTro.Tests
         }
 
         [Fact]
-        public void RentedQuarterAddedFromAContractsListIsStoredWithItAndListedUnderIt()
+        public void RentedQuarterAddedFromAContractsListIsStoredWithItListedUnderItAndEdited()
         {
             var f = new Forest();
             Guid contract = Ins("insert into t_leasecontract(number) values ('А-3')");
@@ -324,6 +324,14 @@ namespace ZaldeTro.Tests
             Assert.Empty(UiDriver.Run(() => Field<Button>(add, "bSave").PerformClick()).Texts);
             Assert.Equal(new[] { f.Quarter.ToString() }, Column(0));
             Assert.Equal(contract, TestDb.Scalar("select leasecontract from t_rentedquarter where forestquarter=@p0 and actual='1'", f.Quarter));
+
+            Grid.Rows[0].Selected = true;
+            Button("bUpdate").PerformClick();
+            var edit = Last<faddUpdRentedQuarter>();
+            Assert.Equal(f.Quarter, Field<ComboBox>(edit, "cbForestQuarter").SelectedValue);
+            Field<TextBox>(edit, "tbLeaseArea").Text = "12";
+            Assert.Empty(UiDriver.Run(() => Field<Button>(edit, "bSave").PerformClick()).Texts);
+            Assert.Equal(12m, TestDb.Scalar("select leasearea from t_rentedquarter where forestquarter=@p0 and actual='1'", f.Quarter));
         }
 
         [Fact]
