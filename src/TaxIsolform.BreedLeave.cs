@@ -14,9 +14,9 @@ namespace ZaldeTro
     public partial class TaxIsolform : Form
     {
         /// <summary>
-        /// Runs when focus leaves the species grid. It fills blank ages, checks the limits and the
-        /// share total, ranks the rows into the order column, then writes every row to
-        /// t_breed_wood_floor. The isValid field is reset here, so its value always reflects the
+        /// Runs when focus leaves the species grid. It fills blank ages and coefficients, checks the
+        /// limits and the share total, ranks the rows into the order column, then writes every row
+        /// to t_breed_wood_floor. The isValid field is reset here, so its value always reflects the
         /// latest pass through this handler.
         /// </summary>
         private void dgvBreed_Leave(object sender, EventArgs e)
@@ -35,6 +35,14 @@ namespace ZaldeTro
                     age = Convert.ToInt32(dgvBreed.Rows[lp].Cells[dgvtbAge.Name].Value.ToString());
                 else
                     dgvBreed.Rows[lp].Cells[dgvtbAge.Name].Value = age;
+                // A blank coefficient is a share of 0, which the ranking below orders last.
+                if (Convert.ToString(dgvBreed.Rows[lp].Cells[dgvtbCoeff.Name].Value) == "")
+                    dgvBreed.Rows[lp].Cells[dgvtbCoeff.Name].Value = "0";
+                // A cleared height or diameter cell holds "" and reads as null, that is 0, below.
+                if (Convert.ToString(dgvBreed.Rows[lp].Cells[dgvtbHeight.Name].Value) == "")
+                    dgvBreed.Rows[lp].Cells[dgvtbHeight.Name].Value = null;
+                if (Convert.ToString(dgvBreed.Rows[lp].Cells[dgvtbDiametr.Name].Value) == "")
+                    dgvBreed.Rows[lp].Cells[dgvtbDiametr.Name].Value = null;
             }
 
             // The checks only build up messages and clear isValid. Nothing here stops the loop, so
@@ -59,15 +67,16 @@ namespace ZaldeTro
                     messagedatagrid = messagedatagrid + "Высота больше 30 м;" + Environment.NewLine;
                 }
                 // This is integer division, so the ratio is truncated. Diameter 40 with height 20
-                // gives 2 and is rejected. Diameter 39 with height 20 gives 1 and passes.
-                if (Convert.ToInt32(dgvBreed.Rows[lp].Cells[dgvtbDiametr.Name].Value) / Convert.ToInt32(dgvBreed.Rows[lp].Cells[dgvtbHeight.Name].Value) >= 2)
+                // gives 2 and is rejected. Diameter 39 with height 20 gives 1 and passes. A row
+                // without a height has no ratio to check.
+                if (Convert.ToInt32(dgvBreed.Rows[lp].Cells[dgvtbHeight.Name].Value) != 0 && Convert.ToInt32(dgvBreed.Rows[lp].Cells[dgvtbDiametr.Name].Value) / Convert.ToInt32(dgvBreed.Rows[lp].Cells[dgvtbHeight.Name].Value) >= 2)
                 {
                     isValid = false;
                     messagedatagrid = messagedatagrid + "Соотношение диаметр высота более 2;" + Environment.NewLine;
                 }
                 // The same truncated ratio taken the other way. Height 30 with diameter 15 gives 2
-                // and is rejected.
-                if (Convert.ToInt32(dgvBreed.Rows[lp].Cells[dgvtbHeight.Name].Value) / Convert.ToInt32(dgvBreed.Rows[lp].Cells[dgvtbDiametr.Name].Value) >= 2) 
+                // and is rejected. A row without a diameter is not checked.
+                if (Convert.ToInt32(dgvBreed.Rows[lp].Cells[dgvtbDiametr.Name].Value) != 0 && Convert.ToInt32(dgvBreed.Rows[lp].Cells[dgvtbHeight.Name].Value) / Convert.ToInt32(dgvBreed.Rows[lp].Cells[dgvtbDiametr.Name].Value) >= 2) 
                 {
                     isValid = false;
                     messagedatagrid = messagedatagrid + "Соотношение высота диаметр более 2;" + Environment.NewLine;
@@ -585,7 +594,8 @@ namespace ZaldeTro
                             age = Convert.ToInt32(dgvBreed.Rows[lp].Cells[dgvtbAge.Name].Value.ToString());
                         }
                         NpgsqlCommand sqlquery = new NpgsqlCommand("", insConnection);
-                        sqlquery.Parameters.Add("@primarykey", NpgsqlTypes.NpgsqlDbType.Uuid).Value = Guid.NewGuid();
+                        Guid breedPrimarykey = Guid.NewGuid();
+                        sqlquery.Parameters.Add("@primarykey", NpgsqlTypes.NpgsqlDbType.Uuid).Value = breedPrimarykey;
                         // The new row is attached to the current stand layer through wood_floor.
                         // Updates leave that column unchanged.
                         sqlquery.Parameters.Add("@wood_floor", NpgsqlTypes.NpgsqlDbType.Uuid).Value = СurWoodFloorPrimarykey;
@@ -601,6 +611,8 @@ namespace ZaldeTro
                         sqlquery.CommandText = "INSERT INTO public.t_breed_wood_floor(primarykey, rate, age, height, diameter,  classofcommerchantability, forestspecies, wood_floor, grade ) " +
                         "Values (@primarykey,  @rate,  @age,  @height,  @diameter,@classofcommerchantability,@forestspecies,@wood_floor,@grade)";
                         sqlquery.ExecuteNonQuery();
+                        // The stored row keeps its key, so leaving the grid again updates it.
+                        dgvBreed.Rows[lp].Cells[dgvtbBreedPrimarykey.Name].Value = breedPrimarykey.ToString();
                     }
 
                 }

@@ -36,13 +36,13 @@ namespace ZaldeTro
                         using (NpgsqlConnection connection = new NpgsqlConnection(ConnectionString))
                         {
                             connection.Open();
+                            NpgsqlTransaction tr = connection.BeginTransaction();
                             // The delete must run before the insert. The other way round, the
                             // insert's new row would be removed along with the old ones.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_11_forest_plantations where isolat=@isolat ", connection);
                             command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
-                            // The delete and the insert run as separate commands with no
-                            // transaction around them. If anything below throws, the old record is
-                            // already gone and no new one replaces it.
+                            // The delete and the insert run in one transaction. If anything below
+                            // throws, it is rolled back and the old record stays.
                             command.ExecuteNonQuery();
 
                             command = new NpgsqlCommand(@" INSERT INTO public.t_11_forest_plantations" +
@@ -59,8 +59,8 @@ namespace ZaldeTro
                             command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
                             // Code cells are trimmed of spaces only. An empty or blank cell
                             // becomes NULL. Any other text must be a whole number, or
-                            // Convert.ToInt32 throws and the outer catch ends the save after the
-                            // delete.
+                            // Convert.ToInt32 throws and the outer catch ends the save, with the
+                            // delete rolled back.
                             if (dgvDopMaket.Rows[e.RowIndex].Cells[2].Value != null && dgvDopMaket.Rows[e.RowIndex].Cells[2].Value.ToString().Trim(' ') != "")
                                 command.Parameters.Add("@t_kindofwork", NpgsqlTypes.NpgsqlDbType.Integer).Value = Convert.ToInt32(dgvDopMaket.Rows[e.RowIndex].Cells[2].Value.ToString().Trim(' '));
                             else
@@ -119,12 +119,14 @@ namespace ZaldeTro
                             // that key. With limit 1, at most one row is inserted even if a code
                             // matches several lookup rows.
                             command.ExecuteNonQuery();
+                            tr.Commit();
                         }
                         break;
                     case "12":
                         using (NpgsqlConnection connection = new NpgsqlConnection(ConnectionString))
                         {
                             connection.Open();
+                            NpgsqlTransaction tr = connection.BeginTransaction();
                             // The same delete-then-insert replacement as the plantations section,
                             // applied to the damage table.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_12_damage_of_plantations where isolat=@isolat ", connection);
@@ -184,12 +186,14 @@ namespace ZaldeTro
                            
 
                             command.ExecuteNonQuery();
+                            tr.Commit();
                         }
                         break;
                     case "13":
                         using (NpgsqlConnection connection = new NpgsqlConnection(ConnectionString))
                         {
                             connection.Open();
+                            NpgsqlTransaction tr = connection.BeginTransaction();
                             // The delete clears the subdivision's road record before the new one
                             // is written.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_13_linar_objects where isolat=@isolat ", connection);
@@ -265,6 +269,7 @@ namespace ZaldeTro
                             // The area is derived only after the insert has succeeded. A failed
                             // insert skips it through the outer catch.
                             command.ExecuteNonQuery();
+                            tr.Commit();
                             // Zero doubles as "missing" here. A width or length entered as 0 is
                             // treated the same as a blank cell.
                             decimal widthValue=0;
@@ -298,6 +303,7 @@ namespace ZaldeTro
                         using (NpgsqlConnection connection = new NpgsqlConnection(ConnectionString))
                         {
                             connection.Open();
+                            NpgsqlTransaction tr = connection.BeginTransaction();
                             // Replaces the farmland record for this subdivision.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_17_farmland where isolat=@isolat ", connection);
                             command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
@@ -357,12 +363,14 @@ namespace ZaldeTro
                             catch 
                             { command.Parameters.Add("@productivity", NpgsqlTypes.NpgsqlDbType.Unknown).Value = System.DBNull.Value; }
                             command.ExecuteNonQuery();
+                            tr.Commit();
                         }
                         break;
                     case "19":
                         using (NpgsqlConnection connection = new NpgsqlConnection(ConnectionString))
                         {
                             connection.Open();
+                            NpgsqlTransaction tr = connection.BeginTransaction();
                             // Replaces the swamp record for this subdivision.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_19_swamp where isolat=@isolat ", connection);
                             command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
@@ -409,12 +417,14 @@ namespace ZaldeTro
                             catch 
                             { command.Parameters.Add("@peat_layer_power", NpgsqlTypes.NpgsqlDbType.Unknown).Value = System.DBNull.Value; }
                             command.ExecuteNonQuery();
+                            tr.Commit();
                         }
                         break;
                     case "23":
                         using (NpgsqlConnection connection = new NpgsqlConnection(ConnectionString))
                         {
                             connection.Open();
+                            NpgsqlTransaction tr = connection.BeginTransaction();
                             // Removes every stored feature for the subdivision, since this section
                             // may have inserted several rows.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_23_features_of_isolated where isolat=@isolat ", connection);
@@ -477,6 +487,7 @@ namespace ZaldeTro
                             // two cells matches its lookup row once and produces one stored row,
                             // not two.
                             command.ExecuteNonQuery();
+                            tr.Commit();
 
                         }
                         break;
@@ -484,6 +495,7 @@ namespace ZaldeTro
                         using (NpgsqlConnection connection = new NpgsqlConnection(ConnectionString))
                         {
                             connection.Open();
+                            NpgsqlTransaction tr = connection.BeginTransaction();
                             // Replaces the breeding assessment for this subdivision.
                             NpgsqlCommand command = new NpgsqlCommand("Delete  from t_26_breeding_evaluation where isolat=@isolat ", connection);
                             command.Parameters.Add("@isolat", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
@@ -503,6 +515,7 @@ namespace ZaldeTro
                                 command.Parameters.Add("@code1", NpgsqlTypes.NpgsqlDbType.Unknown).Value = System.DBNull.Value;
                           
                             command.ExecuteNonQuery();
+                            tr.Commit();
 
                         }
                         break;

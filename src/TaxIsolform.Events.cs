@@ -25,11 +25,11 @@ namespace ZaldeTro
         /// <summary>
         /// Persists window placement before any save prompt, so it is kept even when closing is
         /// cancelled. When the form is maximized or minimized, RestoreBounds supplies the normal
-        /// size, so the next start never opens at the maximized size.
+        /// place and size, so the next start never opens off-screen or at the maximized size.
         /// </summary>
         private void TaxIsolform_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Settings.Default.fTaxCardLoca = this.Location;
+            Settings.Default.fTaxCardLoca = this.WindowState == FormWindowState.Normal ? this.Location : this.RestoreBounds.Location;
             if (this.WindowState == FormWindowState.Normal)
             {
                 Settings.Default.fTaxCardSize = this.Size;
@@ -72,15 +72,15 @@ namespace ZaldeTro
                 // in the database at that moment.
                 Data.CopyIsolPrymarykey = id;
             }
-            if (e.KeyCode == Keys.V && e.Control)
+            if (e.KeyCode == Keys.V && e.Control && Data.CopyIsolPrymarykey != null)
             {
                 using (var con = new NpgsqlConnection(ConnectionString))
                 {
                     con.Open();
                     var com = new NpgsqlCommand("", con);
                     com.Parameters.Add("@newTaxpk", NpgsqlTypes.NpgsqlDbType.Uuid).Value = new Guid(id);
-                    // Throws if nothing has been copied yet or the stored key is not a GUID,
-                    // because new Guid rejects null and malformed strings.
+                    // Nothing is pasted until a plot has been copied. A stored key that is not a
+                    // GUID throws, because new Guid rejects malformed strings.
                     com.Parameters.Add("@oldTaxpk", NpgsqlTypes.NpgsqlDbType.Uuid).Value =
                         new Guid(Data.CopyIsolPrymarykey);
                     com.CommandText = "select ftaxform_copy(@oldTaxpk,@newTaxpk)";
@@ -165,11 +165,12 @@ namespace ZaldeTro
             {
                 //проверка высоту подроста
                 dgvMaket31.Rows[0].Cells[dgvtbUndergHeight.Name].ErrorText = "";
-                // The height check is limited further to codes below 1500. It reads wood floor row
-                // 0 without checking that the row exists or has a height.
+                // The height check is limited further to codes below 1500. It needs a height in
+                // wood floor row 0; with no layer height there is nothing to compare against.
                 if (dgvMaket31.Rows[0].Cells[dgvtbUndergHeight.Name].Value != null &&
                     dgvMaket31.Rows[0].Cells[dgvtbUndergHeight.Name].Value.ToString() != "" &&
-                    LandCode < 1500)
+                    LandCode < 1500 && dgvWoodFloor.Rows.Count > 0 &&
+                    Convert.ToString(dgvWoodFloor.Rows[0].Cells[dgvtbWoodFloorHeight.Name].Value) != "")
                 {
                     // Undergrowth must be lower than a quarter of the first floor's height.
                     // Example: a floor height of 20 gives a limit of 5, so 4.9 passes and 5 fails.
@@ -284,7 +285,7 @@ namespace ZaldeTro
             {
                 Data.CopyIsolPrymarykey = id;
             }
-            if (e.ClickedItem.Name == tsmiPaste.Name)
+            if (e.ClickedItem.Name == tsmiPaste.Name && Data.CopyIsolPrymarykey != null)
             {
                 using (var con = new NpgsqlConnection(ConnectionString))
                 {
@@ -509,7 +510,12 @@ namespace ZaldeTro
 
         private void cmsDelTemp_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            // Throws when no template is selected, because SelectedValue is then null.
+            // With no template selected there is nothing to delete, as in bApply_Click.
+            if (cbTemplate.SelectedIndex < 0)
+            {
+                MessageBox.Show("Выберите шаблон", "Предупреждение");
+                return;
+            }
             using (var con = new NpgsqlConnection(ConnectionString))
             {
                 con.Open();

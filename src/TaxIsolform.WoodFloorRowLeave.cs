@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Windows.Forms;
 using Npgsql;
 using System.Globalization;
@@ -22,9 +22,6 @@ namespace ZaldeTro
                 if ((dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorPrimarykey.Name].Value == null))
                 {
                     СurWoodFloorPrimarykey = Guid.NewGuid();
-                    // The new key is written back into the grid. The next time this row is left,
-                    // it takes the update path instead of inserting again.
-                    dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorPrimarykey.Name].Value = СurWoodFloorPrimarykey.ToString();
                     using (NpgsqlConnection conn = new NpgsqlConnection(ConnectionString))
                     {
                         conn.Open();
@@ -62,6 +59,10 @@ namespace ZaldeTro
                         command.CommandText = "INSERT INTO public.t_wood_floor(primarykey,  type_floor,  completeness,  stockof1hectare,  taxation_isolated ) Values (@primarykey,  @type_floor,  @completeness,  @stockof1hectare,  @taxation_isolated )";
                         command.ExecuteNonQuery();
                     }
+                    // The new key is written back into the grid once the row is stored. The next
+                    // time this row is left, it takes the update path instead of inserting again;
+                    // after a failed insert it is inserted again.
+                    dgvWoodFloor.Rows[e.RowIndex].Cells[dgvtbWoodFloorPrimarykey.Name].Value = СurWoodFloorPrimarykey.ToString();
                 }
                 else
                 {

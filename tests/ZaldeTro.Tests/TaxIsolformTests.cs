@@ -165,6 +165,12 @@ namespace ZaldeTro.Tests
                 Field<TextBox>(card, "tbStockOfClutterLi").Text = "6";
                 Field<TextBox>(card, "tbStockOfDeadtree").Text = "9";
                 DataGridView sections = Grid(card, "dgvDopMaket");
+                // a section row that fails to save keeps its stored record
+                sections.CurrentCell = sections.Rows[0].Cells[1];
+                sections.Rows[0].Cells[1].Value = "x";
+                sections.CurrentCell = sections.Rows[1].Cells[1];
+                Assert.Equal(30, TestDb.Scalar("SELECT percent FROM t_19_swamp WHERE isolat = @p0", new Guid(plot)));
+                sections.Rows[0].Cells[1].Value = "3";
                 sections.CurrentCell = sections.Rows[0].Cells[5];
                 sections.Rows[0].Cells[5].Value = "40";
                 sections.CurrentCell = sections.Rows[1].Cells[5];
@@ -250,6 +256,11 @@ namespace ZaldeTro.Tests
             TaxIsolform card = Open(source);
             try
             {
+                // nothing is pasted before a plot is copied
+                Data.CopyIsolPrymarykey = null;
+                Call(card, "TaxIsolform_KeyDown", card, new KeyEventArgs(Keys.Control | Keys.V));
+                Call(card, "cmsCopyPast_ItemClicked", null, new ToolStripItemClickedEventArgs(Field<ToolStripMenuItem>(card, "tsmiPaste")));
+                Assert.False(card.IsDisposed);
                 Call(card, "TaxIsolform_KeyDown", card, new KeyEventArgs(Keys.Control | Keys.C));
                 Assert.Equal(source, Data.CopyIsolPrymarykey);
                 card.Close();
@@ -291,8 +302,12 @@ namespace ZaldeTro.Tests
                 Assert.Equal(15, TestDb.Scalar("SELECT percent FROM t_economicmeasuresisolated WHERE isolated = @p0", new Guid(target)));
 
                 templates = Field<ComboBox>(reopened, "cbTemplate");
-                templates.Text = "Сосняк брусничный";
                 ContextMenuStrip menu = Field<ContextMenuStrip>(reopened, "cmsDelTemp");
+                templates.SelectedIndex = -1;
+                message = Answer("OK");
+                Call(reopened, "cmsDelTemp_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items[0]));
+                Assert.Equal("Выберите шаблон", message());
+                templates.Text = "Сосняк брусничный";
                 Call(reopened, "cmsDelTemp_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items[0]));
                 Assert.Equal(0L, TestDb.Scalar("SELECT count(*) FROM template_taxationisolated WHERE name = 'Сосняк брусничный'"));
                 Assert.Equal(-1, templates.FindStringExact("Сосняк брусничный"));
@@ -333,6 +348,10 @@ namespace ZaldeTro.Tests
             TaxIsolform card = Open(NewPlot(15));
             try
             {
+                Assert.True((bool)Call(card, "validate"));
+                // undergrowth height with no layer height has nothing to compare against
+                Set(card, "dgvMaket31", "dgvtbUndergHeight", "2");
+                Set(card, "dgvWoodFloor", "dgvtbWoodFloorHeight", null);
                 Assert.True((bool)Call(card, "validate"));
                 Set(card, "dgvMaket3", "dgvcbBonability", "5");
                 Assert.False((bool)Call(card, "validate"));
@@ -395,12 +414,19 @@ namespace ZaldeTro.Tests
                 breeds.Rows[0].Cells["dgvtbCoeff"].Value = "4";
                 breeds.Rows.Add(new object[] { null, null, "4", Spruce.ToString(), "60", "20", "24", null });
                 breeds.Rows.Add(new object[] { null, null, "2", Larch.ToString(), "60", "20", "24", null });
+                // a blank coefficient is a zero share; a blank height or diameter has no ratio to check
+                breeds.Rows.Add(new object[] { null, null, null, Pine.ToString(), "60", "", "24", null });
+                breeds.Rows.Add(new object[] { null, null, "0", Birch.ToString(), "60", "20", null, null });
                 Call(card, "dgvBreed_Leave", breeds, EventArgs.Empty);
+                Call(card, "dgvBreed_Leave", breeds, EventArgs.Empty);  // leaving again stores no second row
                 string grade = "SELECT grade FROM t_breed_wood_floor b JOIN t_wood_floor w ON w.primarykey = b.wood_floor " +
                     "WHERE w.taxation_isolated = @p0 AND b.forestspecies = @p1";
                 Assert.Equal(1, TestDb.Scalar(grade, new Guid(plot), Spruce));
                 Assert.Equal(2, TestDb.Scalar(grade, new Guid(plot), Fir));
                 Assert.Equal(3, TestDb.Scalar(grade, new Guid(plot), Larch));
+                Assert.Equal(4, TestDb.Scalar(grade, new Guid(plot), Pine));
+                Assert.Equal(5, TestDb.Scalar(grade, new Guid(plot), Birch));
+                Assert.Equal(5L, TestDb.Scalar("SELECT count(*) FROM t_breed_wood_floor b JOIN t_wood_floor w ON w.primarykey = b.wood_floor WHERE w.taxation_isolated = @p0", new Guid(plot)));
             }
             finally { CloseAll(); }
         }
@@ -460,6 +486,17 @@ namespace ZaldeTro.Tests
                 Assert.Equal("Данные успешно сохранены", message());
                 Assert.Equal("30|8|8|0.3|40", TestDb.Scalar(@"SELECT concat_ws('|', ""Age"", hight, diametr, completeness, stockof1hectare) FROM t_wood_floor w
                     JOIN t_type_of_wood_floor t ON t.primarykey = w.type_floor WHERE w.taxation_isolated = @p0 AND t.code = 2", new Guid(plot)));
+
+                // a layer whose insert fails on leaving the row is inserted once corrected
+                int row = floors.Rows.Add();
+                floors.Rows[row].Cells["dgvcbWoodFloor"].Value = layer.Cells["dgvcbWoodFloor"].Value;
+                floors.Rows[row].Cells["dgvtbWoodFloorStoch1h"].Value = "2.5";
+                Assert.Throws<TargetInvocationException>(() => Call(card, "dgvWoodFloor_RowLeave", floors, new DataGridViewCellEventArgs(0, row)));
+                floors.Rows[row].Cells["dgvtbWoodFloorStoch1h"].Value = "25";
+                message = Answer("OK");
+                Call(card, "bSave_Click", null, null);
+                Assert.Equal("Данные успешно сохранены", message());
+                Assert.Equal(1L, TestDb.Scalar("SELECT count(*) FROM t_wood_floor WHERE taxation_isolated = @p0 AND stockof1hectare = 25", new Guid(plot)));
             }
             finally { CloseAll(); }
         }
