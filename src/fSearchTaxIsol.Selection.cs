@@ -91,10 +91,15 @@ namespace ZaldeTro
 
         private void button5_Click(object sender, EventArgs e)
         {
+            // An empty selection gets the same message as the group change.
+            if (dgvSelect.Rows.Count == 0)
+            {
+                MessageBox.Show("Вы не добавили выборку.");
+                return;
+            }
             Cursor.Current = Cursors.WaitCursor;
             Data.Param = "";
-            // Builds a quoted list of keys, such as ('a','b','c'), for the report. Rows[0] is read
-            // without a check, so an empty selection grid throws here.
+            // Builds a quoted list of keys, such as ('a','b','c'), for the report.
             Data.Param = "('" + dgvSelect.Rows[0].Cells[0].Value.ToString() + "'";
             for (int i = 1; i < dgvSelect.Rows.Count; i++)
             {

@@ -295,6 +295,10 @@ namespace ZaldeTro.Tests
         public void ReportIsBuiltOnTheSelection()
         {
             var f = Open(0);
+            Get<TabControl>(f, "tabControl2").SelectedIndex = 1;
+            Get<Button>(f, "button5").PerformClick();
+            Assert.Equal(new[] { "Вы не добавили выборку." }, messages);
+            messages.Clear();
             Search(f);
             Get<DataGridView>(f, "dgvSearchResult").SelectAll();
             Get<Button>(f, "button2").PerformClick();
