@@ -496,15 +496,17 @@ namespace ZaldeTro
                         t = t.Trim(new char[] { '{', '}' });
                         string param = "";
                         // The first key starts the OR chain with no leading " or ". If it is
-                        // invalid the message is shown, and param then starts with " or " once a
-                        // later valid key is added.
+                        // invalid the message is shown and nothing is loaded.
                         if (t.Length == 36 && Guid.TryParse(t, out guidValue))
                         {
                             guids.Add(t);
                             param = "t_taxationisolated.primarykey='" + t + "'";
                         }
                         else
+                        {
                             MessageBox.Show("Выборка повреждена");
+                            return;
+                        }
                         while (!sr.EndOfStream)
                         {
                             t = sr.ReadLine();
@@ -618,11 +620,13 @@ namespace ZaldeTro
 
         /// <summary>
         /// Opens a recent selection file the same way as the open dialog, but does not touch the
-        /// recent list. A file that no longer exists throws when the reader is created.
+        /// recent list. A file that no longer exists is passed over, as the open dialog does.
         /// </summary>
         private void lpToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripItem item = (ToolStripItem)sender;
+            if (!File.Exists(item.Tag.ToString()))
+                return;
             using (StreamReader sr = new StreamReader(item.Tag.ToString(), Encoding.Default))
             {
                 bool no = false;
@@ -645,7 +649,10 @@ namespace ZaldeTro
                         param = "t_taxationisolated.primarykey='" + t + "'";
                     }
                     else
+                    {
                         MessageBox.Show("Выборка повреждена");
+                        return;
+                    }
                     while (!sr.EndOfStream)
                     {
                         t = sr.ReadLine();

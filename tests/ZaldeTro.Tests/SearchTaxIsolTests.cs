@@ -501,7 +501,15 @@ namespace ZaldeTro.Tests
             Get<DataGridView>(f, "dgvSearchResult").SelectAll();
             Get<Button>(f, "button2").PerformClick();
             Assert.Equal(3, selection.Rows.Count);
+
+            // a damaged first key line, or a file gone since, leaves the selection as it is
+            File.WriteAllLines(file, new[] { "&isolateds", "xxx", P2.ToString() });
+            recent.PerformClick();
+            Assert.Equal(new[] { "Выборка повреждена" }, messages);
+            messages.Clear();
             File.Delete(file);
+            recent.PerformClick();
+            Assert.Equal(3, selection.Rows.Count);
             Done(f);
         }
     }
