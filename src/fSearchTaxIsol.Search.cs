@@ -557,7 +557,7 @@ namespace ZaldeTro
                             errorProvider1.SetError(mtbCountMeas, "Введите целое число");
                             validation = false;
                         }
-                        int countmeas = int.Parse(mtbCountMeas.Text);
+                        int.TryParse(mtbCountMeas.Text, out int countmeas);
 
                         if(countmeas>3)
                         {

@@ -375,8 +375,12 @@ namespace ZaldeTro.Tests
             Tick(f, "chbGeneral");
             Tick(f, "chbStockCom");
             Type(f, "mtbStockCom1", "1x");
+            Tick(f, "chbBussEvents");
+            Tick(f, "chbCountMeas");
+            Type(f, "mtbCountMeas", "два");
             Assert.Empty(Search(f));
             Assert.Equal("Введите целое число", Get<ErrorProvider>(f, "errorProvider1").GetError(Get<MaskedTextBox>(f, "mtbStockCom1")));
+            Assert.Equal("Введите целое число", Get<ErrorProvider>(f, "errorProvider1").GetError(Get<MaskedTextBox>(f, "mtbCountMeas")));
             Assert.False(Get<bool>(f, "validation"));
             Done(f);
         }
