@@ -620,13 +620,16 @@ namespace ZaldeTro
 
         /// <summary>
         /// Opens a recent selection file the same way as the open dialog, but does not touch the
-        /// recent list. A file that no longer exists is passed over, as the open dialog does.
+        /// recent list. A file that no longer exists is reported, as in the main window.
         /// </summary>
         private void lpToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripItem item = (ToolStripItem)sender;
             if (!File.Exists(item.Tag.ToString()))
+            {
+                MessageBox.Show("Файл выборки не найден");
                 return;
+            }
             using (StreamReader sr = new StreamReader(item.Tag.ToString(), Encoding.Default))
             {
                 bool no = false;

@@ -513,6 +513,8 @@ namespace ZaldeTro.Tests
             messages.Clear();
             File.Delete(file);
             recent.PerformClick();
+            Assert.Equal(new[] { "Файл выборки не найден" }, messages);
+            messages.Clear();
             Assert.Equal(3, selection.Rows.Count);
             Done(f);
         }
