@@ -358,11 +358,11 @@ namespace ZaldeTro
                                 runAction(action);
                                 break;
                             case 2: //участковое лесничество
-                                // count(distinct ...) counts district forestries across all
-                                // contracts. A district that appears under several contracts is
-                                // therefore counted only once, while the loop adds a step for
+                                // count(distinct ...) counts pairs of contract and district
+                                // forestry, so a district that appears under several contracts
+                                // is counted once per contract, as the loop adds a step for
                                 // every node it creates.
-                                NpgSqlCmd = new NpgsqlCommand("Select Cast(count(distinct  t_Foresty.primaryKey)as Integer) from t_RentedQuarter left join t_ForestQuarter  on t_RentedQuarter.ForestQuarter=t_ForestQuarter.primaryKey left join t_Foresty on t_ForestQuarter.ForestDistrict=t_Foresty.primaryKey where t_RentedQuarter. actual='1' ", connection);
+                                NpgSqlCmd = new NpgsqlCommand("Select Cast(count(distinct  (LeaseContract, t_Foresty.primaryKey))as Integer) from t_RentedQuarter left join t_ForestQuarter  on t_RentedQuarter.ForestQuarter=t_ForestQuarter.primaryKey left join t_Foresty on t_ForestQuarter.ForestDistrict=t_Foresty.primaryKey where t_RentedQuarter. actual='1' ", connection);
                                 reader = NpgSqlCmd.ExecuteReader();
                                 reader.Read();
                                 action = () => ProgressBar("Загрузка лесничеств по договорам аренды", reader.GetInt32(0), true);

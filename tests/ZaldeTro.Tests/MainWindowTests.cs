@@ -208,6 +208,8 @@ namespace ZaldeTro.Tests
             Guid contract = Ins("insert into t_leasecontract(number) values ('А-1')"), other = Ins("insert into t_leasecontract(number) values ('А-2')");
             Guid rented = Ins("insert into t_rentedquarter(leasecontract, forestquarter) values (@p0, @p1)", contract, f.Quarter);
             Guid otherRented = Ins("insert into t_rentedquarter(leasecontract, forestquarter) values (@p0, @p1)", other, f.Quarter);
+            Guid third = Ins("insert into t_leasecontract(number) values ('А-9')");
+            Ins("insert into t_rentedquarter(leasecontract, forestquarter) values (@p0, @p1)", third, f.Quarter);
             Guid project = Ins("insert into t_forestdevelopmentproject(numberoftheorder, leasecontract) values ('П-1', @p0)", contract);
             Guid declaration = Ins("insert into t_declaration(number, forestdevelopentproject) values ('Д-1', @p0)", project);
             LogIn();
@@ -216,6 +218,8 @@ namespace ZaldeTro.Tests
             Func<Guid, TreeNode> leaseNode = k => lease.Nodes.Find(k.ToString(), true)[0];
             lease.Expand();
             lease.Nodes[0].Expand();
+            // The district is listed under each contract that rents a quarter of it.
+            Assert.Equal(new[] { f.District.ToString() }, leaseNode(third).Nodes.Cast<TreeNode>().Select(n => n.Name));
             leaseNode(contract).Expand();
             leaseNode(contract).Nodes[0].Expand();
             leaseNode(contract).Nodes[0].Nodes[0].Expand();
