@@ -785,6 +785,11 @@ WHEN t_13_linar_objects.primarykey IS NOT NULL THEN ((((((((('ширина '::te
                     lines++;
                     reader.GetValues(values);
                 }
+                // A plot's extra lines are written when the next plot begins, so those of the last
+                // plot are added here.
+                if (values[reader.GetOrdinal("Код_выд")] != null)
+                    foreach (string extra in new[] { "Подрост", "Подлесок", "Макет11", "Макет12", "Макет13", "Макет17", "Макет19", "ОсобВыд", "ОЗУ" })
+                        if (values[reader.GetOrdinal(extra)].ToString() != "") buf4 = buf4 + MakeBufferString("", 10) + MakeBufferString(extra == "Макет13" ? values[reader.GetOrdinal(extra)].ToString().Trim(' ') : values[reader.GetOrdinal(extra)].ToString(), 130) + "\n";
                 reader.Close();
 
                 if (GotoNewPage)
