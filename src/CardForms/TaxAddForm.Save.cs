@@ -551,10 +551,10 @@ namespace ZaldeTro.CardForms
                                 com.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
                                 // The formula is each coefficient followed by that slot's
                                 // displayed species name. For example, 7 with name X and 3 with
-                                // name Y gives "7X3Y". Slot 1's coefficient is read with no null
-                                // check, so it must be filled. Slots 2 and 3 are skipped only when
-                                // null; an empty string still appends the species name.
-                                string formula = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value.ToString() + dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].FormattedValue.ToString();
+                                // name Y gives "7X3Y". An empty slot 1 adds only its species
+                                // name, if any. Slots 2 and 3 are skipped only when null; an empty
+                                // string still appends the species name.
+                                string formula = Convert.ToString(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value) + dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].FormattedValue.ToString();
                                 if (dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value != null)
                                     formula += dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value.ToString() + dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].FormattedValue.ToString();
                                 if (dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value != null)
@@ -678,7 +678,7 @@ namespace ZaldeTro.CardForms
 
                                 com.Parameters.Add("@age", NpgsqlDbType.Integer).Value = ToInt(dgvMaket31.Rows[0].Cells[dgvtbUndergAge.Name].Value);
                                 com.Parameters.Add("@taxation_isolated", NpgsqlDbType.Uuid).Value = new Guid(id);
-                                string formula = dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value.ToString() + dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].FormattedValue.ToString();
+                                string formula = Convert.ToString(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff1.Name].Value) + dgvMaket31.Rows[0].Cells[dgvcbUndergBreed1.Name].FormattedValue.ToString();
                                 if(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value!=null)
                                 formula += dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff2.Name].Value.ToString() + dgvMaket31.Rows[0].Cells[dgvcbUndergBreed2.Name].FormattedValue.ToString();
                                 if(dgvMaket31.Rows[0].Cells[dgvtbUndergCoeff3.Name].Value!=null)

@@ -188,6 +188,17 @@ namespace ZaldeTro.Tests
                 Assert.Equal(35, (int)TestDb.Scalar("select age from t_breed_wood_floor where wood_floor = @p0", floorB));
                 Assert.Equal(q.PineKey, (Guid)TestDb.Scalar("select targetbreed from t_taxationisolated where primarykey = @p0", q.Plot));
                 Assert.Equal(feature, (Guid)TestDb.Scalar("select features_of_isolated from t_23_features_of_isolated where isolat = @p0", q.Plot));
+
+                // undergrowth entered in slots two and three only is stored, then stored again in place
+                var underg = Grid(form, "dgvMaket31");
+                underg.Rows[0].Cells["dgvtbUndergAge"].Value = "10";
+                underg.Rows[0].Cells["dgvtbUndergCoeff2"].Value = "6";
+                underg.Rows[0].Cells["dgvtbUndergCoeff3"].Value = "4";
+                UiDriver.Pick(underg, 0, "dgvcbUndergBreed2", "С");
+                UiDriver.Pick(underg, 0, "dgvcbUndergBreed3", "Б");
+                UiDriver.Run(() => Call(form, "bSave_Click", form, EventArgs.Empty));
+                UiDriver.Run(() => Call(form, "bSave_Click", form, EventArgs.Empty));
+                Assert.Equal("6С4Б", TestDb.Scalar("select string_agg(formula, ' ') from t_wood_floor where taxation_isolated = @p0 and type_floor = '52aebf9b-0d14-4979-89f9-97c3cba7e817'", q.Plot));
             }
             finally { form.Close(); }
         }
