@@ -77,7 +77,7 @@ namespace ZaldeTro.Tests
             Ins("insert into t_breed_wood_floor(wood_floor, forestspecies, rate, grade, age, height, diameter, classofcommerchantability) values(@p0, @p1, 3, 2, 70, 20, 20, 2)", w1, birch);
             Guid w2 = Ins("insert into t_wood_floor(taxation_isolated, type_floor, formula, hight) values(@p0, @p1, '10Е', 12)", P1, Key("t_type_of_wood_floor", 2));
             Ins("insert into t_breed_wood_floor(wood_floor, forestspecies, rate, grade, age, height, diameter) values(@p0, @p1, 10, 1, 50, 12, 12)", w2, spruce);
-            Ins("insert into t_23_features_of_isolated(isolat, features_of_isolated) values(@p0, @p1)", P1, Ins("insert into t_features_of_isolated(name) values('Муравейники')"));
+            Ins("insert into t_23_features_of_isolated(isolat, features_of_isolated) values(@p0, @p1)", P1, Ins("insert into t_features_of_isolated(name) values('Гнездовья птиц')"));
             Guid p2 = Ins("insert into t_taxationisolated(number, forestquarter, area, land_category, categoryofprotection, stockofcommon) values(1, @p0, 1.0, @p1, @p2, 5)",
                           Q2, Key("t_land_category", 1202), cat);
             Guid w3 = Ins("insert into t_wood_floor(taxation_isolated, type_floor, formula, hight) values(@p0, @p1, 'ед.С', 24)", p2, Key("t_type_of_wood_floor", 9));
@@ -300,7 +300,7 @@ namespace ZaldeTro.Tests
             Assert.Equal("0 10Е 2 12 Е 50 12 12 0 200 40000 40000", fields(2));
             Assert.All(lines.Skip(first).Take(3), l => Assert.Equal(140, l.Length));
             // the extra line of the last plot of the selection
-            Assert.Equal("Муравейники", lines[first + 3].Trim());
+            Assert.Equal("Гнездовья птиц", lines[first + 3].Trim());
             Assert.Equal(new[] { "С 28000", "Б 12000", "Е 40000" }, lines.Skip(Array.FindIndex(lines, l => l.Contains("по составляющим породам")) + 1)
                 .Where(l => l.Trim() != "").Select(l => string.Join(" ", l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))));
         }
