@@ -29,13 +29,14 @@ namespace ZaldeTro
         /// </summary>
         private void TaxIsolform_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Settings.Default.fTaxCardLoca = this.WindowState == FormWindowState.Normal ? this.Location : this.RestoreBounds.Location;
             if (this.WindowState == FormWindowState.Normal)
             {
+                Settings.Default.fTaxCardLoca = this.Location;
                 Settings.Default.fTaxCardSize = this.Size;
             }
             else
             {
+                Settings.Default.fTaxCardLoca = this.RestoreBounds.Location;
                 Settings.Default.fTaxCardSize = this.RestoreBounds.Size;
             }
             Settings.Default.Save();
