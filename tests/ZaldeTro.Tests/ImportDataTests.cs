@@ -87,6 +87,7 @@ namespace ZaldeTro.Tests
         {
             Use();
             Scalar("insert into t_special_protect_area(code, name) values (9100, 'Старое имя')");
+            Scalar("insert into t_special_protect_area(name) values ('Без кода')");
             using (var f = new AccessFolder())
             {
                 f.Table("F001R057_Nsi.mdb", "KlsOZU", "KL TX:s", "KL=9100;TX=Новое имя", "KL=9101;TX=Добавленный ОЗУ");

@@ -60,10 +60,11 @@ namespace ZaldeTro.DataBase.FrameImport
                 querynpg.ExecuteNonQuery();
                 // Codes new to TablePost are added with a fresh uuid and actual = 1. Running after
                 // the UPDATE keeps new rows from being rewritten, and the NOT IN filter means a
-                // repeat run adds nothing. A code listed twice in the source is inserted twice.
+                // repeat run adds nothing. Rows with no code are left out of that list, as a NULL in
+                // it makes NOT IN match nothing. A code listed twice in the source is inserted twice.
                 // uuid_generate_v4() needs the uuid-ossp extension in the database.
                 querynpg = new NpgsqlCommand("INSERT INTO  " + TablePost + " ( primarykey, name, code, actual) " +
-"SELECT uuid_generate_v4(), \"Name\",\"Code\", 1::bit   FROM public.\"KlsSpravochnik\"  where \"Code\" not in (select code from  " + TablePost + " )", cn);
+"SELECT uuid_generate_v4(), \"Name\",\"Code\", 1::bit   FROM public.\"KlsSpravochnik\"  where \"Code\" not in (select code from  " + TablePost + " where code is not null)", cn);
                 querynpg.ExecuteNonQuery(); 
             }
         }
@@ -102,7 +103,7 @@ namespace ZaldeTro.DataBase.FrameImport
    "from (SELECT \"Code\", \"Name\"   FROM public.\"KlsSpravochnik\") as sprav  WHERE sprav.\"Code\"=code ", cn);
                 querynpg.ExecuteNonQuery();
                 querynpg = new NpgsqlCommand("INSERT INTO  " + TablePost + " ( primarykey, name, code, actual) " +
-"SELECT uuid_generate_v4(), \"Name\",\"Code\", 1::bit   FROM public.\"KlsSpravochnik\"  where \"Code\" not in (select code from  " + TablePost + " )", cn);
+"SELECT uuid_generate_v4(), \"Name\",\"Code\", 1::bit   FROM public.\"KlsSpravochnik\"  where \"Code\" not in (select code from  " + TablePost + " where code is not null)", cn);
                 querynpg.ExecuteNonQuery();
             }
 
