@@ -15,9 +15,8 @@ namespace ZaldeTro
         /// </summary>
         private void dgvDopMaket_RowLeave(object sender, DataGridViewCellEventArgs e)
         {
-            // Every failure in this handler is swallowed: a bad number, a null section code, a
-            // lookup or database error. The row is left as it was on screen and no message is
-            // shown.
+            // A failure in this handler, a bad number or a lookup or database error, is shown
+            // as its message. The row is left as it was on screen.
             try
             {
                 #region 
@@ -26,13 +25,13 @@ namespace ZaldeTro
                 if (dgvDopMaket.IsCurrentCellDirty)
                 { dgvDopMaket.EndEdit(); }
                 // Column 0 holds the section code, and it picks the table that gets rewritten.
-                // Codes not listed here write nothing. If this cell is null, ToString throws, the
-                // outer catch swallows it, and nothing is saved.
-                switch (dgvDopMaket.Rows[e.RowIndex].Cells[0].Value.ToString())
+                // Codes not listed here write nothing, and neither does a null cell, such as that
+                // of the new row.
+                switch (Convert.ToString(dgvDopMaket.Rows[e.RowIndex].Cells[0].Value))
                 {
                     case "11":
                         // Each section opens its own connection, and the using block closes it
-                        // even when the outer catch swallows an exception.
+                        // even when the outer catch takes an exception.
                         using (NpgsqlConnection connection = new NpgsqlConnection(ConnectionString))
                         {
                             connection.Open();
@@ -523,8 +522,9 @@ namespace ZaldeTro
                 }
                 #endregion
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }

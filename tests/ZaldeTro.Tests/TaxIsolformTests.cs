@@ -165,10 +165,12 @@ namespace ZaldeTro.Tests
                 Field<TextBox>(card, "tbStockOfClutterLi").Text = "6";
                 Field<TextBox>(card, "tbStockOfDeadtree").Text = "9";
                 DataGridView sections = Grid(card, "dgvDopMaket");
-                // a section row that fails to save keeps its stored record
+                // a section row that fails to save keeps its stored record and says why
                 sections.CurrentCell = sections.Rows[0].Cells[1];
                 sections.Rows[0].Cells[1].Value = "x";
+                Func<string> failure = Answer("OK");
                 sections.CurrentCell = sections.Rows[1].Cells[1];
+                Assert.NotNull(failure());
                 Assert.Equal(30, TestDb.Scalar("SELECT percent FROM t_19_swamp WHERE isolat = @p0", new Guid(plot)));
                 sections.Rows[0].Cells[1].Value = "3";
                 sections.CurrentCell = sections.Rows[0].Cells[5];
