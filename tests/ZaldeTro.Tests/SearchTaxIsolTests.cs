@@ -488,8 +488,9 @@ namespace ZaldeTro.Tests
         {
             var f = Open(0, 1);
             string file = Path.Combine(Path.GetTempPath(), "i5_selection_" + Guid.NewGuid().ToString("N") + ".mpr");
-            // a saved selection with P1 listed twice and one damaged line
+            // a saved selection with P1 listed twice and one damaged line; P3 has a second measure
             File.WriteAllLines(file, new[] { "&isolateds", P1.ToString(), "{" + P3 + "}", "xxx", P1.ToString() });
+            TestDb.Scalar("insert into t_economicmeasuresisolated (isolated, kind, \"order\", percent) values (@p0, @p1, 2, 20)", P3, Tending);
             Properties.Settings.Default.NamesTax = new System.Collections.Specialized.StringCollection { file };
             ToolStripMenuItem menu = Get<ToolStripMenuItem>(f, "сохранитьToolStripMenuItem");
             Call(f, "сохранитьToolStripMenuItem_DropDownOpening", menu, EventArgs.Empty);
@@ -498,6 +499,7 @@ namespace ZaldeTro.Tests
             recent.PerformClick();
             var selection = Get<DataGridView>(f, "dgvSelect");
             Assert.Equal(new[] { P1.ToString(), P3.ToString() }, Rows(selection));
+            TestDb.Scalar("delete from t_economicmeasuresisolated where isolated = @p0 and \"order\" = 2", P3);
             Assert.False(Get<ComboBox>(f, "cbForesty").Enabled);
 
             // the loaded plots are not added a second time from the search results
